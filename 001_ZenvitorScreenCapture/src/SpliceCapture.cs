@@ -1,0 +1,21 @@
+/*
+ * Capturing opens the shared splice window with the current caller and returns null at once. A
+ * repeated capture just opens it again.
+ */
+using Zenvitor.ScreenCapture.Drawing;
+using Zenvitor.CommUtilities.Extensions;
+
+namespace Zenvitor.ScreenCapture {
+  class SpliceCapture : AbstractCapture {
+    public override CaptureSurface RepeateCapture() {
+      return NewCapture();
+    }
+
+    protected override CaptureSurface NewCapture() {
+      var form = SpliceCaptureForm.Instance;
+      form.Caller = Caller;
+      form.Show();
+      return null;
+    }
+  }
+}

@@ -1,0 +1,10 @@
+namespace Zenvitor.ScreenCapture
+{
+    /// <summary>
+    /// 网页截图
+    /// </summary>
+    class UrlCapture : AbstractCapture
+    {
+        
+    }
+}

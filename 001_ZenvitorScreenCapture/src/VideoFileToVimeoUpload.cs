@@ -1,0 +1,22 @@
+namespace Zenvitor.ScreenCapture
+{
+	internal class VideoFileToVimeoUpload : IUpload
+	{
+        public string FilePath { get; }
+        public event UploadingProgressChangedHandler UploadingProgressChanged = delegate { };
+        public event UploadingResultGotHandler UploadingResultGot = delegate { };
+
+        public bool CanUploadInWebpage { get; }
+        public string WebpageToUpload { get; }
+
+        public bool StartUploading()
+		{
+			FileManager.OpenWebUrl("https://vimeo.com/upload");
+			return true;
+		}
+
+		public void StopUploading()
+		{
+		}
+	}
+}
