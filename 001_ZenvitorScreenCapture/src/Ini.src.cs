@@ -13,7 +13,7 @@ namespace Zenvitor.ScreenCapture
     /// </summary>
     class Ini
     {
-        public string IniFilePath { get; private set; }
+        public string IniFilePath { get; set; }
 
         public Ini(string iniFilePath)
         {

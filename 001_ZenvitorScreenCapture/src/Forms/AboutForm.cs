@@ -55,8 +55,8 @@ namespace Zenvitor.ScreenCapture.Forms
         private AboutForm()
         {
             InitializeComponent();
-            this.Font = GloableConfig.Fonts.Font12;
-            lblAppName.Font = GloableConfig.Fonts.Font14Bold;
+            this.Font = Fonts.Font12;
+            lblAppName.Font = Fonts.Font14Bold;
             picLargeLog.Image = App.IsFreeVersion ? Resources.logoPNG128_free : Resources.logoPNG128;
             lblLicenseTip.Visible = !App.IsFreeVersion;
             btnOK.Click += (param0, param1) => Close();

@@ -43,7 +43,7 @@ namespace Zenvitor.ScreenCapture.Forms
         public SaveAllForm()
         {
             InitializeComponent();
-            Font = GloableConfig.Fonts.Font12;
+            Font = Fonts.Font12;
             // Handlers are attached after InitializeComponent, so the designer's default check on
             // "Unsaved images" raises no event and SaveUnmodified keeps its initial false, which
             // matches that choice.
@@ -83,7 +83,7 @@ namespace Zenvitor.ScreenCapture.Forms
             base.OnLoad(e);
             // This fires the TextChanged handler, which is the only place SaveDirectory and the
             // tooltip are set. It must therefore run after RegisterSettingHandlers.
-            txtDir.Text = GloableConfig.OutputLastSaveDir;
+            txtDir.Text = AppConfig.OutputLastSaveDir;
 
             LoadFileFormats();
             OnLanguageChanged();
@@ -181,7 +181,7 @@ namespace Zenvitor.ScreenCapture.Forms
             formatIndex.Clear();
             // With no stored format, "PNG" is offered. The match below ignores case, so "png" also
             // selects the PNG item.
-            string lastSelectedFormat = string.IsNullOrEmpty(GloableConfig.OutputLastSaveFormat) ? "PNG" : GloableConfig.OutputLastSaveFormat;
+            string lastSelectedFormat = string.IsNullOrEmpty(AppConfig.OutputLastSaveFormat) ? "PNG" : AppConfig.OutputLastSaveFormat;
 
             OutputFormat[] outputFormats = Enum.GetValues(typeof(OutputFormat)) as OutputFormat[];
 

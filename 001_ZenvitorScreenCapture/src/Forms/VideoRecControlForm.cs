@@ -84,7 +84,7 @@ namespace Zenvitor.ScreenCapture.Forms
             this.tsEditOper.Renderer = new RecCtrlEditToolStripRender();
             this.tsEditCfg.Renderer = new RecCtrlEditToolStripRender();
 
-            this.Font = GloableConfig.Fonts.Font12;
+            this.Font = Fonts.Font12;
             AdjustDpiSettings();
             // The backing field starts as true, so this assignment really does run
             // OnEditingChanged: the form shrinks to UNEDITING_HEIGHT, the edit panels are hidden,
@@ -560,7 +560,7 @@ namespace Zenvitor.ScreenCapture.Forms
                         Resources.record_recctrlv_small_normal;
                     if (tsbtnEditCfgThin.Checked)
                     {
-                        EditConfig.LineWidth = GloableConfig.EditThinLineWidth;
+                        EditConfig.LineWidth = AppConfig.EditThinLineWidth;
                     }
                 };
             tsbtnEditCfgMiddle.CheckedChanged += delegate
@@ -569,7 +569,7 @@ namespace Zenvitor.ScreenCapture.Forms
                     Resources.record_recctrlv_middle_normal;
                 if (tsbtnEditCfgMiddle.Checked)
                 {
-                    EditConfig.LineWidth = GloableConfig.EditMiddleLineWidth;
+                    EditConfig.LineWidth = AppConfig.EditMiddleLineWidth;
                 }
             };
             tsbtnEditCfgThick.CheckedChanged += delegate
@@ -578,7 +578,7 @@ namespace Zenvitor.ScreenCapture.Forms
                     Resources.record_recctrlv_large_normal;
                 if (tsbtnEditCfgThick.Checked)
                 {
-                    EditConfig.LineWidth = GloableConfig.EditThickLineWidth;
+                    EditConfig.LineWidth = AppConfig.EditThickLineWidth;
                 }
             };
             // The chosen colour goes to HighlightColor in highlighter mode and to LineColor in
@@ -821,11 +821,11 @@ namespace Zenvitor.ScreenCapture.Forms
         /// </summary>
         private void InitEdit()
         {
-            if (EditConfig.LineWidth == GloableConfig.EditMiddleLineWidth)
+            if (EditConfig.LineWidth == AppConfig.EditMiddleLineWidth)
             {
                 tsbtnEditCfgMiddle.Checked = true;
             }
-            else if (EditConfig.LineWidth == GloableConfig.EditThickLineWidth)
+            else if (EditConfig.LineWidth == AppConfig.EditThickLineWidth)
             {
                 tsbtnEditCfgThick.Checked = true;
             }

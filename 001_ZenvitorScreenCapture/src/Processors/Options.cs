@@ -221,7 +221,7 @@ namespace Zenvitor.ScreenCapture.Processors
                                 // 默认截图参数
                                 args = new CaptureArguments()
                                 {
-                                    IncludeCursor = GloableConfig.CaptureIncludeCursor,
+                                    IncludeCursor = AppConfig.CaptureIncludeCursor,
                                     EnableEdit = captureParams.OutputTypes.Contains(CaptureOutputType.QuickEdit),
                                     Shape = captureParams.SpecialShape
                                 };
@@ -354,7 +354,7 @@ namespace Zenvitor.ScreenCapture.Processors
             private bool PrepareCapture(Form callerForm, ref bool delayedInPrepare)
             {
                 // 隐藏主窗口
-                if (GloableConfig.CaptureHideWhilecapturing)
+                if (AppConfig.CaptureHideWhilecapturing)
                 {
                     // Own windows are hidden before the countdown so that they do not appear in
                     // the captured image.
@@ -362,11 +362,11 @@ namespace Zenvitor.ScreenCapture.Processors
                 }
 
                 // 延迟截图
-                if (GloableConfig.CaptureEnableDelay)
+                if (AppConfig.CaptureEnableDelay)
                 {
                     // The delay setting is in seconds and the form takes milliseconds, e.g. 3
                     // becomes 3000.
-                    using (var delayDlg = new Forms.CutDownForm(GloableConfig.CaptureDelayTime * 1000))
+                    using (var delayDlg = new Forms.CutDownForm(AppConfig.CaptureDelayTime * 1000))
                     {
                         delayDlg.Show(callerForm);
                         delayDlg.Show();
@@ -468,7 +468,7 @@ namespace Zenvitor.ScreenCapture.Processors
                 }
 
                 // 启用自动保存
-                if (GloableConfig.OutputAutoSave)
+                if (AppConfig.OutputAutoSave)
                 {
                     // 用户本来已保存过，就不自动保存了
                     if (!captureParams.OutputTypes.Contains(CaptureOutputType.File)
@@ -495,7 +495,7 @@ namespace Zenvitor.ScreenCapture.Processors
                 menucap.NeeDelay = needDelay;
                 CaptureArguments capArgs = new CaptureArguments()
                 {
-                    IncludeCursor = GloableConfig.CaptureIncludeCursor
+                    IncludeCursor = AppConfig.CaptureIncludeCursor
                 };
 
                 return capture.DoCapture(capArgs);
@@ -537,7 +537,7 @@ namespace Zenvitor.ScreenCapture.Processors
                             log.Debug("Image file has been exported to clipboard.");
 
                             // 提示保存成功
-                            if (GloableConfig.OutputNotifyCaptureSaved)
+                            if (AppConfig.OutputNotifyCaptureSaved)
                             {
                                 // The tip is shown for 1000 ms.
                                 AdvancedCaptureForm.Instance.ShowNotifyIconTip(1000, "", Lang.commScreenshotCopiedTips, ToolTipIcon.Info);
@@ -564,14 +564,14 @@ namespace Zenvitor.ScreenCapture.Processors
                     var fileName = FileNameProcessor.GenerateFileName(fileNameRule);
 
                     // Explicit file output uses the auto-save folder and format as well.
-                    using (var imageFile = new FileDestination(GloableConfig.OutputAutoSaveDir, fileName, GloableConfig.OutputAutoSaveFormat))
+                    using (var imageFile = new FileDestination(AppConfig.OutputAutoSaveDir, fileName, AppConfig.OutputAutoSaveFormat))
                     {
                         if (imageFile.Export(surf))
                         {
                             log.Debug("Image file has been autoly saved to " + imageFile.FullPath);
 
                             // 提示保存成功
-                            if (GloableConfig.OutputNotifyCaptureSaved)
+                            if (AppConfig.OutputNotifyCaptureSaved)
                             {
                                 // The placeholder [#FilePath#] in the message is replaced with the
                                 // full saved path.
@@ -601,7 +601,7 @@ namespace Zenvitor.ScreenCapture.Processors
             private bool OutputToAutoFile(ScreenCaptureImage.ISurface surf)
             {
                 // With no folder set, nothing is written and the method reports false.
-                if (string.IsNullOrEmpty(GloableConfig.OutputAutoSaveDir))
+                if (string.IsNullOrEmpty(AppConfig.OutputAutoSaveDir))
                 {
                     log.Error("Auto save dir not set.");
                     return false;
@@ -611,7 +611,7 @@ namespace Zenvitor.ScreenCapture.Processors
                 {
                     var fileName = FileNameProcessor.GenerateFileName(fileNameRule);
 
-                    using (var imageFile = new FileDestination(GloableConfig.OutputAutoSaveDir, fileName, GloableConfig.OutputAutoSaveFormat))
+                    using (var imageFile = new FileDestination(AppConfig.OutputAutoSaveDir, fileName, AppConfig.OutputAutoSaveFormat))
                     {
                         if (imageFile.Export(surf))
                         {

@@ -9,37 +9,45 @@ using System.ComponentModel;
 namespace Zenvitor.ScreenCapture
 {
     /// <summary>
-    /// Holds every setting as a static property. One private instance exists only to own the
-    /// PropertyChanged event, because a static member cannot implement INotifyPropertyChanged. Each
+    /// Holds every setting as a static property. One private Notifier instance holds the handlers
+    /// of the static PropertyChanged event below. Each
     /// setter raises the event only when the new value differs from the old one. The sender is
     /// always null, so handlers must tell settings apart by PropertyName, which is the property's
     /// own name.
     /// </summary>
-    class GloableConfig : INotifyPropertyChanged
+    class AppConfig
     {
         /// <summary>
-        /// Static fields initialise in textual order, so this instance and its constructor run
-        /// before every field below gets its initialiser. The constructor must therefore never read
-        /// another static field, because it would see null, 0 or false there.
+        /// Static fields initialise in textual order, so this instance is made before every field
+        /// below gets its initialiser.
         /// </summary>
-        private static GloableConfig instance = new GloableConfig();
+        private static Notifier instance = new Notifier();
 
-        /// <summary>
-        /// The empty delegate keeps the event from ever being null. Every setter raises it without
-        /// a null check, so removing this initialiser would make any setter throw
-        /// NullReferenceException while no handler is registered. Unregistering every handler still
-        /// leaves this empty delegate in place.
-        /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged = delegate { };
-
-        /// <summary>
-        /// Private, so the static instance above stays the only object that carries the event.
-        /// </summary>
-        private GloableConfig()
+        private class Notifier
         {
-            // Runs during static initialisation, before the field initialisers below it. This line
-            // only touches AppExiting's own backing field, which has no initialiser that could
-            // overwrite it.
+            /// <summary>
+            /// The empty delegate keeps the handler list from ever being null. Every setter raises it without
+            /// a null check, so removing this initialiser would make any setter throw
+            /// NullReferenceException while no handler is registered. Unregistering every handler still
+            /// leaves this empty delegate in place.
+            /// </summary>
+            public PropertyChangedEventHandler PropertyChanged = delegate { };
+        }
+
+        /// <summary>
+        /// The settings' change event, as callers subscribe to it (AppConfig.PropertyChanged += ...).
+        /// </summary>
+        public static event PropertyChangedEventHandler PropertyChanged
+        {
+            add { RegisterPropertyChangedHanler(value); }
+            remove { UnregisterPropertyChangedHanler(value); }
+        }
+
+        /// <summary>
+        /// Private, so no AppConfig object is made; every setting is static.
+        /// </summary>
+        private AppConfig()
+        {
             AppExiting = false;
         }
 
@@ -264,6 +272,18 @@ namespace Zenvitor.ScreenCapture
                 }
             }
         }
+        public static string HotkeyRecStartStop
+        {
+            get { return hotkeyRecStartStop; }
+            set
+            {
+                if (hotkeyRecStartStop != value)
+                {
+                    hotkeyRecStartStop = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("HotkeyRecStartStop"));
+                }
+            }
+        }
         #endregion
 
         #region capture config
@@ -387,6 +407,30 @@ namespace Zenvitor.ScreenCapture
                 }
             }
         }
+        public static bool CaptureKeepHistory
+        {
+            get { return captureKeepHistory; }
+            set
+            {
+                if (captureKeepHistory != value)
+                {
+                    captureKeepHistory = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("CaptureKeepHistory"));
+                }
+            }
+        }
+        public static int CaptureHistoryCount
+        {
+            get { return captureHistoryCount; }
+            set
+            {
+                if (captureHistoryCount != value)
+                {
+                    captureHistoryCount = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("CaptureHistoryCount"));
+                }
+            }
+        }
         #endregion
 
         #region edit config
@@ -447,6 +491,30 @@ namespace Zenvitor.ScreenCapture
                 {
                     editColorTextFormat = value;
                     instance.PropertyChanged(null, new PropertyChangedEventArgs("EditColorTextFormat"));
+                }
+            }
+        }
+        public static bool EditSmoothBlur
+        {
+            get { return editSmoothBlur; }
+            set
+            {
+                if (editSmoothBlur != value)
+                {
+                    editSmoothBlur = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("EditSmoothBlur"));
+                }
+            }
+        }
+        public static Color EditSelectedColor
+        {
+            get { return editSelectedColor; }
+            set
+            {
+                if (editSelectedColor != value)
+                {
+                    editSelectedColor = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("EditSelectedColor"));
                 }
             }
         }
@@ -576,6 +644,117 @@ namespace Zenvitor.ScreenCapture
                 {
                     outputAutoSaveFormat = value;
                     instance.PropertyChanged(null, new PropertyChangedEventArgs("OutputAutoSaveFormat"));
+                }
+            }
+        }
+        public static bool OutputDoubleClickAutoSave
+        {
+            get { return outputDoubleClickAutoSave; }
+            set
+            {
+                if (outputDoubleClickAutoSave != value)
+                {
+                    outputDoubleClickAutoSave = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("OutputDoubleClickAutoSave"));
+                }
+            }
+        }
+        public static bool OutputPressEnterAutoSave
+        {
+            get { return outputPressEnterAutoSave; }
+            set
+            {
+                if (outputPressEnterAutoSave != value)
+                {
+                    outputPressEnterAutoSave = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("OutputPressEnterAutoSave"));
+                }
+            }
+        }
+        public static string OutputTempDir
+        {
+            get { return outputTempDir; }
+            set
+            {
+                if (outputTempDir != value)
+                {
+                    outputTempDir = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("OutputTempDir"));
+                }
+            }
+        }
+        #endregion
+
+        #region print config
+        public static int PrintAlignment
+        {
+            get { return printAlignment; }
+            set
+            {
+                if (printAlignment != value)
+                {
+                    printAlignment = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintAlignment"));
+                }
+            }
+        }
+        public static int PrintDPI
+        {
+            get { return printDPI; }
+            set
+            {
+                if (printDPI != value)
+                {
+                    printDPI = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintDPI"));
+                }
+            }
+        }
+        public static bool PrintFitPaper
+        {
+            get { return printFitPaper; }
+            set
+            {
+                if (printFitPaper != value)
+                {
+                    printFitPaper = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintFitPaper"));
+                }
+            }
+        }
+        public static bool PrintKeepRatio
+        {
+            get { return printKeepRatio; }
+            set
+            {
+                if (printKeepRatio != value)
+                {
+                    printKeepRatio = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintKeepRatio"));
+                }
+            }
+        }
+        public static bool PrintLandscape
+        {
+            get { return printLandscape; }
+            set
+            {
+                if (printLandscape != value)
+                {
+                    printLandscape = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintLandscape"));
+                }
+            }
+        }
+        public static string PrintMargins
+        {
+            get { return printMargins; }
+            set
+            {
+                if (printMargins != value)
+                {
+                    printMargins = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("PrintMargins"));
                 }
             }
         }
@@ -1048,6 +1227,162 @@ namespace Zenvitor.ScreenCapture
                 }
             }
         }
+        public static bool RecEnableMoveRegion
+        {
+            get { return recEnableMoveRegion; }
+            set
+            {
+                if (recEnableMoveRegion != value)
+                {
+                    recEnableMoveRegion = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecEnableMoveRegion"));
+                }
+            }
+        }
+        public static bool RecCaptureBlt
+        {
+            get { return recCaptureBlt; }
+            set
+            {
+                if (recCaptureBlt != value)
+                {
+                    recCaptureBlt = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecCaptureBlt"));
+                }
+            }
+        }
+        public static bool RecForceHDC
+        {
+            get { return recForceHDC; }
+            set
+            {
+                if (recForceHDC != value)
+                {
+                    recForceHDC = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecForceHDC"));
+                }
+            }
+        }
+        public static bool RecHardCode
+        {
+            get { return recHardCode; }
+            set
+            {
+                if (recHardCode != value)
+                {
+                    recHardCode = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecHardCode"));
+                }
+            }
+        }
+        public static bool RecDXGI
+        {
+            get { return recDXGI; }
+            set
+            {
+                if (recDXGI != value)
+                {
+                    recDXGI = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecDXGI"));
+                }
+            }
+        }
+        public static string RecPriority
+        {
+            get { return recPriority; }
+            set
+            {
+                if (recPriority != value)
+                {
+                    recPriority = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecPriority"));
+                }
+            }
+        }
+        public static string RecAccessibleModeCodec
+        {
+            get { return recAccessibleModeCodec; }
+            set
+            {
+                if (recAccessibleModeCodec != value)
+                {
+                    recAccessibleModeCodec = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecAccessibleModeCodec"));
+                }
+            }
+        }
+        public static Color RecAnimateCustomColor
+        {
+            get { return recAnimateCustomColor; }
+            set
+            {
+                if (recAnimateCustomColor != value)
+                {
+                    recAnimateCustomColor = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecAnimateCustomColor"));
+                }
+            }
+        }
+        public static Color RecHotspotCustomColor
+        {
+            get { return recHotspotCustomColor; }
+            set
+            {
+                if (recHotspotCustomColor != value)
+                {
+                    recHotspotCustomColor = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecHotspotCustomColor"));
+                }
+            }
+        }
+        public static int RecLastMicrophoneVolume
+        {
+            get { return recLastMicrophoneVolume; }
+            set
+            {
+                if (recLastMicrophoneVolume != value)
+                {
+                    recLastMicrophoneVolume = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecLastMicrophoneVolume"));
+                }
+            }
+        }
+        public static int RecLastSysSoundVolume
+        {
+            get { return recLastSysSoundVolume; }
+            set
+            {
+                if (recLastSysSoundVolume != value)
+                {
+                    recLastSysSoundVolume = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecLastSysSoundVolume"));
+                }
+            }
+        }
+        public static bool RecDeleteTempFile
+        {
+            get { return recDeleteTempFile; }
+            set
+            {
+                if (recDeleteTempFile != value)
+                {
+                    recDeleteTempFile = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecDeleteTempFile"));
+                }
+            }
+        }
+        public static bool RecDeleteFromDisk
+        {
+            get { return recDeleteFromDisk; }
+            set
+            {
+                if (recDeleteFromDisk != value)
+                {
+                    recDeleteFromDisk = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("RecDeleteFromDisk"));
+                }
+            }
+        }
         #endregion
 
         #region upload config
@@ -1101,6 +1436,90 @@ namespace Zenvitor.ScreenCapture
                 }
             }
         }
+        public static bool UploadOpenWeb
+        {
+            get { return uploadOpenWeb; }
+            set
+            {
+                if (uploadOpenWeb != value)
+                {
+                    uploadOpenWeb = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadOpenWeb"));
+                }
+            }
+        }
+        public static bool UploadOpenScreenshotNet
+        {
+            get { return uploadOpenScreenshotNet; }
+            set
+            {
+                if (uploadOpenScreenshotNet != value)
+                {
+                    uploadOpenScreenshotNet = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadOpenScreenshotNet"));
+                }
+            }
+        }
+        public static string UploadFtpUrl
+        {
+            get { return uploadFtpUrl; }
+            set
+            {
+                if (uploadFtpUrl != value)
+                {
+                    uploadFtpUrl = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadFtpUrl"));
+                }
+            }
+        }
+        public static int UploadFtpPort
+        {
+            get { return uploadFtpPort; }
+            set
+            {
+                if (uploadFtpPort != value)
+                {
+                    uploadFtpPort = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadFtpPort"));
+                }
+            }
+        }
+        public static string UploadFtpUserName
+        {
+            get { return uploadFtpUserName; }
+            set
+            {
+                if (uploadFtpUserName != value)
+                {
+                    uploadFtpUserName = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadFtpUserName"));
+                }
+            }
+        }
+        public static string UploadFtpPassword
+        {
+            get { return uploadFtpPassword; }
+            set
+            {
+                if (uploadFtpPassword != value)
+                {
+                    uploadFtpPassword = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadFtpPassword"));
+                }
+            }
+        }
+        public static string UploadFtpRemoteDir
+        {
+            get { return uploadFtpRemoteDir; }
+            set
+            {
+                if (uploadFtpRemoteDir != value)
+                {
+                    uploadFtpRemoteDir = value;
+                    instance.PropertyChanged(null, new PropertyChangedEventArgs("UploadFtpRemoteDir"));
+                }
+            }
+        }
         #endregion
 
         /// <summary>
@@ -1117,6 +1536,10 @@ namespace Zenvitor.ScreenCapture
         /// </summary>
         public static readonly string FileConfig = Path.Combine(UserAppDataPath, "config.ini");
         public static readonly string FilePushAds = Path.Combine(UserAppDataPath, "push.html");
+        /// <summary>
+        /// The shared reader and writer of config.ini, which LoadConfig and SaveConfig point at FileConfig.
+        /// </summary>
+        private static Ini Ini = new Ini(FileConfig);
 
         /// <summary>
         /// These defaults must stay above the hotkey fields that copy them. Static initialisers run
@@ -1129,6 +1552,7 @@ namespace Zenvitor.ScreenCapture
         private static readonly string DefaulthotkeyRecStop = "Ctrl+F10";
         private static readonly string DefaulthotkeyRecPauseResume = "Ctrl+F7";
         private static readonly string DefaulthotkeyRecToolbarShowHide = "Ctrl+Alt+E";
+        private static readonly string DefaulthotkeyRecStartStop = "F7";
 
         //for config
         private static string appLanguage = "English";
@@ -1160,6 +1584,7 @@ namespace Zenvitor.ScreenCapture
         private static string hotkeyColorPicker = "None";
         private static string hotkeyColorPalette = "None";
         private static string hotkeyWhiteBoard = "None";
+        private static string hotkeyRecStartStop = DefaulthotkeyRecStartStop;
         private static bool captureShowTips = true;
         private static bool captureIncludeCursor = false;
         private static int captureMaxShowTipsTime = 1; //seconds
@@ -1170,11 +1595,15 @@ namespace Zenvitor.ScreenCapture
         private static bool captureShowCopyTips = true;
         private static int captureFixedRectWidth = 320;
         private static int captureFixedRectHeight = 240;
+        private static bool captureKeepHistory = true;
+        private static int captureHistoryCount = 20;
         private static int editThinLineWidth = 2;
         private static int editMiddleLineWidth = 5;
         private static int editThickLineWidth = 8;
         private static int editHightlightBrushWidth = 12;
         private static string editColorTextFormat = "HTML";
+        private static bool editSmoothBlur = false;
+        private static Color editSelectedColor = Color.Red;
         private static string outputLastSaveDir = "";
         private static string outputLastSaveFormat = "";
         private static int outputJpegQuality = 100;
@@ -1188,6 +1617,15 @@ namespace Zenvitor.ScreenCapture
         /// </summary>
         private static string outputAutoSaveDir="";
         private static OutputFormat outputAutoSaveFormat = OutputFormat.JPEG;
+        private static bool outputDoubleClickAutoSave = false;
+        private static bool outputPressEnterAutoSave = true;
+        private static string outputTempDir = "";
+        private static int printAlignment = (int)ContentAlignment.TopLeft;
+        private static int printDPI = 0;
+        private static bool printFitPaper = false;
+        private static bool printKeepRatio = true;
+        private static bool printLandscape = false;
+        private static string printMargins = "";
         /// <summary>
         /// These are the canvas sizes used until LoadConfig has run.
         /// </summary>
@@ -1232,10 +1670,30 @@ namespace Zenvitor.ScreenCapture
         private static bool recCompatibleMode = false;
         private static string recAudioQuality = "Standard";
         private static string recAudioInput = "";
+        private static bool recEnableMoveRegion = true;
+        private static bool recCaptureBlt = false;
+        private static bool recForceHDC = false;
+        private static bool recHardCode = false;
+        private static bool recDXGI = true;
+        private static string recPriority = "Balance";
+        private static string recAccessibleModeCodec = "";
+        private static Color recAnimateCustomColor = Color.White;
+        private static Color recHotspotCustomColor = Color.White;
+        private static int recLastMicrophoneVolume = 32767;
+        private static int recLastSysSoundVolume = 32767;
+        private static bool recDeleteTempFile = true;
+        private static bool recDeleteFromDisk = false;
         private static string uploadYouTubeUserName="";
         private static string uploadYouTubePassword = "";
         private static string uploadYouTubeAPIKey = "";
         private static bool uploadYouTubeOpenVideoPage = true;
+        private static bool uploadOpenWeb = true;
+        private static bool uploadOpenScreenshotNet = true;
+        private static string uploadFtpUrl = "";
+        private static int uploadFtpPort = 21;
+        private static string uploadFtpUserName = "";
+        private static string uploadFtpPassword = "";
+        private static string uploadFtpRemoteDir = "";
 
         /// <summary>
         /// Points the shared Ini reader at config.ini before the first Get, since every Get reads
@@ -1270,6 +1728,7 @@ namespace Zenvitor.ScreenCapture
             hotkeyColorPicker = Ini.Get("HotKey", "ColorPicker", "None");
             HotkeyColorPalette = Ini.Get("HotKey", "ColorPalette", "None");
             HotkeyWhiteBoard = Ini.Get("HotKey", "WhiteBoard", "None");
+            HotkeyRecStartStop = Ini.Get("HotKey", "RecStartStop", DefaulthotkeyRecStartStop);
 
             CaptureShowTips = Ini.Get("Capture", "ShowTips", true);
             CaptureIncludeCursor = Ini.Get("Capture", "IncludeCursor", false);
@@ -1284,12 +1743,16 @@ namespace Zenvitor.ScreenCapture
             CaptureShowCopyTips = Ini.Get("Capture", "HotkeyCopyTips", true);
             CaptureFixedRectWidth = Ini.Get("Capture", "FixedRectWidth", 320);
             CaptureFixedRectHeight = Ini.Get("Capture", "FixedRectHeight", 240);
+            CaptureKeepHistory = Ini.Get("Capture", "KeepHistory", true);
+            CaptureHistoryCount = Ini.Get("Capture", "HistoryCount", 20);
 
             EditThinLineWidth = Ini.Get("Edit", "ThinLineWidth", 2);
             EditMiddleLineWidth = Ini.Get("Edit", "MiddleLineWidth", 5);
             EditThickLineWidth = Ini.Get("Edit", "ThickLineWidth", 8);
             EditHightlightBrushWidth = Ini.Get("Edit", "HighlightBrushWidth", 12);
             EditColorTextFormat = Ini.Get("Edit", "ColorTextFormat", "HTML");
+            EditSmoothBlur = Ini.Get("Edit", "SmoothBlur", false);
+            EditSelectedColor = Ini.Get("Edit", "SelectedColor", Color.Red);
             
 
             // A missing key leaves the last save folder empty.
@@ -1310,12 +1773,22 @@ namespace Zenvitor.ScreenCapture
             {
                 // An empty auto-save folder is replaced here with the default output directory, so
                 // the setter runs a second time and raises a second notification.
-                OutputAutoSaveDir = FileDirectoryProcessor.GetDefaultOutputDirectory();
+                OutputAutoSaveDir = FileDirectoryProcessor.DefaultOutputDirectory;
             }
             // The format is stored as text. SaveConfig writes the enum member name (for example
             // "JPEG"), while the fallback here is "png", so GetFormatFromName has to accept both
             // forms for the value to survive a save and load.
             OutputAutoSaveFormat = OutputSettings.GetFormatFromName(Ini.Get("Output", "AutoSaveFormat", "png"));
+            OutputDoubleClickAutoSave = Ini.Get("Output", "DoubleClickAutoSave", false);
+            OutputPressEnterAutoSave = Ini.Get("Output", "PressEnterAutoSave", true);
+            OutputTempDir = Ini.Get("Output", "TempDir", "");
+
+            PrintAlignment = Ini.Get("Print", "Alignment", (int)ContentAlignment.TopLeft);
+            PrintDPI = Ini.Get("Print", "DPI", 0);
+            PrintFitPaper = Ini.Get("Print", "FitPaper", false);
+            PrintKeepRatio = Ini.Get("Print", "KeepRatio", true);
+            PrintLandscape = Ini.Get("Print", "Landscape", false);
+            PrintMargins = Ini.Get("Print", "Margins", "");
 
             EditorLastCanvasWidth = Ini.Get("Editor", "LastCanvasWidth", 600);
             EditorLastCanvasHeight = Ini.Get("Editor", "LastCanvasHeight", 400);
@@ -1364,11 +1837,31 @@ namespace Zenvitor.ScreenCapture
             RecCompatibleMode = Ini.Get("Recording", "CompatibleMode", false);
             RecAudioQuality = Ini.Get("Recording", "AudioQuality", "Standard");
             RecAudioInput = Ini.Get("Recording", "AudioInput", "");
+            RecEnableMoveRegion = Ini.Get("Recording", "EnableMoveRegion", true);
+            RecCaptureBlt = Ini.Get("Recording", "CaptureBlt", false);
+            RecForceHDC = Ini.Get("Recording", "ForceHDC", false);
+            RecHardCode = Ini.Get("Recording", "HardCode", false);
+            RecDXGI = Ini.Get("Recording", "DXGI", true);
+            RecPriority = Ini.Get("Recording", "Priority", "Balance");
+            RecAccessibleModeCodec = Ini.Get("Recording", "AccessibleModeCodec", "");
+            RecAnimateCustomColor = Ini.Get("Recording", "AnimateCustomColor", Color.White);
+            RecHotspotCustomColor = Ini.Get("Recording", "HotspotCustomColor", Color.White);
+            RecLastMicrophoneVolume = Ini.Get("Recording", "LastMicrophoneVolume", 32767);
+            RecLastSysSoundVolume = Ini.Get("Recording", "LastSysSoundVolume", 32767);
+            RecDeleteTempFile = Ini.Get("Recording", "DeleteTempFile", true);
+            RecDeleteFromDisk = Ini.Get("Recording", "DeleteFromDisk", false);
 
             UploadYouTubeUserName = Ini.Get("Upload", "YouTubeUserName", "");
             UploadYouTubePassword = Ini.Get("Upload", "YouTubePassword", "");
             UploadYouTubeAPIKey = Ini.Get("Upload", "YouTubeAPIKey", "");
             UploadYouTubeOpenVideoPage = Ini.Get("Upload", "YouTubeOpenVideoPage", true);
+            UploadOpenWeb = Ini.Get("Upload", "OpenWeb", true);
+            UploadOpenScreenshotNet = Ini.Get("Upload", "OpenScreenshotNet", true);
+            UploadFtpUrl = Ini.Get("Upload", "FtpUrl", "");
+            UploadFtpPort = Ini.Get("Upload", "FtpPort", 21);
+            UploadFtpUserName = Ini.Get("Upload", "FtpUserName", "");
+            UploadFtpPassword = Ini.Get("Upload", "FtpPassword", "");
+            UploadFtpRemoteDir = Ini.Get("Upload", "FtpRemoteDir", "");
 
             // Autostart is not read from the INI file. It is taken from the system's current state
             // on every load, so what the system reports wins over anything in config.ini.
@@ -1402,6 +1895,7 @@ namespace Zenvitor.ScreenCapture
             Ini.Write("HotKey", "ColorPicker", hotkeyColorPicker);
             Ini.Write("HotKey", "ColorPalette", HotkeyColorPalette);
             Ini.Write("HotKey", "WhiteBoard", HotkeyWhiteBoard);
+            Ini.Write("HotKey", "RecStartStop", HotkeyRecStartStop);
 
             Ini.Write("Capture", "ShowTips", CaptureShowTips);
             Ini.Write("Capture", "IncludeCursor", CaptureIncludeCursor);
@@ -1412,17 +1906,32 @@ namespace Zenvitor.ScreenCapture
             Ini.Write("Capture", "HotkeyCopyTips", CaptureShowCopyTips);
             Ini.Write("Capture", "FixedRectWidth", CaptureFixedRectWidth);
             Ini.Write("Capture", "FixedRectHeight", CaptureFixedRectHeight);
+            Ini.Write("Capture", "KeepHistory", CaptureKeepHistory);
+            Ini.Write("Capture", "HistoryCount", CaptureHistoryCount);
 
             Ini.Write("Edit", "ColorTextFormat",EditColorTextFormat);
+            Ini.Write("Edit", "SmoothBlur", EditSmoothBlur);
+            Ini.Write("Edit", "SelectedColor", EditSelectedColor);
 
             Ini.Write("Output", "NotifyCaptureSaved", OutputNotifyCaptureSaved);
             Ini.Write("Output", "LastSaveDir", OutputLastSaveDir);
             Ini.Write("Output", "LastSaveFormat", OutputLastSaveFormat);
+            Ini.Write("Output", "JpegQuality", OutputJpegQuality);
             Ini.Write("Output", "AutoSave", OutputAutoSave);
             Ini.Write("Output", "AutoSaveDir", OutputAutoSaveDir);
             // Stored as the enum member name, which LoadConfig turns back into the enum through
             // OutputSettings.GetFormatFromName.
             Ini.Write("Output", "AutoSaveFormat", OutputAutoSaveFormat.ToString());
+            Ini.Write("Output", "DoubleClickAutoSave", OutputDoubleClickAutoSave);
+            Ini.Write("Output", "PressEnterAutoSave", OutputPressEnterAutoSave);
+            Ini.Write("Output", "TempDir", OutputTempDir);
+
+            Ini.Write("Print", "Alignment", PrintAlignment);
+            Ini.Write("Print", "DPI", PrintDPI);
+            Ini.Write("Print", "FitPaper", PrintFitPaper);
+            Ini.Write("Print", "KeepRatio", PrintKeepRatio);
+            Ini.Write("Print", "Landscape", PrintLandscape);
+            Ini.Write("Print", "Margins", PrintMargins);
 
             Ini.Write("Editor", "LastCanvasWidth", EditorLastCanvasWidth);
             Ini.Write("Editor", "LastCanvasHeight", EditorLastCanvasHeight);
@@ -1464,12 +1973,32 @@ namespace Zenvitor.ScreenCapture
             Ini.Write("Recording", "CompatibleMode", RecCompatibleMode);
             Ini.Write("Recording", "AudioQuality", RecAudioQuality);
             Ini.Write("Recording", "AudioInput", RecAudioInput);
+            Ini.Write("Recording", "EnableMoveRegion", RecEnableMoveRegion);
+            Ini.Write("Recording", "CaptureBlt", RecCaptureBlt);
+            Ini.Write("Recording", "ForceHDC", RecForceHDC);
+            Ini.Write("Recording", "HardCode", RecHardCode);
+            Ini.Write("Recording", "DXGI", RecDXGI);
+            Ini.Write("Recording", "Priority", RecPriority);
+            Ini.Write("Recording", "AccessibleModeCodec", RecAccessibleModeCodec);
+            Ini.Write("Recording", "AnimateCustomColor", RecAnimateCustomColor);
+            Ini.Write("Recording", "HotspotCustomColor", RecHotspotCustomColor);
+            Ini.Write("Recording", "LastMicrophoneVolume", RecLastMicrophoneVolume);
+            Ini.Write("Recording", "LastSysSoundVolume", RecLastSysSoundVolume);
+            Ini.Write("Recording", "DeleteTempFile", RecDeleteTempFile);
+            Ini.Write("Recording", "DeleteFromDisk", RecDeleteFromDisk);
 
 
             Ini.Write("Upload", "YouTubeUserName", UploadYouTubeUserName);
             Ini.Write("Upload", "YouTubePassword", UploadYouTubePassword);
             Ini.Write("Upload", "YouTubeAPIKey", UploadYouTubeAPIKey);
             Ini.Write("Upload", "YouTubeOpenVideoPage", UploadYouTubeOpenVideoPage);
+            Ini.Write("Upload", "OpenWeb", UploadOpenWeb);
+            Ini.Write("Upload", "OpenScreenshotNet", UploadOpenScreenshotNet);
+            Ini.Write("Upload", "FtpUrl", UploadFtpUrl);
+            Ini.Write("Upload", "FtpPort", UploadFtpPort);
+            Ini.Write("Upload", "FtpUserName", UploadFtpUserName);
+            Ini.Write("Upload", "FtpPassword", UploadFtpPassword);
+            Ini.Write("Upload", "FtpRemoteDir", UploadFtpRemoteDir);
         }
 
         /// <summary>
