@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using Xunit;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.ScreenCapture.ResourceMgr;
@@ -10,6 +13,8 @@ namespace Zenvitor.Tests
 {
     public class ResourceTests
     {
+        static readonly Assembly Program = typeof(Resources).Assembly;
+
         [Theory]
         [InlineData(typeof(ResourceAdv))]
         [InlineData(typeof(ResourceComm))]
@@ -24,6 +29,30 @@ namespace Zenvitor.Tests
                 var value = (IDisposable)p.GetValue(null);
                 Assert.True(value != null, p.Name);
                 value.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FormResourcesLoadUnderTheFormsFullName()
+        {
+            var rm = new ResourceManager("Zenvitor.ScreenCapture.Forms.ImageEditorForm", Program);
+            using (var icon = (Icon)rm.GetObject("$this.Icon"))
+            using (var image = (Image)rm.GetObject("tsDrawBtnLine.Image"))
+            {
+                Assert.Equal(16, icon.Width);
+                Assert.Equal(16, image.Width);
+            }
+        }
+
+        [Fact]
+        public void EveryEmbeddedResourceSetReadsUnderMono()
+        {
+            var names = Program.GetManifestResourceNames();
+            foreach (var name in names)
+            {
+                var rm = new ResourceManager(name.Substring(0, name.Length - ".resources".Length), Program);
+                foreach (DictionaryEntry e in rm.GetResourceSet(CultureInfo.InvariantCulture, true, false))
+                    Assert.True(e.Value is Bitmap || e.Value is Icon, name + ": " + e.Key);
             }
         }
     }
