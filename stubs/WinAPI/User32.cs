@@ -201,8 +201,7 @@ namespace Zenvitor.WinAPI
                 case WindowsMessages.WM_MOUSEWHEEL:
                     // The wheel message carries a screen point and the turn in wParam's high word.
                     button = (short)((long)wParam >> 16) > 0 ? 4u : 5u;
-                    Point screenPoint = at;
-                    return X11.Call(() => X11.SendButton(hWnd, button, Point.Subtract(screenPoint, (Size)X11.Bounds(hWnd).Location), true, true), false);
+                    return X11.Call(() => X11.SendButton(hWnd, button, at - (Size)X11.Bounds(hWnd).Location, true, true), false);
                 case WindowsMessages.WM_VSCROLL:
                 case WindowsMessages.WM_HSCROLL:
                     button = (msg == WindowsMessages.WM_VSCROLL ? 4u : 6u) + ((int)wParam == (int)ScrollBarCommands.SB_LINEDOWN ? 1u : 0u);
