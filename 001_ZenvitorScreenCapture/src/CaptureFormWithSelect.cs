@@ -1,7 +1,6 @@
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCaptureImage;
-using ManagedWinapi.Windows;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows;
 using Zenvitor.WinAPI;
 using log4net;
-using Zenvitor.Utils.Web;
-using Zenvitor.CommUtilities.Data;
 
 namespace Zenvitor.ScreenCapture
 {

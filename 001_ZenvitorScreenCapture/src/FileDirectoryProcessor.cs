@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

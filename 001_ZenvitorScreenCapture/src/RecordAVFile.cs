@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows;
 using Zenvitor.CommUtilities;
-using Zenvitor.CommUtilities.UIHelpers;
 using System.Linq;
 
 namespace Zenvitor.ScreenCapture

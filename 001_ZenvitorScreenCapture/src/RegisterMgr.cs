@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using log4net;
-using Zenvitor.CommUtilities.Http;
 using Zenvitor.CommUtilities.Utils;
 
 namespace Zenvitor.ScreenCapture

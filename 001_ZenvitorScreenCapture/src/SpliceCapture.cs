@@ -3,7 +3,6 @@
  * repeated capture just opens it again.
  */
 using Zenvitor.ScreenCapture.Drawing;
-using Zenvitor.CommUtilities.Extensions;
 
 namespace Zenvitor.ScreenCapture {
   class SpliceCapture : AbstractCapture {

@@ -7,6 +7,7 @@ using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.Utils.Controls;
 using AutoUpdaterDotNET;
 using Zenvitor.ScreenCaptureLanguage;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -10,6 +10,7 @@ using log4net;
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenCapture.BaseForms;
 using Zenvitor.ScreenCapture.Drawing;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

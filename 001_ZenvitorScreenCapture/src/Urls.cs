@@ -1,5 +1,4 @@
 using Zenvitor.CommUtilities.Native;
-using Zenvitor.Dialog;
 using System;
 
 namespace Zenvitor.ScreenCapture

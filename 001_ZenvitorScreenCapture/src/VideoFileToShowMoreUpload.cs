@@ -1,6 +1,7 @@
 using Zenvitor.CommUtilities.Showmore;
 using log4net;
 using Zenvitor.Utils.Record;
+using Zenvitor.Utils;
 namespace Zenvitor.ScreenCapture
 {
     class VideoFileToShowMoreUpload : IUpload

@@ -1,3 +1,4 @@
+using Zenvitor.Utils;
 namespace Zenvitor.ScreenCapture
 {
 	internal class VideoFileToVimeoUpload : IUpload

@@ -5,6 +5,7 @@ namespace Zenvitor.ScreenCapture
     using System.Windows;
     using System.IO;
     using System.ComponentModel;
+    using Zenvitor.Utils;
 
     internal class VideoFileToYouTubeUpload : IUpload
     {

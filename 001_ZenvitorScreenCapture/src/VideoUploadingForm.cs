@@ -15,6 +15,7 @@ using Zenvitor.CommUtilities;
 using Zenvitor.CommUtilities.Showmore;
 using Zenvitor.CommUtilities.EasyHttp;
 using Zenvitor.CommUtilities.Native;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
-using Zenvitor.CommUtilities.UIHelpers;
 using Zenvitor.Utils.Record;
 
 namespace Zenvitor.ScreenCapture

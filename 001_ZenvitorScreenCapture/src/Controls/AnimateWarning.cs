@@ -1,4 +1,3 @@
-using Zenvitor.Common.Utils;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Zenvitor.Utils.Record;
-using Zenvitor.Utils.Debug;
 
 namespace Zenvitor.ScreenCapture.Controls {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture.Controls {
     /// <summary>

@@ -1,10 +1,9 @@
 using Zenvitor.CommUtilities;
 using Zenvitor.CommUtilities.FileMgr;
-using Zenvitor.CommUtilities.Network;
 using Zenvitor.ScreenCapture.Editors;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.ScreenCapture.Share;
-using Zenvitor.Utils.NetOperation;
+using Zenvitor.Utils;
 using Zenvitor.Utils.Record;
 using log4net;
 using System;

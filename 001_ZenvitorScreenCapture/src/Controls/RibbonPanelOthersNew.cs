@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LangRes;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture.Controls
 {

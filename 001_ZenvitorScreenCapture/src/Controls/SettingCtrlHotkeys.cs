@@ -1,6 +1,5 @@
 #region USING
 
-using Zenvitor.CommUtilities.GlobalHotKey;
 using Zenvitor.CommUtilities.Native;
 using System;
 using System.Collections.Generic;

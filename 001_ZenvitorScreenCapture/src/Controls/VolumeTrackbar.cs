@@ -1,4 +1,3 @@
-using Zenvitor.Common.Utils;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.WinAPI;
 using System;

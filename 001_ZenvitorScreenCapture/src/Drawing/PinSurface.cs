@@ -8,7 +8,6 @@ using Zenvitor.ScreenCaptureImage;
 using log4net;
 using ScreenCaptureImage;
 using ScreenCaptureImage.UIElement;
-using ScreenCaptureWinAPI;
 using Zenvitor.ScreenCaptureImage.Event;
 
 namespace Zenvitor.ScreenCapture.Drawing

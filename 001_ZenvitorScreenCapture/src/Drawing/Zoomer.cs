@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Zenvitor.CommUtilities.Threading;
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenCaptureImage;
 

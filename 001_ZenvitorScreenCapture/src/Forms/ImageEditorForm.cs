@@ -13,6 +13,7 @@ using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
 using log4net;
+using Zenvitor.Utils.Controls;
 
 namespace Zenvitor.ScreenCapture.Forms {
 	/// <summary>
