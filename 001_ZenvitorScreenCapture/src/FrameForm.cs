@@ -422,6 +422,10 @@ namespace Zenvitor.ScreenCapture
             }
             DrawTitle(e.Graphics);
             DrawButtons(e.Graphics);
+            if (BottomPanel)
+            {
+                DrawBottom(e.Graphics);
+            }
         }
 
         /// <summary>

@@ -1,0 +1,38 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Zenvitor.ScreenCapture.Controls
+{
+    /// <summary>
+    /// The program's menu look: white flat menus with a grey border and a light blue highlight.
+    /// Subclasses change how item images are drawn.
+    /// </summary>
+    public class AdvcapMainMenuRender : ToolStripProfessionalRenderer
+    {
+        public AdvcapMainMenuRender() : base(new MenuColors())
+        {
+            RoundedEdges = false;
+        }
+
+        private class MenuColors : ProfessionalColorTable
+        {
+            private static readonly Color Highlight = Color.FromArgb(235, 242, 255);
+            private static readonly Color HighlightBorder = Color.FromArgb(0x2A, 0x7B, 0xF4);
+            private static readonly Color Border = Color.FromArgb(0xCC, 0xCC, 0xCC);
+
+            public override Color ToolStripDropDownBackground { get { return Color.White; } }
+            public override Color ImageMarginGradientBegin { get { return Color.White; } }
+            public override Color ImageMarginGradientMiddle { get { return Color.White; } }
+            public override Color ImageMarginGradientEnd { get { return Color.White; } }
+            public override Color MenuBorder { get { return Border; } }
+            public override Color MenuItemBorder { get { return HighlightBorder; } }
+            public override Color MenuItemSelected { get { return Highlight; } }
+            public override Color MenuItemSelectedGradientBegin { get { return Highlight; } }
+            public override Color MenuItemSelectedGradientEnd { get { return Highlight; } }
+            public override Color MenuItemPressedGradientBegin { get { return Highlight; } }
+            public override Color MenuItemPressedGradientEnd { get { return Highlight; } }
+            public override Color SeparatorDark { get { return Border; } }
+            public override Color SeparatorLight { get { return Color.White; } }
+        }
+    }
+}
