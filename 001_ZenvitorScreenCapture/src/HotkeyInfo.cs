@@ -1,12 +1,10 @@
 using System.Windows.Input;
 using System.Windows.Forms;
 
-using Zenvitor.Recorder.Models;
 using Zenvitor.Utils.Record;
 using Zenvitor.Utils;
 using Zenvitor.CommUtilities.Native;
 using Zenvitor.Utils.MouseHook;
-using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -97,6 +97,18 @@ namespace Zenvitor.WinAPI
             }, IntPtr.Zero);
         }
 
+        /// <summary>
+        /// The class part of the window's WM_CLASS (standing for the class name), or "" without one.
+        /// </summary>
+        public static int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount)
+        {
+            string[] names = X11.Call(() => X11.ClassNames(hWnd), new string[0]);
+            string name = names.Length > 1 ? names[1] : "";
+            lpClassName.Length = 0;
+            lpClassName.Append(name.Length < nMaxCount ? name : name.Substring(0, Math.Max(0, nMaxCount - 1)));
+            return lpClassName.Length;
+        }
+
         public static int GetWindowText(IntPtr hWnd, StringBuilder lpString, int nMaxCount)
         {
             Control control = Control.FromHandle(hWnd);

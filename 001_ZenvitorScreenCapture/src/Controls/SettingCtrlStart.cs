@@ -19,16 +19,16 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             // SetAutoRun runs only when the choice actually changed. Saving with no change touches
             // nothing beyond the config.
-            if (this.AppConfig.AppAutoRunWhenWindowsStart != this.chkRunWithWindows.Checked)
+            if (AppConfig.AppAutoRunWhenWindowsStart != this.chkRunWithWindows.Checked)
             {
-                this.AppConfig.AppAutoRunWhenWindowsStart = this.chkRunWithWindows.Checked;
-                Zenvitor.CommUtilities.AutoRunProcessor.SetAutoRun(this.AppConfig.AppAutoRunWhenWindowsStart);
+                AppConfig.AppAutoRunWhenWindowsStart = this.chkRunWithWindows.Checked;
+                Zenvitor.CommUtilities.AutoRunProcessor.SetAutoRun(AppConfig.AppAutoRunWhenWindowsStart);
             }
         }
 
         public override void LoadConfigs()
         {
-            this.chkRunWithWindows.Checked = this.AppConfig.AppAutoRunWhenWindowsStart;
+            this.chkRunWithWindows.Checked = AppConfig.AppAutoRunWhenWindowsStart;
         }
 
         public override void Reset()

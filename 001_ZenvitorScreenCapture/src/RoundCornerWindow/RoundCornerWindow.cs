@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Zenvitor.WinAPI;
 
 namespace RoundCornerWindow
 {
@@ -181,7 +182,7 @@ namespace RoundCornerWindow
             g.DrawIcon(Zenvitor.ScreenCapture.Properties.Resources.screenshot, new Rectangle(12, (headerBarHeight - icoWidth) / 2, icoWidth, icoWidth));
 
             // 绘制程序标题文本
-            Font titleFont = new Font(FontFamily.GenericSansSerif, Zenvitor.ScreenCapture.Processors.DpiProcessor.GetFixedFontSize(this.titleFontSize, true));
+            Font titleFont = new Font(FontFamily.GenericSansSerif, Zenvitor.ScreenCapture.DpiProcessor.GetFixedFontSize(this.titleFontSize, true));
             
             
             // The title starts 8 pixels right of the icon (12 + 32 + 8 = 52 for a 32-pixel icon)
