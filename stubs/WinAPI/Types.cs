@@ -88,6 +88,28 @@ namespace Zenvitor.WinAPI
         WM_MOUSEWHEEL = 0x020A
     }
 
+    public enum WinMsg
+    {
+        WM_ERASEBKGND = 0x0014,
+        WM_NCHITTEST = 0x0084
+    }
+
+    /// <summary>
+    /// The WM_NCHITTEST answers.
+    /// </summary>
+    public static class WinConstant
+    {
+        public const int HTCLIENT = 1;
+        public const int HTLEFT = 10;
+        public const int HTRIGHT = 11;
+        public const int HTTOP = 12;
+        public const int HTTOPLEFT = 13;
+        public const int HTTOPRIGHT = 14;
+        public const int HTBOTTOM = 15;
+        public const int HTBOTTOMLEFT = 16;
+        public const int HTBOTTOMRIGHT = 17;
+    }
+
     public enum WM : uint
     {
         WM_PAINT = 0x000F

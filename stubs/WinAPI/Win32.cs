@@ -1,6 +1,8 @@
 // Stand-in for the Win32 and Kernel32 classes of the maker's Windows API library (Zenvitor.WinAPI), on X11 and Mono.
 using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -64,6 +66,26 @@ namespace Zenvitor.WinAPI
             {
                 Marshal.FreeHGlobal(data.lpData);
                 Marshal.FreeHGlobal(lParam);
+            }
+        }
+
+        /// <summary>
+        /// A region of the rectangle (x1, y1)-(x2, y2) with corners of the given ellipse size, as
+        /// a GDI+ region handle that Region.FromHrgn copies; like an HRGN, it is never freed here.
+        /// </summary>
+        public static IntPtr CreateRoundRectRgn(int x1, int y1, int x2, int y2, int cx, int cy)
+        {
+            using (GraphicsPath path = new GraphicsPath())
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                int w = Math.Max(1, Math.Min(cx, x2 - x1)), h = Math.Max(1, Math.Min(cy, y2 - y1));
+                path.AddArc(x1, y1, w, h, 180, 90);
+                path.AddArc(x2 - w, y1, w, h, 270, 90);
+                path.AddArc(x2 - w, y2 - h, w, h, 0, 90);
+                path.AddArc(x1, y2 - h, w, h, 90, 90);
+                path.CloseFigure();
+                return new Region(path).GetHrgn(graphics);
             }
         }
 
