@@ -1,7 +1,4 @@
-using Zenvitor.ScreenCapture.Assets;
-using Zenvitor.ScreenCapture.Assets.Data;
 using Zenvitor.ScreenCapture.Drawing;
-using Zenvitor.ScreenCapture.Languages;
 using System;
 using System.ComponentModel;
 using System.Drawing;
