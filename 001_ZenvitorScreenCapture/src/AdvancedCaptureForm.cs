@@ -1,3 +1,4 @@
+using Zenvitor.CommUtilities.NativeMethod;
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Forms;
 using Zenvitor.ScreenCapture.Processors;
