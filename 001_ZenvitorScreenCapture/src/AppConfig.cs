@@ -1616,7 +1616,7 @@ namespace Zenvitor.ScreenCapture
         /// Starts empty, but LoadConfig replaces an empty value with the default output directory.
         /// </summary>
         private static string outputAutoSaveDir="";
-        private static OutputFormat outputAutoSaveFormat = OutputFormat.JPEG;
+        private static OutputFormat outputAutoSaveFormat = OutputFormat.jpg;
         private static bool outputDoubleClickAutoSave = false;
         private static bool outputPressEnterAutoSave = true;
         private static string outputTempDir = "";

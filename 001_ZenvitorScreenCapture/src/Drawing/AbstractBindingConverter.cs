@@ -1,7 +1,5 @@
 using System;
 using System.Resources;
-using ScreenCaptureImage;
-using ScreenCaptureImage.UIElement;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.ScreenCapture.Drawing

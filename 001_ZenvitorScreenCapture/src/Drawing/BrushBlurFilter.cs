@@ -10,7 +10,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 	public class BrushBlurFilter : AbstractFilter
 	{
 		[NonSerialized] 
-		private ILog log = LogManager.GetLogger(typeof(BlurFilter));
+		private ILog log = LogManager.GetLogger(typeof(BrushBlurFilter));
 
 		private int blurRadius = 6;
 

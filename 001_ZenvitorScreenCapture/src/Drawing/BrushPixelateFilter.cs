@@ -10,7 +10,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 	public class BrushPixelateFilter : AbstractFilter
 	{
 		[NonSerialized] 
-		private ILog log = LogManager.GetLogger(typeof(BlurFilter));
+		private ILog log = LogManager.GetLogger(typeof(BrushPixelateFilter));
 		private int pixelSize = 4;
         [NonSerialized]
         private Region applyRegion;

@@ -6,9 +6,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Zenvitor.ScreenCaptureImage;
 using log4net;
-using ScreenCaptureImage;
-using ScreenCaptureImage.UIElement;
-using Zenvitor.ScreenCaptureImage.Event;
 
 namespace Zenvitor.ScreenCapture.Drawing
 {

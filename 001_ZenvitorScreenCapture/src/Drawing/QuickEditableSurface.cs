@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Zenvitor.ScreenCaptureImage;
-using Zenvitor.UtilsNet.Drawing2D;
 
 namespace Zenvitor.ScreenCapture.Drawing
 {

@@ -445,7 +445,7 @@ namespace Zenvitor.ScreenCapture.Forms {
             string saveImagePath = "D:\\imageAfterEdit.png";
             
             OutputSettings surfaceOutputSettings = new OutputSettings();
-            surfaceOutputSettings.Format = OutputFormat.PNG;
+            surfaceOutputSettings.Format = OutputFormat.png;
 
             try {
                 ImageOutput.Save(edittingSurface, saveImagePath, askUserForPath, surfaceOutputSettings);

@@ -168,7 +168,7 @@ namespace Zenvitor.ScreenCapture.Forms
                     // This is reached when no item is selected. If no format name matches the last
                     // saved one, SelectedIndex is never set and this handler never runs, so
                     // FileFormat keeps its initial value.
-                    FileFormat = OutputFormat.Bmp;
+                    FileFormat = OutputFormat.bmp;
                 }
             };
         }

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Linq;
 using Zenvitor.ScreenCapture.Drawing.Containers;
 using Zenvitor.ScreenCapture.Drawing.Fields;
-using Zenvitor.ScreenCapture.UIControls.Editor;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.ScreenCapture.Drawing.Filters
@@ -70,6 +69,14 @@ namespace Zenvitor.ScreenCapture.Drawing.Filters
         }
 
         public abstract void Apply(Graphics graphics, Bitmap applyBitmap, Rectangle rect, RenderMode renderMode);
+
+        /// <summary>
+        /// The part of rect that lies on a bitmap of the given size.
+        /// </summary>
+        protected Rectangle CreateIntersectRectangle(Size applySize, Rectangle rect)
+        {
+            return Rectangle.Intersect(new Rectangle(Point.Empty, applySize), rect);
+        }
     }
 
     [Serializable]
