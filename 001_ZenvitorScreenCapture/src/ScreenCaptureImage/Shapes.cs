@@ -190,7 +190,8 @@ namespace Zenvitor.ScreenCaptureImage
 
     public static class Config
     {
-        public static readonly string LogFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScreenCaptureImage.log");
+        /// <summary>The library's log file, in the log folder the program names for its libraries.</summary>
+        public static string LogFile => System.IO.Path.Combine(Environment.GetEnvironmentVariable("ScreenCaptureUserAppDataPath") ?? "", "log", "Zenvitor.ScreenCaptureImage.log");
 
         /// <summary>
         /// Width of the free-hand highlighter stroke.
