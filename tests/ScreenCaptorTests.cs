@@ -13,9 +13,9 @@ namespace Zenvitor.Tests
     /// </summary>
     public class ScreenCaptorTests
     {
-        private static readonly Color Fill = Color.FromArgb(12, 34, 56);
+        internal static readonly Color Fill = Color.FromArgb(12, 34, 56);
 
-        private static Form ShowFilledForm()
+        internal static Form ShowFilledForm()
         {
             Form form = new Form
             {

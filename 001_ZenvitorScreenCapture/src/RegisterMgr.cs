@@ -14,6 +14,12 @@ namespace Zenvitor.ScreenCapture
 
         public const string GING = "ging";
 
+        /// <summary>
+        /// Length of the trial in days; the trial reminder shows before every capture while the days
+        /// left are at most this many.
+        /// </summary>
+        public const int MaxTrialDays = 30;
+
         public static bool HasTrialLimited { get { return Account.IsExpired; } }
 
         public static bool IsRegistered { get { return Account.IsActived; } }

@@ -1,6 +1,5 @@
 using Zenvitor.ScreenCaptureLanguage;
-using Zenvitor.ScreenCapture.Capture;
-using Zenvitor.ScreenCapture.Destinations;
+using Zenvitor.ScreenCapture.Forms;
 using log4net;
 using System;
 using System.Drawing;
@@ -59,17 +58,8 @@ namespace Zenvitor.ScreenCapture.Processors
             // 试用期限制
             if (RegisterMgr.GetTrialDaysLeft() <= RegisterMgr.MaxTrialDays)
             {
-                using (var tr = new Forms.TrialReminderForm())
-                {
-                    // Without a calling form there is no owner to center on, so the reminder is
-                    // centered on the screen.
-                    if (null == caller)
-                    {
-                        tr.StartPosition = FormStartPosition.CenterScreen;
-                    }
-
-                    tr.ShowDialog();
-                }
+                // Without a usable calling form the reminder is centered on the screen.
+                TrialReminderForm.WarnTrial(caller);
 
                 // 试用结束，不能截图
                 if (RegisterMgr.GetTrialDaysLeft() <= 0)
@@ -366,7 +356,7 @@ namespace Zenvitor.ScreenCapture.Processors
                 {
                     // The delay setting is in seconds and the form takes milliseconds, e.g. 3
                     // becomes 3000.
-                    using (var delayDlg = new Forms.CutDownForm(AppConfig.CaptureDelayTime * 1000))
+                    using (var delayDlg = new CutDownForm(AppConfig.CaptureDelayTime * 1000))
                     {
                         delayDlg.Show(callerForm);
                         delayDlg.Show();
@@ -486,7 +476,7 @@ namespace Zenvitor.ScreenCapture.Processors
             {
                 // If the capture is not a menu capture, null is returned, which PostCapture
                 // handles as a cancelled capture.
-                Zenvitor.ScreenCapture.Capture.MenuCapture menucap = capture as MenuCapture;
+                MenuCapture menucap = capture as MenuCapture;
                 if (null == menucap)
                 {
                     return null;
@@ -649,51 +639,5 @@ namespace Zenvitor.ScreenCapture.Processors
             }
         }
         #endregion
-    }
-
-    public static class CaptureRegionProcessor
-    {
-        public static Rectangle SelectScreenRegion(Form caller, bool evenValueOnly = false)
-        {
-            Rectangle selectedRegion = Rectangle.Empty;
-
-            // The whole screen is captured first so that the selection form works on a fixed
-            // image. If this returns null, no dialog is shown and Rectangle.Empty is returned.
-            using (var fullSurface = Capture.CaptureHandler.CaptureFullScreen(false))
-            {
-                if (null != fullSurface)
-                {
-                    // The current windows are passed along so the selection form can work with
-                    // window areas as well.
-                    var windows = WindowDetails.GetCurrentWindowDetails(0);
-
-                    // 捕获选取框
-                    using (var selForm = new Forms.CaptureFormSelRegion(fullSurface, windows))
-                    {
-                        selForm.EvenValueOnly = evenValueOnly;
-                        // With a calling form, the dialog is owned by it; otherwise it has no
-                        // owner.
-                        var dlgRes = caller != null ? selForm.ShowDialog(caller) : selForm.ShowDialog();
-                        if (DialogResult.OK == dlgRes)
-                        {
-                            // Any result other than OK leaves Rectangle.Empty as the answer.
-                            selectedRegion = selForm.SelectedRegion;
-                        }
-                    }
-                }
-            }
-
-            return selectedRegion;
-        }
-
-        /// <summary>
-        /// 获取主屏幕区域
-        /// </summary>
-        /// <returns></returns>
-        public static Rectangle GetFullscreenRegion()
-        {
-            // Only the primary screen is returned, not the area of all monitors combined.
-            return Screen.PrimaryScreen.Bounds;
-        }
     }
 }
