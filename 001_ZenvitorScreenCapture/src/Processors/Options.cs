@@ -198,6 +198,7 @@ namespace Zenvitor.ScreenCapture.Processors
                         CaptureProcessor.IsCapturing = false;
                         return false;
                     }
+                    capture.Caller = callerForm;
                     // 示实截图
                     switch (captureParams.Mode)
                     {
