@@ -1223,6 +1223,8 @@ namespace Zenvitor.ScreenCapture
                 if (recAudioInput != value)
                 {
                     recAudioInput = value;
+                    // The recorder and the record menus read the choice from RecordEnv.
+                    Zenvitor.Utils.Record.RecordEnv.UsingAudioInput = Enum.TryParse(value, out Zenvitor.Utils.Record.enumAudioInput input) ? input : Zenvitor.Utils.Record.enumAudioInput.None;
                     instance.PropertyChanged(null, new PropertyChangedEventArgs("RecAudioInput"));
                 }
             }

@@ -786,7 +786,7 @@ namespace Zenvitor.ScreenCapture {
         
         private void lnkAudioInputSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            using (var frm = new AudioInputSettingForm())
+            using (var frm = new AudioSettingForm())
             {
                 frm.ShowDialog(this);
             }

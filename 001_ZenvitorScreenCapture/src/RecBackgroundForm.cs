@@ -10,7 +10,8 @@ using Zenvitor.Utils.Record;
 using log4net;
 using Zenvitor.ScreenCapture.BaseForms;
 
-using Domain;
+using Zenvitor.ScreenCapture.Forms;
+using Processor = Zenvitor.ScreenCapture;
 
 
 namespace Zenvitor.ScreenCapture

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using log4net;
 
 using Zenvitor.ScreenCapture.Recording.Edit;
-using Zenvitor.ScreenCapture.Import.General;
 using Zenvitor.ScreenCapture.BaseForms;
 
 namespace Zenvitor.ScreenCapture

@@ -118,7 +118,7 @@ namespace Zenvitor.ScreenCapture
             base.OnLoad(e);
 
             //录制前显示音频波动条
-            picAudioShow.Visible = RecordEnv.UsingAudioInput != enumOptionDef.None;
+            picAudioShow.Visible = RecordEnv.UsingAudioInput != enumAudioInput.None;
         }
 
         protected override void OnShown(EventArgs e)
@@ -273,7 +273,7 @@ namespace Zenvitor.ScreenCapture
                 tsbtnStop.Enabled = true;
 
                 //显示音频波动条
-                if (Rec.Options.AudioInput != AudioInputDevice.None)
+                if (Rec.Options.AudioInput != enumAudioInput.None)
                 {
                     picAudioShow.Image = null;
                     picAudioShow.StartWave();
@@ -440,7 +440,7 @@ namespace Zenvitor.ScreenCapture
             if (webcamDevice == null) return;
 
             //录制时隐藏音频波动条
-            picAudioShow.Visible = RecordEnv.UsingAudioInput != enumOptionDef.None;
+            picAudioShow.Visible = RecordEnv.UsingAudioInput != enumAudioInput.None;
 
             cboCameras.Enabled = false;
             cboOutputReso.Enabled = false;

@@ -110,7 +110,7 @@ namespace Zenvitor.ScreenCapture.Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            Padding = Processors.DpiProcessor.GetScaledPadding(new Padding(5, 36, 5, 10));
+            Padding = DpiProcessor.GetScaledPadding(new Padding(5, 36, 5, 10));
             OnLanguageChanged();
             UpdateEditCfgTriLocation(null);
             this.tsbtnEditCfgThin.Checked = true;
@@ -391,7 +391,7 @@ namespace Zenvitor.ScreenCapture.Forms
         /// Only records the elapsed milliseconds in base.LastUpdateTime; no controls are changed
         /// here.
         /// </summary>
-        private void OnRecRecording(string identify, long millisecond)
+        private void OnRecRecording(string identify, long millisecond, long dataSize)
         {
             BaseForm.FormCallback callback = new BaseForm.FormCallback(() =>
                 {
@@ -474,6 +474,19 @@ namespace Zenvitor.ScreenCapture.Forms
         /// is not passed on.
         /// </summary>
         public Rectangle EditRegion { get; set; }
+
+        /// <summary>
+        /// Called after the recorded region moved: while editing, editForm takes the current
+        /// EditRegion and redraws in it.
+        /// </summary>
+        public void UpdateEditingShow()
+        {
+            if (Editing && editForm != null)
+            {
+                editForm.EditRegion = this.EditRegion;
+                editForm.UpdateShow();
+            }
+        }
 
         /// <summary>
         /// Turning editing on grows the form, paints the edit panel at once, and shows editForm
@@ -806,7 +819,7 @@ namespace Zenvitor.ScreenCapture.Forms
         {
             // Does nothing at the default scale; otherwise it resizes the items of all four tool
             // strips through the base-class helper.
-            if (!Processors.DpiProcessor.Scaled) return;
+            if (!DpiProcessor.Scaled) return;
             AdjustToolStripItemSizes(tsRecCtrlLeft, true);
             AdjustToolStripItemSizes(tsRecCtrlRight, true);
             AdjustToolStripItemSizes(tsEditOper, true);
@@ -944,7 +957,7 @@ namespace Zenvitor.ScreenCapture.Forms
 
             picEditOperTri.Left = pnlToolbar.Left - pnlEdit.Left + tsRecCtrlRight.Left + tsbtnEdit.Bounds.Left
                 + (tsbtnEdit.Size.Width / 2) - (picEditOperTri.Width / 2);
-            int margin = Processors.DpiProcessor.GetScaledValue(7, ScaleXY.X);
+            int margin = DpiProcessor.GetScaledValue(7, ScaleXY.X);
             tsEditCfg.Left = tsEditOper.Left = margin;
             tsEditCfg.Width = tsEditOper.Width = pnlEdit.ClientSize.Width - margin * 2;
             picEditCfgTri.Top = tsEditOper.Bottom;
