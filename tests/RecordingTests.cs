@@ -1,0 +1,158 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using Zenvitor.ScreenCapture;
+using Zenvitor.Utils.Record;
+
+namespace Zenvitor.Tests
+{
+    /// <summary>
+    /// Recordings started the way the recorder panel starts them: a record from RecordFactory,
+    /// run by RecordProcessor, encoded by the engine stand-in (ffmpeg) under Xvfb.
+    /// </summary>
+    [Collection("Recording")]
+    public class RecordingTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ZenvitorRecTests", Guid.NewGuid().ToString("N"));
+
+        public RecordingTests()
+        {
+            Directory.CreateDirectory(dir);
+            AppConfig.RecShowCountdown = false;
+            AppConfig.RecShowHotkeyReminder = false;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void RegionRecordingGivesAVideoOfTheRegionAndTheRecordedLength()
+        {
+            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
+            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
+            rec.RecOptions.RecordRect = new Rectangle(10, 10, 320, 240);
+            rec.RecOptions.OutputFile = Path.Combine(dir, "region.mp4");
+
+            string output = Record(rec, () => Pump(2000));
+
+            var info = Probe(output);
+            Assert.Equal("320x240", info.Item1);
+            Assert.InRange(info.Item2, 1.5, 2.7);
+        }
+
+        [Fact]
+        public void PausedTimeIsLeftOutOfTheVideo()
+        {
+            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
+            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
+            rec.RecOptions.RecordRect = new Rectangle(0, 0, 160, 120);
+            rec.RecOptions.OutputFile = Path.Combine(dir, "paused.mp4");
+
+            string output = Record(rec, () =>
+            {
+                Pump(1000);
+                RecordProcessor.PauseOrResume();
+                Pump(2000);
+                Assert.Equal(enumRecStatus.paused, Rec.Status);
+                RecordProcessor.PauseOrResume();
+                Pump(1000);
+            });
+
+            Assert.InRange(Probe(output).Item2, 1.5, 2.7);
+        }
+
+        [Fact]
+        public void AudioOnlyRecordingGivesAnAudioFileInTheChosenFormat()
+        {
+            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_MICROPHONE.ToString();
+            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_AUDIO);
+            rec.RecOptions.AudioFormat = "MP3";
+            rec.RecOptions.OutputFile = Path.Combine(dir, "sound.mp3");
+
+            string output = Record(rec, () => Pump(2000));
+
+            var info = Probe(output);
+            Assert.Equal("", info.Item1);
+            Assert.InRange(info.Item2, 1.5, 2.7);
+        }
+
+        /// <summary>
+        /// Starts the record, runs the action while it records, stops it and waits for the file.
+        /// </summary>
+        private static string Record(IRecord rec, Action whileRecording)
+        {
+            MediaInfo done = null;
+            string error = null;
+            Rec.onCompletedEventHandler onCompleted = (id, mi) => done = mi;
+            Rec.onErrorEventHandler onError = (id, code, msg) => error = msg;
+            Rec.onCompleted += onCompleted;
+            Rec.onError += onError;
+            try
+            {
+                Assert.True(RecordProcessor.StartRecording(rec));
+                Assert.True(Wait(() => Rec.Status == enumRecStatus.recorded || error != null, 10000));
+                whileRecording();
+                RecordProcessor.StopRecording();
+                Assert.True(Wait(() => done != null || error != null, 30000));
+                Assert.Null(error);
+                Assert.False(RecordProcessor.IsRecording);
+                return done.FileName;
+            }
+            finally
+            {
+                Rec.onCompleted -= onCompleted;
+                Rec.onError -= onError;
+            }
+        }
+
+        private static bool Wait(Func<bool> condition, int timeoutMs)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition() && clock.ElapsedMilliseconds < timeoutMs)
+            {
+                Pump(20);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Keeps the windows of the recording answering while the time passes.
+        /// </summary>
+        private static void Pump(int ms)
+        {
+            var clock = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            } while (clock.ElapsedMilliseconds < ms);
+        }
+
+        /// <summary>
+        /// The video frame size ("" for sound only) and the duration in seconds.
+        /// </summary>
+        private static Tuple<string, double> Probe(string file)
+        {
+            var p = Process.Start(new ProcessStartInfo("ffprobe",
+                "-v error -select_streams v -show_entries stream=width,height:format=duration -of default=nw=1 \"" + file + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            string size = "", width = "";
+            double duration = 0;
+            foreach (string line in p.StandardOutput.ReadToEnd().Split('\n'))
+            {
+                string[] kv = line.Trim().Split('=');
+                if (kv[0] == "width") width = kv[1];
+                if (kv[0] == "height") size = width + "x" + kv[1];
+                if (kv[0] == "duration") duration = double.Parse(kv[1], CultureInfo.InvariantCulture);
+            }
+            p.WaitForExit();
+            return Tuple.Create(size, duration);
+        }
+    }
+}
