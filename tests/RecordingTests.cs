@@ -82,6 +82,39 @@ namespace Zenvitor.Tests
             Assert.InRange(info.Item2, 1.5, 2.7);
         }
 
+        [Fact]
+        public void ARenamedRecordingIsRenamedOnDiskAndKeptInTheListAcrossARestart()
+        {
+            string listFile = Path.Combine(AppConfig.UserAppDataPath, "RecordFiles.json");
+            string kept = File.Exists(listFile) ? File.ReadAllText(listFile) : null;
+            try
+            {
+                string path = Path.Combine(dir, "clip.mp4");
+                File.WriteAllText(path, "video");
+                File.WriteAllText(Path.Combine(dir, "taken.mp4"), "other");
+                var file = new RecordAVFile(path, "5 B", "00:00:01") { CanOperate = true };
+                var processing = new RecordAVFile(Path.Combine(dir, "busy.mp4"));
+
+                bool nameExist = false;
+                Assert.False(RecordIO.RenameFile(file, "taken.mp4", ref nameExist));
+                Assert.True(nameExist);
+                Assert.True(RecordIO.RenameFile(file, "renamed.mp4", ref nameExist));
+                Assert.False(File.Exists(path));
+                Assert.Equal("video", File.ReadAllText(Path.Combine(dir, "renamed.mp4")));
+
+                VidoeFileMgr.SaveFileInfo(new System.Collections.Generic.List<RecordAVFile> { file, processing });
+                var loaded = VidoeFileMgr.LoadFileInfo();
+                Assert.Single(loaded);
+                Assert.Equal(Path.Combine(dir, "renamed.mp4"), loaded[0].FullPath);
+                Assert.Equal("00:00:01", loaded[0].Duration);
+                Assert.True(loaded[0].CanOperate);
+            }
+            finally
+            {
+                if (kept == null) File.Delete(listFile); else File.WriteAllText(listFile, kept);
+            }
+        }
+
         /// <summary>
         /// Starts the record, runs the action while it records, stops it and waits for the file.
         /// </summary>

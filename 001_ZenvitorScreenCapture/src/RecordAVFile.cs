@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows;
 using Zenvitor.CommUtilities;
+using Zenvitor.Utils.Record;
 using System.Linq;
 
 namespace Zenvitor.ScreenCapture
