@@ -1,5 +1,4 @@
 using Zenvitor.CommUtilities.NativeMethod;
-using Zenvitor.Screenshot;
 using Zenvitor.Utils.Record;
 using System;
 using System.Collections.Generic;
