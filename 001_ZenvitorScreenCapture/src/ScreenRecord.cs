@@ -151,6 +151,11 @@ namespace Zenvitor.ScreenCapture
             RecOptions.RecordType = enumRecType.REC_TYPE_RECT;
         }
 
+        /// <summary>
+        /// The area goes where the mouse goes.
+        /// </summary>
+        protected override bool HasGripper { get { return false; } }
+
         public override bool DoRecording()
         {
             if (!base.DoRecording())
