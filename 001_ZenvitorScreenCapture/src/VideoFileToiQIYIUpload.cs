@@ -1,3 +1,5 @@
+using Zenvitor.Utils;
+
 namespace Zenvitor.ScreenCapture
 {
 	internal class VideoFileToiQIYIUpload : IUpload
