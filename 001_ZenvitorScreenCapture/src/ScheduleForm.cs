@@ -1,4 +1,5 @@
 using Zenvitor.ScreenCapture.Controls;
+using Zenvitor.Screenshot;
 using Zenvitor.WinAPI;
 using Zenvitor.WinAPI.Enums;
 using System;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Zenvitor.Net.Upload;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -1,5 +1,6 @@
 using Zenvitor.CommUtilities.Showmore;
 using log4net;
+using Zenvitor.Utils;
 using Zenvitor.Utils.Record;
 namespace Zenvitor.ScreenCapture
 {
@@ -55,6 +56,16 @@ namespace Zenvitor.ScreenCapture
                 Permission = metaData.Permission
             };
             log.InfoFormat("Uploading: {0}.", metaData.ToString());
+            uploader.StartUpload((u, e) => { }, (u, e) =>
+            {
+                if (!canceled) UploadingProgressChanged(e.ProgressPercentage);
+            }, (u, e) =>
+            {
+                finished = true;
+                if (canceled) return;
+                log.InfoFormat("Uploading finished: {0}, {1}.", FilePath, e.Error?.Message ?? e.VideoUrl);
+                UploadingResultGot(e.Error == null ? 0 : 1, e.Error == null ? e.VideoUrl : null);
+            });
             
             return true;
         }

@@ -1,6 +1,7 @@
 namespace Zenvitor.ScreenCapture
 {
 	using Zenvitor.Net.Upload;
+	using Zenvitor.Utils;
 	using System;
     using System.Windows;
     using System.IO;

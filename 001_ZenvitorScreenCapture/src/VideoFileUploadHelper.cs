@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using System.IO;
 using System;
 using Zenvitor.Net.Upload;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture
 {

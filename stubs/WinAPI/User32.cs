@@ -629,6 +629,22 @@ namespace Zenvitor.WinAPI
 
         #endregion
 
+        /// <summary>
+        /// Logging off or shutting down is the host's part: the request (its EWX_ flags) is only
+        /// recorded here and traced, and the machine keeps running.
+        /// </summary>
+        public static readonly List<uint> ExitRequests = new List<uint>();
+
+        public static bool ExitWindowsEx(uint uFlags, uint dwReason)
+        {
+            System.Diagnostics.Trace.TraceInformation("ExitWindowsEx(0x{0:X}, 0x{1:X}) requested.", uFlags, dwReason);
+            lock (ExitRequests)
+            {
+                ExitRequests.Add(uFlags);
+            }
+            return true;
+        }
+
         public static Exception CreateWin32Exception(string method)
         {
             Win32Exception exception = new Win32Exception(Win32.GetLastErrorCode());

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Zenvitor.ScreenCapture;
+using Zenvitor.Screenshot;
+using Zenvitor.WinAPI;
+
+namespace Zenvitor.Tests
+{
+    /// <summary>
+    /// Scheduled screenshots on the X display (Xvfb), and the task list kept by TaskIO.
+    /// </summary>
+    public class ScheduledTaskTests
+    {
+        private static readonly Color Fill = Color.FromArgb(200, 40, 40);
+
+        [Fact]
+        public void TaskStoppingAfterThreeCapturesWritesThreeImagesOfItsAreaThenShutsDown()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "schedtask_" + Guid.NewGuid().ToString("N"));
+            int exitRequests = User32.ExitRequests.Count;
+            var task = new ScheduledTask
+            {
+                Name = "t", Action = ScheduledTask.TaskAction.CustomArea, Region = new Rectangle(60, 70, 90, 50),
+                Interval = 1, StopType = ScheduledTask.TaskStop.AfterTimes, RepeatStopCount = 3, Shutdown = true,
+                OutputDir = dir, StartTime = DateTime.Now
+            };
+            var changes = new List<string>();
+            task.PropertyChanged += (s, e) => { lock (changes) changes.Add(e.PropertyName); };
+
+            using (Form form = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None, BackColor = Fill, TopMost = true, ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual, Location = new Point(40, 50), Size = new Size(160, 120)
+            })
+            {
+                form.Show();
+                Assert.True(task.IsStartTime(DateTime.Now));
+                Wait(500);
+                task.Start();
+                Assert.Equal(ScheduledTask.TaskStatus.Running, task.Status);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (task.Status == ScheduledTask.TaskStatus.Running && watch.ElapsedMilliseconds < 15000) Wait(50);
+            }
+
+            Assert.Equal(ScheduledTask.TaskStatus.Stopped, task.Status);
+            Assert.Equal(3, task.CapturedCount);
+            string[] files = Directory.GetFiles(dir);
+            Assert.Equal(3, files.Length);
+            foreach (string file in files)
+            {
+                using (var image = new Bitmap(file))
+                {
+                    Assert.Equal(new Size(90, 50), image.Size);
+                    Color c = image.GetPixel(45, 25);
+                    Assert.True(Math.Abs(c.R - Fill.R) < 10 && Math.Abs(c.G - Fill.G) < 10 && Math.Abs(c.B - Fill.B) < 10, c.ToString());
+                }
+            }
+            Assert.Equal(exitRequests + 1, User32.ExitRequests.Count);
+            Assert.Contains("CapturedCount", changes);
+            Assert.Equal(2, changes.Count(p => p == "Status"));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void TaskListRoundTripsAndOutdatedTasksAreDroppedOnLoad()
+        {
+            DateTime past = DateTime.Now.AddDays(-1), future = DateTime.Now.AddHours(2);
+            var saved = new List<ScheduledTask>
+            {
+                new ScheduledTask
+                {
+                    Name = "daily", Daily = true, DaysOn = { 1, 3 }, StartTime = past, StopTime = past.AddHours(1),
+                    StopType = ScheduledTask.TaskStop.AtTime, Action = ScheduledTask.TaskAction.CustomArea,
+                    Region = new Rectangle(1, 2, 30, 40), Interval = 90, OutputDir = "/tmp/out", Shutdown = true
+                },
+                new ScheduledTask { Name = "once", StartTime = future, StopType = ScheduledTask.TaskStop.AfterTimes, RepeatStopCount = 7 },
+                new ScheduledTask { Name = "outdated", StartTime = past }
+            };
+            TaskIO.SaveTaskListToXml(saved);
+
+            List<ScheduledTask> read = TaskIO.ReadTaskListFormXml();
+            Assert.Equal(new[] { "daily", "once", "outdated" }, read.Select(t => t.Name));
+            ScheduledTask daily = read[0];
+            Assert.True(daily.Daily);
+            Assert.Equal(new[] { 1, 3 }, daily.DaysOn);
+            Assert.Equal(past, daily.StartTime);
+            Assert.Equal(past.AddHours(1), daily.StopTime);
+            Assert.Equal(ScheduledTask.TaskStop.AtTime, daily.StopType);
+            Assert.Equal(ScheduledTask.TaskAction.CustomArea, daily.Action);
+            Assert.Equal(new Rectangle(1, 2, 30, 40), daily.Region);
+            Assert.Equal(90, daily.Interval);
+            Assert.Equal("/tmp/out", daily.OutputDir);
+            Assert.True(daily.Shutdown);
+            Assert.Equal(7, read[1].RepeatStopCount);
+            Assert.Equal(ScheduledTask.TaskStatus.Waiting, read[1].Status);
+
+            ScheduleTaskProcessor.LoadTasks();
+            Assert.Equal(new[] { "daily", "once" }, ScheduleTaskProcessor.TaskList.Select(t => t.Name).OrderBy(n => n));
+            TaskIO.SaveTaskListToXml(new List<ScheduledTask>());
+        }
+
+        private static void Wait(int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+    }
+}
