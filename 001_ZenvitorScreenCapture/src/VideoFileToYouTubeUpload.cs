@@ -1,11 +1,11 @@
 namespace Zenvitor.ScreenCapture
 {
 	using Zenvitor.Net.Upload;
-	using Zenvitor.Utils;
 	using System;
     using System.Windows;
     using System.IO;
     using System.ComponentModel;
+    using Zenvitor.Utils;
 
     internal class VideoFileToYouTubeUpload : IUpload
     {
