@@ -13,7 +13,6 @@ using Newtonsoft.Json.Linq;
 using log4net;
 using Zenvitor.CommUtilities;
 using Zenvitor.CommUtilities.Showmore;
-using Zenvitor.CommUtilities.EasyHttp;
 using Zenvitor.CommUtilities.Native;
 using Zenvitor.Utils;
 
