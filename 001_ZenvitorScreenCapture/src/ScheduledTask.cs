@@ -142,12 +142,18 @@ namespace Zenvitor.Screenshot
                 lastStartDay = runStart.Date;
                 capturedCount = 0;
                 timer = new Timer(OnTimer);
-                timer.Change(0, Timeout.Infinite);
             }
 
             log.InfoFormat("Task {0} started.", Name);
             PropertyChanged(this, new PropertyChangedEventArgs("CapturedCount"));
             Status = TaskStatus.Running;
+
+            // Armed only now, so a run that ends at its first capture cannot be marked running
+            // after it has stopped.
+            lock (sync)
+            {
+                timer?.Change(0, Timeout.Infinite);
+            }
         }
 
         /// <summary>
