@@ -35,7 +35,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void FormResourcesLoadUnderTheFormsFullName()
         {
-            var rm = new ResourceManager("Zenvitor.ScreenCapture.Forms.ImageEditorForm", Program);
+            var rm = new ResourceManager("Zenvitor.ScreenCapture.ImageEditorForm", Program);
             using (var icon = (Icon)rm.GetObject("$this.Icon"))
             using (var image = (Image)rm.GetObject("tsDrawBtnLine.Image"))
             {

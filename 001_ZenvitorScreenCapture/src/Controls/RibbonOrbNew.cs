@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using log4net;
-using Zenvitor.ScreenCapture.Helpers;
 using Zenvitor.ScreenCapture.Drawing;
 
 namespace Zenvitor.ScreenCapture.Controls

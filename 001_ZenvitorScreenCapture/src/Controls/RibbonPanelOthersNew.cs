@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LangRes;
+using Zenvitor.ScreenCapture.Forms;
 
 namespace Zenvitor.ScreenCapture.Controls
 {

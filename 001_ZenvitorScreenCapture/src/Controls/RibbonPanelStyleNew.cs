@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Linq;
 using Zenvitor.ScreenCapture.Drawing;
-using Zenvitor.ScreenCapture.Enums;
-using Zenvitor.ScreenCapture.FileStreamProcessor;
-using Zenvitor.ScreenCapture.Localize;
 using Zenvitor.ScreenCapture.Properties;
-using Zenvitor.ScreenCapture.Util;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.ScreenCapture.Controls

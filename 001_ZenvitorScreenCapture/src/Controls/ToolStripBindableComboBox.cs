@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace Zenvitor.ScreenCapture.Controls
 {
-    [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public class ToolStripBindableComboBox : ToolStripComboBox, INotifyPropertyChanged
     {
         private IContainer components = null;

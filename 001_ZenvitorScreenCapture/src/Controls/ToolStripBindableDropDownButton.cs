@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 namespace Zenvitor.ScreenCapture.Controls
 {
-    [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public class ToolStripBindableDropDownButton : ToolStripDropDownButton, INotifyPropertyChanged
     {
         private IContainer components = null;

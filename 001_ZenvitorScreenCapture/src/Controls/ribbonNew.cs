@@ -11,7 +11,7 @@ namespace Zenvitor.ScreenCapture.Controls
 
     public class RibbonNew : UserControl
     {
-        ILog log = LogManager.GetLogger(typeof(RibbonOrbMain));
+        ILog log = LogManager.GetLogger(typeof(RibbonNew));
         /// <summary>
         /// Each tab is stored with its header button so that a button selection can be matched back
         /// to its tab.

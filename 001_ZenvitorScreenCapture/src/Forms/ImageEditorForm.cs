@@ -3,24 +3,28 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
+using System.IO;
 using System.Windows.Forms;
 
 using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCapture.Drawing.Containers;
 using Zenvitor.ScreenCapture.Drawing.Fields;
 using Zenvitor.ScreenCapture.Drawing.Binding;
+using Zenvitor.ScreenCapture.Forms;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
+using Zenvitor.Utils.Controls;
 using log4net;
 
-namespace Zenvitor.ScreenCapture.Forms {
+namespace Zenvitor.ScreenCapture {
 	/// <summary>
 	/// Editor window that hosts one EditSurface inside panelImg and routes toolbar, menu and
 	/// property controls to it. Most handlers dereference edittingSurface directly, so they assume
 	/// a surface has been attached through EdittingSurface first.
 	/// </summary>
-	public class ImageEditorForm : Form {
+	public partial class ImageEditorForm : Form {
         private ILog log = LogManager.GetLogger(typeof(ImageEditorForm));
         private System.Windows.Forms.ToolStrip toolStripDrawing;
         private System.Windows.Forms.ToolStripButton tsDrawBtnSelect;
@@ -101,6 +105,257 @@ namespace Zenvitor.ScreenCapture.Forms {
         private System.Windows.Forms.ToolStripMenuItem menuEditDelete;
         private System.ComponentModel.IContainer components = null;
 
+        private static ImageEditorForm instance;
+        /// <summary>
+        /// The open images, in the order of their tabs.
+        /// </summary>
+        private readonly List<EditSurface> surfaces = new List<EditSurface>();
+        private ImageTabControl tabImages;
+
+        /// <summary>
+        /// The one editor window, made on first use and again after it was closed.
+        /// </summary>
+        public static ImageEditorForm Instance {
+            get {
+                if (instance == null || instance.IsDisposed) {
+                    instance = new ImageEditorForm();
+                }
+                return instance;
+            }
+        }
+
+        public static void ShowForm() {
+            ImageEditorForm form = Instance;
+            form.Show();
+            if (form.WindowState == FormWindowState.Minimized) {
+                form.WindowState = FormWindowState.Normal;
+            }
+            form.Activate();
+        }
+
+        /// <summary>
+        /// Opens the surface in a new tab and makes it the one being edited.
+        /// </summary>
+        public static void AddSurface(EditSurface surf) {
+            Instance.AddSurfaceTab(surf);
+        }
+
+        /// <summary>
+        /// The image is copied out of the file, so the file stays free to be saved over.
+        /// </summary>
+        public static void OpenFile(string path) {
+            Image img;
+            using (Image fileImage = Image.FromFile(path)) {
+                img = new Bitmap(fileImage);
+            }
+            AddSurface(new EditSurface(img) { ImageFullName = path });
+        }
+
+        private void AddSurfaceTab(EditSurface surf) {
+            surfaces.Add(surf);
+            tabImages.RelatedSurfaceList = surfaces;
+            tabImages.TabPages.Add(new TabPage(Path.GetFileName(surf.ImageFullName)) { ToolTipText = surf.ImageFullName });
+            tabImages.SelectedIndex = surfaces.Count - 1;
+            if (edittingSurface != surf) {
+                EdittingSurface = surf;
+            }
+        }
+
+        /// <summary>
+        /// The tabs only show the names; the selected tab's surface is shown in panelImg.
+        /// </summary>
+        private void InitializeTabs() {
+            tabImages = new ImageTabControl { Dock = DockStyle.Top, AutoSize = false };
+            tabImages.Height = tabImages.ItemSize.Height + 2;
+            tabImages.SelectedIndexChanged += (sender, e) => {
+                int index = tabImages.SelectedIndex;
+                if (index >= 0 && index < surfaces.Count && surfaces[index] != edittingSurface) {
+                    EdittingSurface = surfaces[index];
+                }
+            };
+            tabImages.PageClosing += OnPageClosing;
+            tabImages.PageClosed += OnPageClosed;
+            Controls.Add(tabImages);
+            panelImg.Dock = DockStyle.Fill;
+            ClientSize = new Size(ClientSize.Width + 300, ClientSize.Height + 200);
+        }
+
+        /// <summary>
+        /// A modified image is offered for saving first; cancelling the question or the save keeps the tab.
+        /// </summary>
+        private void OnPageClosing(object sender, PageClosingEventArgs e) {
+            EditSurface surf = surfaces[e.ClosingPageIndex];
+            if (!surf.Modified || e.SaveNoneChosen) {
+                return;
+            }
+            tabImages.SelectedIndex = e.ClosingPageIndex;
+            DialogResult answer = MessageBoxForm.Show(LangEx.Get("ImageEditorMessageSaveModified"), tabImages.TabPages[e.ClosingPageIndex].Text,
+                                                      MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            e.Canceled = answer == DialogResult.Cancel || (answer == DialogResult.Yes && !SaveSurface(surf, null));
+        }
+
+        private void OnPageClosed(object sender, PageClosedEventArgs e) {
+            EditSurface surf = surfaces[e.ClosedPageIndex];
+            surfaces.RemoveAt(e.ClosedPageIndex);
+            if (surf == edittingSurface) {
+                EdittingSurface = surfaces.Count > 0 ? surfaces[Math.Min(e.ClosedPageIndex, surfaces.Count - 1)] : null;
+            }
+            surf.Dispose();
+        }
+
+        /// <summary>
+        /// Saves to the surface's own file when it has one, otherwise (or with a format) through the save dialog.
+        /// </summary>
+        private bool SaveSurface(EditSurface surf, string format) {
+            string path = surf.ImageFullName;
+            if (format == null && Path.IsPathRooted(path ?? "") && File.Exists(path)) {
+                using (FileDestination dest = new FileDestination(path)) {
+                    if (!dest.Export(surf)) {
+                        return false;
+                    }
+                }
+            } else {
+                using (FileDialogDestionation dest = new FileDialogDestionation(format) { FileName = Path.GetFileNameWithoutExtension(path) }) {
+                    if (!dest.Export(surf)) {
+                        return false;
+                    }
+                    path = dest.DstFilePath;
+                }
+            }
+            surf.ImageFullName = path;
+            surf.Modified = false;
+            tabImages.TabPages[surfaces.IndexOf(surf)].Text = Path.GetFileName(path);
+            tabImages.Invalidate();
+            return true;
+        }
+
+        /// <summary>
+        /// Carries out what the ribbon asks for.
+        /// </summary>
+        private void OnEditorOperation(EditorOperation operation) {
+            EditSurface surf = edittingSurface;
+            switch (operation) {
+                case EditorOperation.New:
+                    NewImage();
+                    break;
+                case EditorOperation.Open:
+                    menuFileOpen_Click(this, EventArgs.Empty);
+                    break;
+                case EditorOperation.OpenFromClipboard:
+                    Image clipboardImage = ClipboardProcessor.GetImage();
+                    if (clipboardImage != null) {
+                        AddSurface(new EditSurface(clipboardImage) { ImageFullName = FileNameProcessor.GenerateFileName(FileNameRule.Simple) });
+                    }
+                    break;
+                case EditorOperation.Close:
+                    tabImages.CloseSelectedPage();
+                    break;
+                case EditorOperation.Exit:
+                    Close();
+                    break;
+                case EditorOperation.SaveAll:
+                    SaveAll();
+                    break;
+                default:
+                    if (surf != null) {
+                        OnSurfaceOperation(surf, operation);
+                    }
+                    break;
+            }
+        }
+
+        private void OnSurfaceOperation(EditSurface surf, EditorOperation operation) {
+            switch (operation) {
+                case EditorOperation.Save:
+                    SaveSurface(surf, null);
+                    break;
+                case EditorOperation.SaveAsPng:
+                case EditorOperation.SaveAsJpg:
+                case EditorOperation.SaveAsBmp:
+                case EditorOperation.SaveAsGif:
+                case EditorOperation.SaveAsTiff:
+                case EditorOperation.SaveAsPdf:
+                    SaveSurface(surf, operation.ToString().Substring("SaveAs".Length).ToLower());
+                    break;
+                case EditorOperation.Print:
+                    using (PrintDestionation printer = new PrintDestionation()) {
+                        printer.Export(surf);
+                    }
+                    break;
+                case EditorOperation.Upload: ShareImage.ToCloud(surf, this); break;
+                case EditorOperation.ShareToFacebook: ShareImage.ToFacebook(surf, this); break;
+                case EditorOperation.ShareToTwitter: ShareImage.ToTwitter(surf, this); break;
+                case EditorOperation.ShareToGooglePlus: ShareImage.ToGooglePlus(surf, this); break;
+                case EditorOperation.ShareToPinterest: ShareImage.ToPinterest(surf, this); break;
+                case EditorOperation.ShareToEmail: ShareImage.ToEmail(surf, this); break;
+                case EditorOperation.ShareToSinaWeibo: ShareImage.ToSinaWeibo(surf, this); break;
+                case EditorOperation.ShareToDouban: ShareImage.ToDouban(surf, this); break;
+                case EditorOperation.ShareToQZone: ShareImage.ToQZone(surf, this); break;
+                case EditorOperation.ShareToQQ: ShareImage.ToQQ(surf, this); break;
+                case EditorOperation.ShareToLinkedIn: ShareImage.ToLinkedIn(surf, this); break;
+                case EditorOperation.Select:
+                    surf.DrawingMode = DrawingModes.Freeze;
+                    break;
+                case EditorOperation.SelectAll:
+                    surf.DrawingMode = DrawingModes.Freeze;
+                    surf.SelectAllElements();
+                    break;
+                case EditorOperation.FullScreenShow:
+                    ShowFullScreen(surf);
+                    break;
+            }
+        }
+
+        private void NewImage() {
+            using (NewImageSettingForm form = new NewImageSettingForm()) {
+                if (form.ShowDialog(this) != DialogResult.OK) {
+                    return;
+                }
+                Image img = form.CreateFromClipboard ? ClipboardProcessor.GetImage() : null;
+                if (img == null) {
+                    img = ImageOperator.CreateEmptyBitmap(form.ResultWidth, form.ResultHeight, System.Drawing.Imaging.PixelFormat.Format32bppArgb, form.ResultBackColor, 96f, 96f);
+                }
+                AddSurface(new EditSurface(img) { ImageFullName = FileNameProcessor.GenerateFileName(FileNameRule.Simple) });
+            }
+        }
+
+        /// <summary>
+        /// Writes each image (only the modified ones unless the user asks for all) into the chosen folder and format.
+        /// </summary>
+        private void SaveAll() {
+            using (SaveAllForm form = new SaveAllForm()) {
+                if (form.ShowDialog(this) != DialogResult.OK) {
+                    return;
+                }
+                foreach (EditSurface surf in surfaces) {
+                    if (!surf.Modified && !form.SaveUnmodified) {
+                        continue;
+                    }
+                    using (FileDestination dest = new FileDestination(form.SaveDirectory, Path.GetFileNameWithoutExtension(surf.ImageFullName), form.FileFormat)) {
+                        if (dest.Export(surf)) {
+                            surf.ImageFullName = dest.FullPath;
+                            surf.Modified = false;
+                        }
+                    }
+                }
+                tabImages.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Shows the image alone on the whole screen until a click or a key.
+        /// </summary>
+        private void ShowFullScreen(EditSurface surf) {
+            using (Form view = new Form { FormBorderStyle = FormBorderStyle.None, WindowState = FormWindowState.Maximized, BackColor = Color.Black, KeyPreview = true })
+            using (PictureBox picture = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Image = surf.GetImageForExport() }) {
+                view.Controls.Add(picture);
+                picture.Click += (sender, e) => view.Close();
+                view.KeyDown += (sender, e) => view.Close();
+                view.ShowDialog(this);
+                picture.Image.Dispose();
+            }
+        }
+
         /// <summary>
         /// The setter goes through SetSurface so that binding, sizing and event wiring happen on
         /// every assignment, not only on the first.
@@ -115,7 +370,16 @@ namespace Zenvitor.ScreenCapture.Forms {
         /// </summary>
         private ImageEditorForm() {
             InitializeComponent();
+            InitializeTabs();
+            InitializeRibbon();
+            foreach (Control control in new Control[] { menuEditorMain, toolStripDrawing, toolStripProperties, statusStripBottom, tabImages, panelImg }) {
+                control.BringToFront();
+            }
         }
+
+        partial void InitializeRibbon();
+
+        partial void OnRibbonSurfaceChanged(EditSurface oldSurf, EditSurface newSurf);
 
         private ImageEditorForm(EditSurface surf) : this() {
             EdittingSurface = surf;
@@ -127,7 +391,12 @@ namespace Zenvitor.ScreenCapture.Forms {
         /// panel before it is added as a child control.
         /// </summary>
         private void SetSurface(EditSurface surf) {
+            EditSurface oldSurf = edittingSurface;
             RemoveSurface();
+            if (surf == null) {
+                OnRibbonSurfaceChanged(oldSurf, null);
+                return;
+            }
             BindSurfaceFieldAndControls(surf);
 
             // Attach surface
@@ -136,6 +405,7 @@ namespace Zenvitor.ScreenCapture.Forms {
             edittingSurface.ResizeByParent(panelImg.ClientSize.Width, panelImg.ClientSize.Height);
 
             this.panelImg.Controls.Add(edittingSurface);
+            edittingSurface.Visible = true;
 
             // Stretch the surface so it at least fills the panel's client area. For example, a
             // 400x300 surface in a panel with a 734x335 client area becomes 734x335. A larger
@@ -152,10 +422,20 @@ namespace Zenvitor.ScreenCapture.Forms {
             // right away instead of waiting for the first size change.
             surf.SurfaceSizeChanged += OnSurfaceSizeChanged;
             OnSurfaceSizeChanged(this, null);
+            OnRibbonSurfaceChanged(oldSurf, surf);
         }
 
+        /// <summary>
+        /// The surface put aside is hidden, so bindings that check the editing surface leave it alone.
+        /// </summary>
         private void RemoveSurface() {
-            // 暂未使用
+            if (edittingSurface != null) {
+                edittingSurface.MouseMove -= OnSurfaceMouseMove;
+                edittingSurface.SurfaceSizeChanged -= OnSurfaceSizeChanged;
+                edittingSurface.Visible = false;
+                panelImg.Controls.Remove(edittingSurface);
+                edittingSurface = null;
+            }
         }
 
         /// <summary>
@@ -500,10 +780,10 @@ namespace Zenvitor.ScreenCapture.Forms {
         }
 
         /// <summary>
-        /// The surface is released when the form closes.
+        /// Every tab is closed, each modified image offered for saving; cancelling keeps the window.
         /// </summary>
         private void ImageEditorForm_FormClosing(object sender, FormClosingEventArgs e) {
-            edittingSurface.Dispose();
+            e.Cancel = !tabImages.CloseAllPages();
         }
 
         /// <summary>
@@ -519,8 +799,7 @@ namespace Zenvitor.ScreenCapture.Forms {
         }
 
         /// <summary>
-        /// If Image.FromFile throws, the old surface is neither disposed nor replaced. Only a
-        /// successfully loaded image replaces it.
+        /// The chosen file opens in a new tab; if it cannot be read, nothing changes.
         /// </summary>
         private void menuFileOpen_Click(object sender, EventArgs e) {
             OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -531,14 +810,7 @@ namespace Zenvitor.ScreenCapture.Forms {
             openFileDialog.ShowHelp = true;
             if (openFileDialog.ShowDialog() == DialogResult.OK) {
                 try {
-                    // GDI+ keeps the source file open for as long as an Image created with
-                    // FromFile is alive.
-                    Image img = Image.FromFile(openFileDialog.FileName);
-                    if (this.edittingSurface != null) {
-                        // The old surface is disposed before the new one is assigned.
-                        this.edittingSurface.Dispose();
-                    }
-                    EdittingSurface = new EditSurface(img);
+                    OpenFile(openFileDialog.FileName);
                 } catch (Exception ex) {
                     Msgbox.error(ex.Message, "");
                     log.Error("Failed to open file " + openFileDialog.FileName + ", " + ex.Message);
@@ -552,7 +824,9 @@ namespace Zenvitor.ScreenCapture.Forms {
         /// </summary>
         private void menuFileCopy_Click(object sender, EventArgs e) {
             try {
-                ClipboardProcessor.SetClipboardData(edittingSurface);
+                using (Image image = edittingSurface.GetImageForExport()) {
+                    ClipboardProcessor.SetClipboardData(image);
+                }
             } catch (Exception ex) {
                 string errorMsg = "Failed to copy surface to clipboard, " + ex.Message;
                 log.Error(errorMsg);
@@ -593,6 +867,9 @@ namespace Zenvitor.ScreenCapture.Forms {
         /// without calling the base class also suppresses those menu shortcuts.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
+            if (edittingSurface == null) {
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
             if (!edittingSurface.KeysLocked) {
                 if (edittingSurface.ProcessCmdKey(keyData)) {
                     return true;
