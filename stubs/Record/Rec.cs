@@ -23,11 +23,6 @@ namespace Zenvitor.Utils.Record
         public string DurationString { get; set; }
     }
 
-    public static class Config
-    {
-        public static string LogFile { get { return Path.Combine(Path.GetTempPath(), "Zenvitor", "Record.log"); } }
-    }
-
     public static class Rec
     {
         public delegate void onStartEventHandler(string identify);

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Zenvitor.ScreenCapture.Forms;
+using Zenvitor.Utils;
 
 namespace Zenvitor.ScreenCapture.Controls
 {

@@ -17,6 +17,7 @@ using Zenvitor.ScreenCaptureImage;
 
 using Zenvitor.Utils.Controls;
 using log4net;
+using Zenvitor.Utils.Controls;
 
 namespace Zenvitor.ScreenCapture {
 	/// <summary>
