@@ -15,7 +15,6 @@ using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
-using Zenvitor.Utils.Controls;
 using log4net;
 using Zenvitor.Utils.Controls;
 
