@@ -16,6 +16,8 @@ using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
 using log4net;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
 using Zenvitor.Utils.Controls;
 
 namespace Zenvitor.ScreenCapture {
@@ -274,8 +276,14 @@ namespace Zenvitor.ScreenCapture {
                 case EditorOperation.SaveAsBmp:
                 case EditorOperation.SaveAsGif:
                 case EditorOperation.SaveAsTiff:
-                case EditorOperation.SaveAsPdf:
                     SaveSurface(surf, operation.ToString().Substring("SaveAs".Length).ToLower());
+                    break;
+                case EditorOperation.SaveAsPdf:
+                    using (SaveFileDialog dialog = new SaveFileDialog { Filter = "PDF|*.pdf", FileName = Path.GetFileNameWithoutExtension(surf.ImageFullName) + ".pdf" }) {
+                        if (dialog.ShowDialog(this) == DialogResult.OK) {
+                            SavePdf(surf, dialog.FileName);
+                        }
+                    }
                     break;
                 case EditorOperation.Print:
                     using (PrintDestionation printer = new PrintDestionation()) {
@@ -303,6 +311,26 @@ namespace Zenvitor.ScreenCapture {
                 case EditorOperation.FullScreenShow:
                     ShowFullScreen(surf);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Writes a PDF of one page the size of the image, holding the image.
+        /// </summary>
+        internal static void SavePdf(ISurface surf, string path) {
+            using (MemoryStream png = new MemoryStream())
+            using (PdfDocument document = new PdfDocument()) {
+                ImageOutput.SaveToStream(surf, png, new OutputSettings { Format = OutputFormat.png });
+                png.Position = 0;
+                PdfPage page = document.AddPage();
+                using (XImage image = XImage.FromStream(png)) {
+                    page.Width = XUnit.FromPoint(image.PointWidth);
+                    page.Height = XUnit.FromPoint(image.PointHeight);
+                    using (XGraphics graphics = XGraphics.FromPdfPage(page)) {
+                        graphics.DrawImage(image, 0, 0);
+                    }
+                }
+                document.Save(path);
             }
         }
 
