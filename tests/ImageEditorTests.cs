@@ -56,13 +56,13 @@ namespace Zenvitor.Tests
                 Mouse(surface, "OnMouseMove", MouseButtons.Left, new Point(origin.X + 60, origin.Y + 50));
                 Mouse(surface, "OnMouseMove", MouseButtons.Left, new Point(origin.X + 100, origin.Y + 70));
                 Mouse(surface, "OnMouseUp", MouseButtons.Left, new Point(origin.X + 100, origin.Y + 70));
-                Assert.Equal(1, surface.Elements.Count);
+                Assert.Single(surface.Elements);
                 Assert.True(surface.Modified);
 
                 surface.Undo();
-                Assert.Equal(0, surface.Elements.Count);
+                Assert.Empty(surface.Elements);
                 surface.Redo();
-                Assert.Equal(1, surface.Elements.Count);
+                Assert.Single(surface.Elements);
 
                 Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Save);
                 Assert.False(surface.Modified);

@@ -270,8 +270,14 @@ namespace Zenvitor.ScreenCapture.Controls
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             base.OnControlRemoved(e);
+            // The removed page still counts until the removal ends, so the size is worked out after it.
             if (e.Control is TabPage)
-                UpdateItemSize();
+            {
+                if (IsHandleCreated)
+                    BeginInvoke((Action)UpdateItemSize);
+                else
+                    UpdateItemSize();
+            }
         }
 
         protected override void OnSizeChanged(EventArgs e)

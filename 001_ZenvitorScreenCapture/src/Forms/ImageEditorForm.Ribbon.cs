@@ -36,7 +36,8 @@ namespace Zenvitor.ScreenCapture {
             }
             ribbon.AddTab(tab);
             Controls.Add(ribbon);
-            UpdateRibbonPanels();
+            // The panels' own Visible compares with what is shown, so it takes effect once the window is.
+            Shown += (sender, e) => UpdateRibbonPanels();
         }
 
         partial void OnRibbonSurfaceChanged(EditSurface oldSurf, EditSurface newSurf) {
