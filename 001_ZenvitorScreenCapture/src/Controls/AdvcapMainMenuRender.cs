@@ -9,9 +9,25 @@ namespace Zenvitor.ScreenCapture.Controls
     /// </summary>
     public class AdvcapMainMenuRender : ToolStripProfessionalRenderer
     {
+        /// <summary>
+        /// The size item images are drawn at, centred where the image goes; empty keeps each image's own size.
+        /// </summary>
+        public Size ImageSize { get; set; }
+
         public AdvcapMainMenuRender() : base(new MenuColors())
         {
             RoundedEdges = false;
+        }
+
+        protected override void OnRenderItemImage(ToolStripItemImageRenderEventArgs e)
+        {
+            if (ImageSize.IsEmpty || e.Image == null)
+            {
+                base.OnRenderItemImage(e);
+                return;
+            }
+            Rectangle area = e.ImageRectangle;
+            e.Graphics.DrawImage(e.Image, new Rectangle(area.X + (area.Width - ImageSize.Width) / 2, area.Y + (area.Height - ImageSize.Height) / 2, ImageSize.Width, ImageSize.Height));
         }
 
         private class MenuColors : ProfessionalColorTable
