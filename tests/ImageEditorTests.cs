@@ -12,8 +12,8 @@ using Zenvitor.ScreenCaptureImage;
 namespace Zenvitor.Tests
 {
     /// <summary>
-    /// The image editor as the program opens it: a file opened through OpenFile, a rectangle drawn with the
-    /// tool bar's rectangle tool, undo and redo, and Save from the ribbon writing the file back.
+    /// The image editor as the program opens it: a file opened through OpenFile, an effect from the image
+    /// panel, a rectangle drawn with the tool bar's rectangle tool, undo and redo, and Save from the ribbon.
     /// </summary>
     public class ImageEditorTests
     {
@@ -26,6 +26,43 @@ namespace Zenvitor.Tests
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { new MouseEventArgs(buttons, buttons == MouseButtons.None ? 0 : 1, at.X, at.Y, 0) });
+        }
+
+        [Fact]
+        public void GrayscaleFromTheImagePanelIsUndone()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap red = new Bitmap(40, 30))
+            {
+                using (Graphics g = Graphics.FromImage(red))
+                {
+                    g.Clear(Color.Red);
+                }
+                red.Save(path, ImageFormat.Png);
+            }
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                var surface = form.EdittingSurface;
+                RibbonPanelImageNew panel = Field<RibbonPanelImageNew>(form, "panelImage");
+                panel.GetType().GetMethod("tsmiGray_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                using (Bitmap gray = (Bitmap)surface.GetImageForExport())
+                {
+                    Color pixel = gray.GetPixel(20, 15);
+                    Assert.True(pixel.R == pixel.G && pixel.G == pixel.B, pixel.ToString());
+                }
+                surface.Undo();
+                using (Bitmap undone = (Bitmap)surface.GetImageForExport())
+                {
+                    Assert.Equal(Color.Red.ToArgb(), undone.GetPixel(20, 15).ToArgb());
+                }
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+            }
         }
 
         [Fact]
