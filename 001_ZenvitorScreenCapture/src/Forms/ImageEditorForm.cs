@@ -187,7 +187,7 @@ namespace Zenvitor.ScreenCapture {
         /// </summary>
         private void OnPageClosing(object sender, PageClosingEventArgs e) {
             EditSurface surf = surfaces[e.ClosingPageIndex];
-            if (!surf.Modified || e.SaveNoneChosen) {
+            if (!surf.Modified) {
                 return;
             }
             tabImages.SelectedIndex = e.ClosingPageIndex;
@@ -305,7 +305,6 @@ namespace Zenvitor.ScreenCapture {
                     surf.DrawingMode = DrawingModes.Freeze;
                     break;
                 case EditorOperation.SelectAll:
-                    surf.DrawingMode = DrawingModes.Freeze;
                     surf.SelectAllElements();
                     break;
                 case EditorOperation.FullScreenShow:
