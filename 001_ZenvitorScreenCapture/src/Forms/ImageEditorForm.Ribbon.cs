@@ -35,6 +35,7 @@ namespace Zenvitor.ScreenCapture {
                 tab.AddPanel(panel);
             }
             ribbon.AddTab(tab);
+            ribbon.OnEditingSurfaceChanged(null, null);
             Controls.Add(ribbon);
             // The panels' own Visible compares with what is shown, so it takes effect once the window is.
             Shown += (sender, e) => UpdateRibbonPanels();
