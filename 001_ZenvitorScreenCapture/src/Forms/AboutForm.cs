@@ -7,7 +7,6 @@ using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.ScreenCaptureLanguage;
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.Utils;
-using Zenvitor.ScreenCapture.Processors;
 
 #endregion
 

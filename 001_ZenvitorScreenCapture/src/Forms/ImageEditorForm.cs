@@ -12,7 +12,6 @@ using Zenvitor.ScreenCapture.Drawing.Fields;
 using Zenvitor.ScreenCapture.Drawing.Binding;
 using Zenvitor.ScreenCapture.Forms;
 using Zenvitor.ScreenCapture.Controls;
-using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
 using log4net;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using Zenvitor.ScreenCapture.Forms;
 using Zenvitor.ScreenCapture.Controls;
-using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureLanguage;
 using Zenvitor.ScreenCaptureImage;
 
