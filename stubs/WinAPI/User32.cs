@@ -160,6 +160,26 @@ namespace Zenvitor.WinAPI
             return true;
         }
 
+        /// <summary>
+        /// Shapes the window to the region (IntPtr.Zero: the whole window again) and takes the
+        /// region handle over as Windows does: the top-level X window gets the region's rectangles
+        /// as its bounding shape, so the rest of it shows what lies beneath and lets clicks through.
+        /// </summary>
+        public static int SetWindowRgn(IntPtr hWnd, IntPtr hRgn, bool bRedraw)
+        {
+            RectangleF[] scans = null;
+            if (hRgn != IntPtr.Zero)
+            {
+                using (Region region = Region.FromHrgn(hRgn))
+                using (System.Drawing.Drawing2D.Matrix identity = new System.Drawing.Drawing2D.Matrix())
+                {
+                    scans = region.GetRegionScans(identity);
+                    region.ReleaseHrgn(hRgn);
+                }
+            }
+            return X11.Call(() => X11.Shape(X11.TopLevel(hWnd), scans) ? 1 : 0, 0);
+        }
+
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
             return X11.Call(() =>

@@ -239,6 +239,36 @@ namespace Zenvitor.WinAPI
             return window;
         }
 
+        /// <summary>
+        /// Sets the window's bounding shape to the rectangles (null: no shape, the whole window).
+        /// </summary>
+        internal static bool Shape(IntPtr window, RectangleF[] rects)
+        {
+            if (rects == null)
+            {
+                XShapeCombineMask(Display, window, 0, 0, 0, IntPtr.Zero, 0); // ShapeBounding, ShapeSet
+                return true;
+            }
+            XRectangle[] shape = new XRectangle[rects.Length];
+            for (int i = 0; i < rects.Length; i++)
+            {
+                Rectangle r = Rectangle.Round(rects[i]);
+                shape[i] = new XRectangle { x = (short)r.X, y = (short)r.Y, width = (ushort)r.Width, height = (ushort)r.Height };
+            }
+            XShapeCombineRectangles(Display, window, 0, 0, 0, shape, shape.Length, 0, 0); // ShapeBounding, ShapeSet, Unsorted
+            return true;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct XRectangle
+        {
+            public short x, y;
+            public ushort width, height;
+        }
+
+        [DllImport("libXext.so.6")] private static extern void XShapeCombineRectangles(IntPtr display, IntPtr window, int kind, int x, int y, XRectangle[] rects, int count, int op, int ordering);
+        [DllImport("libXext.so.6")] private static extern void XShapeCombineMask(IntPtr display, IntPtr window, int kind, int x, int y, IntPtr pixmap, int op);
+
         internal static string Title(IntPtr window)
         {
             string title = ReadText(window, XInternAtom(Display, "_NET_WM_NAME", false), false);
