@@ -35,7 +35,29 @@ namespace Zenvitor.ScreenCapture
         protected bool mouseIsDown;
         protected bool fixedMouseMoving;
 
+        private Image dimmedImage;
+
         public CaptureSurface Surf { get; private set; }
+
+        /// <summary>
+        /// The screenshot under the mask, made on first use (the older capture forms paint it as
+        /// their background).
+        /// </summary>
+        protected Image backgroundImage
+        {
+            get
+            {
+                if (dimmedImage == null && orginalImage != null)
+                {
+                    dimmedImage = new Bitmap(orginalImage);
+                    using (Graphics g = Graphics.FromImage(dimmedImage))
+                    {
+                        g.FillRectangle(maskBrush, 0, 0, dimmedImage.Width, dimmedImage.Height);
+                    }
+                }
+                return dimmedImage;
+            }
+        }
 
         protected Zoomer Zoomer { get { return zoomer; } }
 
@@ -215,6 +237,7 @@ namespace Zenvitor.ScreenCapture
             {
                 animationTimer.Dispose();
                 maskBrush.Dispose();
+                dimmedImage?.Dispose();
             }
             base.Dispose(disposing);
         }
