@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using log4net;
 
 using Zenvitor.ScreenCapture.Drawing;
-using Zenvitor.ScreenCapture.Renderers;
 using Zenvitor.ScreenCapture.Properties;
 
 namespace Zenvitor.ScreenCapture

@@ -1,7 +1,6 @@
 using System;
 
 using Zenvitor.ScreenCaptureImage;
-using Zenvitor.Net.SNS;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Threading;
 using Zenvitor.ScreenCapture.Drawing;
-using Zenvitor.tmp;
 using SD = System.Drawing;
 using SWF = System.Windows.Forms;
 using Zenvitor.ScreenCaptureImage;

@@ -6,7 +6,6 @@ using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCapture.Drawing.Filters;
 using log4net;
 using Zenvitor.ScreenCaptureImage;
-using Zenvitor.ScreenCapture.Helpers;
 
 namespace Zenvitor.ScreenCapture
 {

@@ -10,7 +10,6 @@ using Zenvitor.CommUtilities.Native.Common;
 using Zenvitor.CommUtilities.Native.Unlimited;
 using Zenvitor.CommUtilities.Native.Passport;
 using Zenvitor.Utils.Record;
-using Zenvitor.ScreenCapture.Data;
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCapture.Forms;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using log4net;
-using Zenvitor.CommUtilities.Utils;
 
 namespace Zenvitor.ScreenCapture
 {
@@ -153,7 +152,7 @@ namespace Zenvitor.ScreenCapture
                     return false;
                 }
 
-                string strDec = Zenvitor.CommUtilities.Utils.Base64.Decode(str, false);
+                string strDec = Zenvitor.Utils.Base64.Decoder(str);
                 int nIdx = strDec.IndexOf('#');
                 if (nIdx == -1 || nIdx == 0 || nIdx == strDec.Length - 1)
                 {

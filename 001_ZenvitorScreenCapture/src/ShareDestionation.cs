@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Zenvitor.ScreenCaptureImage;
-using Zenvitor.Net.SNS;
 
 namespace Zenvitor.ScreenCapture
 {

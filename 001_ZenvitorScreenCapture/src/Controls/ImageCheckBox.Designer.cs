@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.ScreenCaptureImage;
-using Zenvitor.ScreenCaptureImage.Native;
 
 namespace Zenvitor.ScreenCapture.Controls
 {
