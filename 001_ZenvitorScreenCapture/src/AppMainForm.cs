@@ -1,6 +1,7 @@
 using Zenvitor.CommUtilities.Native;
 using Zenvitor.Utils.MouseHook;
 using Zenvitor.WinAPI;
+using Zenvitor.ScreenCapture.Processors;
 using log4net;
 using System;
 using System.Collections.Generic;

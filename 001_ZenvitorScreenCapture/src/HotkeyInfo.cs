@@ -43,7 +43,7 @@ namespace Zenvitor.ScreenCapture
             set;
         }
 
-        public HotkeyInfo(string name, string showingText, string key, HotKeyHandler handler)
+        public HotkeyInfo(string name, string showingText, string key, HotKeyHandler handler = null)
         {
             Name = name;
             ShowingText = showingText;

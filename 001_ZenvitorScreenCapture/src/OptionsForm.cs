@@ -9,6 +9,8 @@
  */
 namespace Zenvitor.ScreenCapture {
     using Zenvitor.CommUtilities;
+    using Zenvitor.CommUtilities.Native;
+    using Zenvitor.Utils.Record;
     using Zenvitor.ScreenCaptureImage;
     using System;
     using System.Collections.Generic;

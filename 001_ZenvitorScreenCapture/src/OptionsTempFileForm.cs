@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
+using Zenvitor.CommUtilities.Native;
+using Zenvitor.Utils.Record;
 namespace Zenvitor.ScreenCapture
 {
     public partial class OptionsTempFileForm : FrameForm

@@ -9,6 +9,7 @@ using Zenvitor.CommUtilities.Native;
 using Zenvitor.CommUtilities.Native.Common;
 using Zenvitor.CommUtilities.Native.Unlimited;
 using Zenvitor.CommUtilities.Native.Passport;
+using Zenvitor.Utils;
 using Zenvitor.Utils.Record;
 using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Processors;

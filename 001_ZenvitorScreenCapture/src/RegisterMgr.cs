@@ -23,6 +23,10 @@ namespace Zenvitor.ScreenCapture
         public static bool IsRegistered { get { return Account.IsActived; } }
 
         /// <summary>
+        /// The registered e-mail is shown unless the build registers with a licence code alone.
+        /// </summary>
+        public static bool RegisterUserShowOnUI { get { return !OnlyLicenseCode; } }
+        /// <summary>
         /// App types that register by licence code alone. For these, Register returns false before
         /// the email is examined.
         /// </summary>

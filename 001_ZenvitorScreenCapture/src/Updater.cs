@@ -55,7 +55,7 @@ namespace Zenvitor.ScreenCapture
         {
 			AutoUpdater.CheckForUpdateEvent += AutoUpdater_CheckForUpdateEvent;
             AutoUpdater.Ico = Resources.screenshot;
-            AutoUpdater.AppCastURL = App.URL.Update;
+            AutoUpdater.AppCastURL = Urls.Update;
         }
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace Zenvitor.ScreenCapture
                     _pushContentWebbrowser.Invoke(new EventHandler(delegate
                     {
                         _pushContentWebbrowser.Visible = true;
-						var languageCode = Lang.getLangCode(Config.appLanguage);
+						var languageCode = Lang.getLangCode(AppConfig.AppLanguage);
 						string pushContent = "";
 						var exist = args.PushContents.TryGetValue(languageCode, out pushContent);
 						// Falls back to the "en" entry when the current language has no content or
@@ -98,7 +98,7 @@ namespace Zenvitor.ScreenCapture
                                 sb.Append(string.Format("<{0}><![CDATA[{1}]]></{0}>", item.Key, item.Value));
                             }
                             sb.Append("</pushHtml>");
-                            File.WriteAllText(Config.filePushAds, sb.ToString(), Encoding.UTF8);
+                            File.WriteAllText(AppConfig.FilePushAds, sb.ToString(), Encoding.UTF8);
                         }
                     }));
                 }
@@ -106,7 +106,7 @@ namespace Zenvitor.ScreenCapture
                 {
                     // No push content clears the cache so stale HTML is not shown on a later
                     // language switch.
-                    File.WriteAllText(Config.filePushAds, "", Encoding.UTF8);
+                    File.WriteAllText(AppConfig.FilePushAds, "", Encoding.UTF8);
 					if (_pushContentWebbrowser != null)
 						_pushContentWebbrowser.Visible = false;
                 }
@@ -136,17 +136,17 @@ namespace Zenvitor.ScreenCapture
         {
 			if (_pushContentWebbrowser != null)
             {
-                if (File.Exists(Config.filePushAds))
+                if (File.Exists(AppConfig.FilePushAds))
                 {
                     //加载推送的提醒内容
                     try
                     {
                         string content = "";
-                        string currentLanguageCode = Lang.getLangCode(Config.appLanguage);
+                        string currentLanguageCode = Lang.getLangCode(AppConfig.AppLanguage);
                         XmlDocument xmlContent = new XmlDocument();
                         // No external entities or DTDs are resolved while reading the cached file.
                         xmlContent.XmlResolver = null;
-                        xmlContent.Load(Config.filePushAds);
+                        xmlContent.Load(AppConfig.FilePushAds);
                         var root = xmlContent.SelectSingleNode("/pushHtml");
                         var xnl = root.ChildNodes;
                         var height = 0;

@@ -24,6 +24,15 @@ namespace Zenvitor.ScreenCapture
             }
         }
 
+        /// <summary>
+        /// The update appcast the updater reads; the ZENVITOR_APPCAST setting names it, and none is
+        /// read without it.
+        /// </summary>
+        public static string Update
+        {
+            get { return Environment.GetEnvironmentVariable("ZENVITOR_APPCAST") ?? ""; }
+        }
+
         public static string Purchase
         {
             get

@@ -22,7 +22,7 @@ namespace Zenvitor.ScreenCapture.Controls
             if (AppConfig.AppAutoRunWhenWindowsStart != this.chkRunWithWindows.Checked)
             {
                 AppConfig.AppAutoRunWhenWindowsStart = this.chkRunWithWindows.Checked;
-                Zenvitor.CommUtilities.AutoRunProcessor.SetAutoRun(AppConfig.AppAutoRunWhenWindowsStart);
+                AutoRunProcessor.SetAutoRun(AppConfig.AppAutoRunWhenWindowsStart);
             }
         }
 

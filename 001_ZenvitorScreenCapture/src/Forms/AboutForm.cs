@@ -75,7 +75,7 @@ namespace Zenvitor.ScreenCapture.Forms
 
         private void UpdateRegisterInfo()
         {
-            if (RegisterMgr.IsRegistered())
+            if (RegisterMgr.IsRegistered)
             {
                 if (RegisterMgr.RegisterUserShowOnUI)
                 {
@@ -139,7 +139,7 @@ namespace Zenvitor.ScreenCapture.Forms
             lblAppName.Text = App.Name;
             lblVersion.Text = App.Version;
             lblCopyright.Text = App.Copyright;
-            linklableURL.Text = App.URL.HomePage;
+            linklableURL.Text = Urls.HomePage;
             this.Text = Lang.commAbout;
             btnOK.Text = Lang.btnOK;
             UpdateRegisterInfo();

@@ -157,28 +157,4 @@ namespace Zenvitor.ScreenCaptureImage
             return bitmap;
         }
     }
-
-    public static class ImageEffect
-    {
-        /// <summary>
-        /// The image scaled to fit inside the size, keeping its aspect ratio; never enlarged.
-        /// </summary>
-        public static Image Zoom(Image image, Size size)
-        {
-            if (image == null)
-            {
-                return null;
-            }
-            double k = Math.Min(1.0, Math.Min((double)size.Width / image.Width, (double)size.Height / image.Height));
-            int width = Math.Max(1, (int)(image.Width * k));
-            int height = Math.Max(1, (int)(image.Height * k));
-            Bitmap result = new Bitmap(width, height, PixelFormat.Format32bppArgb);
-            using (Graphics graphics = Graphics.FromImage(result))
-            {
-                graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                graphics.DrawImage(image, 0, 0, width, height);
-            }
-            return result;
-        }
-    }
 }
