@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture.Drawing;
+using Zenvitor.ScreenCapture.Drawing.Fields;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.Tests
@@ -194,6 +195,29 @@ namespace Zenvitor.Tests
                 surface.Undo();
                 Assert.Single(surface.Elements);
                 Assert.Equal(new Size(100, 80), surface.Image.Size);
+            }
+        }
+
+        [Fact]
+        public void ToolbarFieldGoesToTheNextElementsAndToTheSelectedOneUndoably()
+        {
+            using (EditSurface surface = new EditSurface(Filled(100, 80, Color.White)))
+            {
+                surface.DrawingMode = DrawingModes.Rect;
+                surface.FieldAggregator.GetField(FieldType.LINE_COLOR).Value = Color.Blue;
+                Drag(surface, DrawingModes.Rect, new Point(10, 10), new Point(30, 30));
+                Drag(surface, DrawingModes.Rect, new Point(50, 10), new Point(70, 30));
+                surface.FieldAggregator.GetField(FieldType.LINE_COLOR).Value = Color.Lime;
+                using (Bitmap image = Export(surface))
+                {
+                    Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(10, 20).ToArgb());
+                    Assert.Equal(Color.Lime.ToArgb(), image.GetPixel(50, 20).ToArgb());
+                }
+                surface.Undo();
+                using (Bitmap image = Export(surface))
+                {
+                    Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(50, 20).ToArgb());
+                }
             }
         }
 

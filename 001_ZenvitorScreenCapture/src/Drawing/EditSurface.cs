@@ -84,12 +84,25 @@ namespace Zenvitor.ScreenCapture.Drawing
         }
 
         /// <summary>
-        /// A fresh element for the drawing mode, which the tool bars' aggregator shows while nothing is selected.
+        /// A fresh element for the drawing mode. It takes the values the tool bars show, so a colour or width
+        /// chosen there stays for the next elements, and the tool bars then work on it while nothing is selected.
         /// </summary>
         public void UpdateUndrawnElement()
         {
             CreateUndrawnElement();
-            if (!HasSelectedElements && undrawnElement != null)
+            if (undrawnElement == null)
+            {
+                return;
+            }
+            foreach (Field field in undrawnElement.GetFields())
+            {
+                Field shown = FieldAggregator.GetField(field.FieldType);
+                if (field.Aggregated && shown.HasValue)
+                {
+                    field.Value = shown.Value;
+                }
+            }
+            if (!HasSelectedElements)
             {
                 FieldAggregator.Clear();
                 FieldAggregator.BindElement(undrawnElement);

@@ -83,7 +83,10 @@ namespace Zenvitor.ScreenCapture.Drawing.Fields
                 Field target = container.GetField(field.FieldType);
                 if (target != null && target.Aggregated && !Equals(target.Value, field.Value))
                 {
-                    container.Parent?.MakeUndoable(new ChangeFieldHolderMemento(container, field.FieldType), true);
+                    if (container.Parent != null && container.Parent.Elements.Contains(container))
+                    {
+                        container.Parent.MakeUndoable(new ChangeFieldHolderMemento(container, field.FieldType), true);
+                    }
                     target.Value = field.Value;
                     container.Invalidate();
                 }
