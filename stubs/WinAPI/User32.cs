@@ -160,6 +160,26 @@ namespace Zenvitor.WinAPI
             return true;
         }
 
+        /// <summary>
+        /// Shapes the window to the region (IntPtr.Zero: the whole window again) and takes the
+        /// region handle over as Windows does: the top-level X window gets the region's rectangles
+        /// as its bounding shape, so the rest of it shows what lies beneath and lets clicks through.
+        /// </summary>
+        public static int SetWindowRgn(IntPtr hWnd, IntPtr hRgn, bool bRedraw)
+        {
+            RectangleF[] scans = null;
+            if (hRgn != IntPtr.Zero)
+            {
+                using (Region region = Region.FromHrgn(hRgn))
+                using (System.Drawing.Drawing2D.Matrix identity = new System.Drawing.Drawing2D.Matrix())
+                {
+                    scans = region.GetRegionScans(identity);
+                    region.ReleaseHrgn(hRgn);
+                }
+            }
+            return X11.Call(() => X11.Shape(X11.TopLevel(hWnd), scans) ? 1 : 0, 0);
+        }
+
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
             return X11.Call(() =>
@@ -640,6 +660,22 @@ namespace Zenvitor.WinAPI
         }
 
         #endregion
+
+        /// <summary>
+        /// Logging off or shutting down is the host's part: the request (its EWX_ flags) is only
+        /// recorded here and traced, and the machine keeps running.
+        /// </summary>
+        public static readonly List<uint> ExitRequests = new List<uint>();
+
+        public static bool ExitWindowsEx(uint uFlags, uint dwReason)
+        {
+            System.Diagnostics.Trace.TraceInformation("ExitWindowsEx(0x{0:X}, 0x{1:X}) requested.", uFlags, dwReason);
+            lock (ExitRequests)
+            {
+                ExitRequests.Add(uFlags);
+            }
+            return true;
+        }
 
         public static Exception CreateWin32Exception(string method)
         {
