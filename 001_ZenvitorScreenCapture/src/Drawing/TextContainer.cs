@@ -173,7 +173,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 
                         FontStyle fs = FontStyle.Regular;
                         bool applicable = false;
-                        using (FontFamily ff = new FontFamily(fontFamilyName))
+                        FontFamily ff = new FontFamily(fontFamilyName); // not disposed: under Mono the font keeps using it
                         {
                             bool available = ff.IsStyleAvailable(FontStyle.Bold);
                             if (bold && available)

@@ -441,7 +441,7 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
                 {
                     FontStyle fs = FontStyle.Regular;
                     bool fontSet = false;
-                    using (FontFamily fam = new FontFamily(fontFamily))
+                    FontFamily fam = new FontFamily(fontFamily); // not disposed: under Mono the font keeps using it
                     {
                         bool IsBoldAvailable = fam.IsStyleAvailable(FontStyle.Bold);
                         if (fontBold && IsBoldAvailable)
