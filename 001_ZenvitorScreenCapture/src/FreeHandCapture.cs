@@ -3,6 +3,7 @@ namespace Zenvitor.ScreenCapture
     using Zenvitor.CommUtilities;
     using Zenvitor.ScreenCaptureImage;
     using Zenvitor.ScreenCapture.Drawing;
+    using Zenvitor.ScreenCapture.Forms;
     using System.Drawing;
 
     public class FreeHandCapture : AbstractCapture

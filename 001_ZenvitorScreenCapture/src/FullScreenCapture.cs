@@ -17,6 +17,11 @@ namespace Zenvitor.ScreenCapture
             return CaptureHandler.CaptureFullScreen(args.IncludeCursor);
         }
 
+        protected override CaptureSurface NewCapture()
+        {
+            return CaptureHandler.CaptureFullScreen(args.IncludeCursor);
+        }
+
         /// <summary>
         /// Uses the arguments stored by the last DoCapture call.
         /// </summary>

@@ -697,7 +697,7 @@ namespace Zenvitor.ScreenCapture {
             // The current format is upper-cased before comparison. A result that differs from it
             // means the format was replaced by PNG, which is then written back.
             string curFmt = AppConfig.OutputAutoSaveFormat.ToString().ToUpper();
-            string resultFmt = LoadItemsWithFix<string>(ref cboAutoSaveFormat, OutputSettings.GetFileFormatNames(true), curFmt, "PNG");
+            string resultFmt = LoadItemsWithFix<string>(ref cboAutoSaveFormat, OutputSettings.GetFileFormatNames(true).ToArray(), curFmt, "PNG");
             if (resultFmt != curFmt)
             {
                 AppConfig.OutputAutoSaveFormat = OutputSettings.GetFormatFromName(resultFmt);
@@ -833,7 +833,7 @@ namespace Zenvitor.ScreenCapture {
         private void UpdateLayout()
         {
             this.SuspendLayout();
-            this.btnResetDialog.UpdateToPreferedWidth();
+            this.btnResetDialog.UpdateWidth();
 
             var offsetX = DpiProcessor.GetScaledValue(8, ScaleXY.X);
             // The JPEG label, track bar and number are laid out left to right with a scaled
@@ -861,7 +861,7 @@ namespace Zenvitor.ScreenCapture {
             cboVideoFileFormats.Left = lblVideoFileFmt.Right + 2;
             cboVideoFileFormats.Top = lblVideoFileFmt.Top + lblVideoFileFmt.Height / 2 - cboVideoFileFormats.PreferredHeight / 2;
 
-            this.btnResetDialog.UpdateToPreferedWidth();
+            this.btnResetDialog.UpdateWidth();
             this.ResumeLayout();
         }
 

@@ -1,5 +1,6 @@
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenCapture.Controls;
+using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.ScreenCapture.Recording.Edit;
 using System;

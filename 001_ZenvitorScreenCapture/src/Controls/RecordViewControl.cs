@@ -1,8 +1,5 @@
 using Zenvitor.CommUtilities;
-using Zenvitor.CommUtilities.FileMgr;
-using Zenvitor.ScreenCapture.Editors;
 using Zenvitor.ScreenCapture.Properties;
-using Zenvitor.ScreenCapture.Share;
 using Zenvitor.Utils;
 using Zenvitor.Utils.Record;
 using log4net;

@@ -1,4 +1,5 @@
 using System;
+using Zenvitor.ScreenCapture.Processors;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;

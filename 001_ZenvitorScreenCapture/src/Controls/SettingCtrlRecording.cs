@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
-using Zenvitor.Recording;
+using Zenvitor.Utils.Record;
 
 namespace Zenvitor.ScreenCapture.Controls
 {

@@ -127,15 +127,15 @@ namespace Zenvitor.ScreenCapture.Controls
 
         private void LoadImageFileFormats()
         {
-            string originfileformatstr = this.AppConfig.OutputAutoSaveFormat.ToString().ToUpper();
+            string originfileformatstr = AppConfig.OutputAutoSaveFormat.ToString().ToUpper();
             List<string> formars = Zenvitor.ScreenCaptureImage.OutputSettings.GetFileFormatNames(true);
             // The helper is given the stored name (uppercased) and "PNG" as the fallback. When the
             // name it returns differs from the stored one, the config format is replaced so it
             // matches what the list shows.
-            string newfileformatstr = ComboBoxEx.LoadItemsWithFix<string>(this.cboOutputType.ComboBox, formars, originfileformatstr, "PNG", null, true);
+            string newfileformatstr = ComboBoxEx.LoadItemsWithFix<string>(this.cboOutputType.ComboBox, formars.ToArray(), originfileformatstr, "PNG", null, true);
             if (newfileformatstr != originfileformatstr)
             {
-                this.AppConfig.OutputAutoSaveFormat = Zenvitor.ScreenCaptureImage.OutputSettings.GetFormatFromName(newfileformatstr);
+                AppConfig.OutputAutoSaveFormat = Zenvitor.ScreenCaptureImage.OutputSettings.GetFormatFromName(newfileformatstr);
             }
         }
 
@@ -174,10 +174,10 @@ namespace Zenvitor.ScreenCapture.Controls
             }
             // A stored value of 0 or less means "same as screen" and selects entry 0. A positive
             // value is selected by its text.
-            if (this.AppConfig.PrintDPI > 0)
+            if (AppConfig.PrintDPI > 0)
             {
-                this.cboDPIType.ComboBox.SelectedItem = this.AppConfig.PrintDPI.ToString();
-                this.cboDPIType.Text = this.AppConfig.PrintDPI.ToString();
+                this.cboDPIType.ComboBox.SelectedItem = AppConfig.PrintDPI.ToString();
+                this.cboDPIType.Text = AppConfig.PrintDPI.ToString();
             }
             else
             {

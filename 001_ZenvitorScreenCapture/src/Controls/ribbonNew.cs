@@ -7,6 +7,7 @@ namespace Zenvitor.ScreenCapture.Controls
     using System.Windows.Forms;
     using log4net;
     using Zenvitor.ScreenCapture.Drawing;
+    using Zenvitor.ScreenCapture.Processors;
     using System.ComponentModel;
 
     public class RibbonNew : UserControl
