@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.ScreenCapture
 {
@@ -30,6 +31,14 @@ namespace Zenvitor.ScreenCapture
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Copies the surface's image as it would be exported.
+        /// </summary>
+        public static bool SetClipboardData(ISurface surface)
+        {
+            return SetClipboardData(surface.GetImageForExport());
         }
 
         /// <summary>
