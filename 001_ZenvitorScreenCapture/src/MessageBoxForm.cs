@@ -64,13 +64,18 @@ namespace Zenvitor.ScreenCapture
                 {
                     DialogResult = result,
                     Font = Fonts.Font12,
-                    Text = GetButtonText(result),
-                    Size = DpiProcessor.GetScaledSize(88, 28)
+                    Text = GetButtonText(result)
                 };
+                Size minSize = DpiProcessor.GetScaledSize(88, 28);
+                btn.Size = new Size(Math.Max(minSize.Width, btn.PreferredSize.Width), minSize.Height);
                 buttons.Add(btn);
                 Controls.Add(btn);
             }
-            int buttonsWidth = buttons.Count * (buttons[0].Width + margin / 2) + margin;
+            int buttonsWidth = margin;
+            foreach (Button btn in buttons)
+            {
+                buttonsWidth += btn.Width + margin / 2;
+            }
             ClientSize = new Size(Math.Max(Math.Max(width, buttonsWidth), DpiProcessor.GetScaledValue(320, ScaleXY.X)),
                 bottom + margin + BOTTOM_HEIGHT);
 

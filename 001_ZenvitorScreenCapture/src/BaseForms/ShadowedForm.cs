@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using Zenvitor.WinAPI;
 
 namespace Zenvitor.ScreenCapture.BaseForms
 {
@@ -97,19 +98,32 @@ namespace Zenvitor.ScreenCapture.BaseForms
             UpdateRegion();
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UpdateRegion();
+        }
+
         /// <summary>
-        /// Clips the window to the rounded outline; a maximized window keeps square corners.
+        /// Shapes the window to the rounded outline (SetWindowRgn); a maximized window keeps
+        /// square corners.
         /// </summary>
         private void UpdateRegion()
         {
+            if (!IsHandleCreated)
+            {
+                return;
+            }
             if (roundStyle == RoundStyle.None || cornerRadius <= 0 || WindowState == FormWindowState.Maximized || Width <= 0 || Height <= 0)
             {
-                Region = null;
+                User32.SetWindowRgn(Handle, IntPtr.Zero, true);
                 return;
             }
             using (GraphicsPath path = GraphicsPathHelper.CreatePath(new Rectangle(0, 0, Width, Height), cornerRadius * 2, roundStyle, false))
+            using (Region region = new Region(path))
+            using (Graphics g = CreateGraphics())
             {
-                Region = new Region(path);
+                User32.SetWindowRgn(Handle, region.GetHrgn(g), true);
             }
         }
     }
