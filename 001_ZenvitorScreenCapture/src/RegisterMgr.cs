@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using log4net;
-using Zenvitor.CommUtilities.Utils;
 
 namespace Zenvitor.ScreenCapture
 {
@@ -12,6 +11,12 @@ namespace Zenvitor.ScreenCapture
         static log4net.ILog log = log4net.LogManager.GetLogger(typeof(RegisterMgr));
 
         public const string GING = "ging";
+
+        /// <summary>
+        /// Length of the trial in days; the trial reminder shows before every capture while the days
+        /// left are at most this many.
+        /// </summary>
+        public const int MaxTrialDays = 30;
 
         public static bool HasTrialLimited { get { return Account.IsExpired; } }
 
@@ -147,7 +152,7 @@ namespace Zenvitor.ScreenCapture
                     return false;
                 }
 
-                string strDec = Zenvitor.CommUtilities.Utils.Base64.Decode(str, false);
+                string strDec = Zenvitor.Utils.Base64.Decoder(str);
                 int nIdx = strDec.IndexOf('#');
                 if (nIdx == -1 || nIdx == 0 || nIdx == strDec.Length - 1)
                 {

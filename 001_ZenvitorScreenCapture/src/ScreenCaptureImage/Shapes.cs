@@ -131,41 +131,6 @@ namespace Zenvitor.ScreenCaptureImage
     }
 
     /// <summary>
-    /// A colour as hue (0-359), saturation and value (0-255).
-    /// </summary>
-    public struct HsvColor
-    {
-        public HsvColor(int hue, int saturation, int value)
-        {
-            Hue = hue;
-            Saturation = saturation;
-            Value = value;
-        }
-
-        public int Hue { get; set; }
-        public int Saturation { get; set; }
-        public int Value { get; set; }
-
-        public Color ToColor()
-        {
-            double h = ((Hue % 360) + 360) % 360 / 60.0, s = Saturation / 255.0, v = Value / 255.0;
-            int i = (int)Math.Floor(h);
-            double f = h - i, p = v * (1 - s), q = v * (1 - s * f), t = v * (1 - s * (1 - f));
-            double[] rgb;
-            switch (i)
-            {
-                case 0: rgb = new[] { v, t, p }; break;
-                case 1: rgb = new[] { q, v, p }; break;
-                case 2: rgb = new[] { p, v, t }; break;
-                case 3: rgb = new[] { p, q, v }; break;
-                case 4: rgb = new[] { t, p, v }; break;
-                default: rgb = new[] { v, p, q }; break;
-            }
-            return Color.FromArgb((int)Math.Round(rgb[0] * 255), (int)Math.Round(rgb[1] * 255), (int)Math.Round(rgb[2] * 255));
-        }
-    }
-
-    /// <summary>
     /// Paints the selected part of the captured image, with its frame, on a capture form.
     /// </summary>
     public class CaptureRectangle
