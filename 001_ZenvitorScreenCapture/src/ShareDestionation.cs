@@ -8,7 +8,7 @@ namespace Zenvitor.ScreenCapture
     /// <summary>
     /// 分享截图
     /// </summary>
-    public class ShareDestionation : IDestionation
+    public class ShareDestionation : IDestionation, IDisposable
     {
         /// <summary>
         /// Picks the target for Export; None, the default, makes Export return false.

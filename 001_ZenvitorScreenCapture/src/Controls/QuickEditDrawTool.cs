@@ -1,6 +1,5 @@
 namespace Zenvitor.ScreenCapture.Controls {
 	using Zenvitor.ScreenCaptureImage;
-	using Dialogs;
 	using Drawing;
 	using System;
 	using System.ComponentModel;

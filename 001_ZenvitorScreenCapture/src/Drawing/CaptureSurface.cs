@@ -43,12 +43,14 @@ namespace Zenvitor.ScreenCapture.Drawing
         public Rectangle ResultRectInScreen { get; set; }
 
         /// <summary>
-        /// Makes the rectangle (surface coordinates) the captured part: the image and canvas.
+        /// Makes the rectangle (surface coordinates) the captured part: the image and canvas, so both
+        /// changes are announced.
         /// </summary>
         public void SetImage(Rectangle rect)
         {
             SelectPart(rect);
             SendMessageEvent(this, SurfaceMessageType.CaptureImageRectChange, null);
+            SendMessageEvent(this, SurfaceMessageType.CanvasRectChange, null);
         }
 
         public void SetCanvasRect(Rectangle rect)
