@@ -33,6 +33,14 @@ namespace Zenvitor.ScreenCapture
             get { return Environment.GetEnvironmentVariable("ZENVITOR_APPCAST") ?? ""; }
         }
 
+        /// <summary>
+        /// The vendor cloud's site, without the closing slash.
+        /// </summary>
+        public static string ShowMore
+        {
+            get { return RecCloud.CommInfo.ProductUrl.TrimEnd('/'); }
+        }
+
         public static string Purchase
         {
             get

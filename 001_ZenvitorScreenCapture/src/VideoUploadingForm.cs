@@ -67,7 +67,7 @@ namespace Zenvitor.ScreenCapture
             this.filePath = filePath;
             txtTitle.Text = System.IO.Path.GetFileNameWithoutExtension(filePath);
             lblErrorMsg.Text = "";
-            lblErrorMsg.MaximumSize = DpiHelper.GetScaledSize(240, 48);
+            lblErrorMsg.MaximumSize = DpiProcessor.GetScaledSize(240, 48);
 
         }
 
@@ -452,7 +452,7 @@ namespace Zenvitor.ScreenCapture
             this.txtPassword.Font = Fonts.Font14;
             this.txtPassword.BorderStyle = BorderStyle.None;
             this.btnSeePassword.SetImages(ResMgr.Table.ViewCode, ResMgr.Table.ViewCodeHover, ResMgr.Table.ViewCodeDown);
-            this.btnSeePassword.ImageSize = DpiHelper.GetScaledSize(20, 20);
+            this.btnSeePassword.ImageSize = DpiProcessor.GetScaledSize(20, 20);
         }
 
         private void UpdateLayout()
