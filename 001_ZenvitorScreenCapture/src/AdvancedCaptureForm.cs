@@ -79,6 +79,15 @@ namespace Zenvitor.ScreenCapture
             CreateTrayIcon();
             CreateMoreMenu();
             LayoutPanels();
+        }
+
+        /// <summary>
+        /// The window is created before the language loads, so its texts are applied here, as
+        /// MainFrameForm does.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             LanguageProcessor.LanguageChanged += () => UpdateTexts();
             UpdateTexts();
         }
