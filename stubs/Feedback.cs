@@ -85,11 +85,3 @@ namespace Zenvitor.Utils.Record
         public static string LogFile { get { return Zenvitor.CommUtilities.LogFolder.File("Zenvitor.Utils.Record.log"); } }
     }
 }
-
-namespace Zenvitor.ScreenCaptureImage
-{
-    public static class Config
-    {
-        public static string LogFile { get { return Zenvitor.CommUtilities.LogFolder.File("Zenvitor.ScreenCaptureImage.log"); } }
-    }
-}
