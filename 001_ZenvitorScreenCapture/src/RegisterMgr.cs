@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using log4net;
-using Zenvitor.CommUtilities.Utils;
 
 namespace Zenvitor.ScreenCapture
 {
@@ -23,6 +22,10 @@ namespace Zenvitor.ScreenCapture
 
         public static bool IsRegistered { get { return Account.IsActived; } }
 
+        /// <summary>
+        /// The registered e-mail is shown unless the build registers with a licence code alone.
+        /// </summary>
+        public static bool RegisterUserShowOnUI { get { return !OnlyLicenseCode; } }
         /// <summary>
         /// App types that register by licence code alone. For these, Register returns false before
         /// the email is examined.
@@ -153,7 +156,7 @@ namespace Zenvitor.ScreenCapture
                     return false;
                 }
 
-                string strDec = Zenvitor.CommUtilities.Utils.Base64.Decode(str, false);
+                string strDec = Zenvitor.Utils.Base64.Decoder(str);
                 int nIdx = strDec.IndexOf('#');
                 if (nIdx == -1 || nIdx == 0 || nIdx == strDec.Length - 1)
                 {
