@@ -741,23 +741,13 @@ namespace Zenvitor.ScreenCapture {
         }
 
         /// <summary>
-        /// Only ArgumentException is caught, so the success message appears only when Save returned
-        /// normally.
+        /// The menu's Save does what the ribbon's does: back into the image's file, or through the save dialog.
         /// </summary>
         private void menuFileSave_Click(object sender, EventArgs e) {
-            bool fileSaved = false;
-            bool askUserForPath = true;
-            string saveImagePath = "D:\\imageAfterEdit.png";
-            
-            OutputSettings surfaceOutputSettings = new OutputSettings();
-            surfaceOutputSettings.Format = OutputFormat.png;
-
-            try {
-                ImageOutput.Save(edittingSurface, saveImagePath, askUserForPath, surfaceOutputSettings);
-                fileSaved = true;
-            } catch (ArgumentException ex) {
-                Msgbox.error("Save failed, " + ex.Message, "");
+            if (edittingSurface != null) {
+                SaveSurface(edittingSurface, null);
             }
+        }
 
             if (fileSaved) {
                 Msgbox.info("Save to " + saveImagePath, "");
