@@ -749,11 +749,6 @@ namespace Zenvitor.ScreenCapture {
             }
         }
 
-            if (fileSaved) {
-                Msgbox.info("Save to " + saveImagePath, "");
-            }
-        }
-
         private void tsPropLabelFillColor_Click(object sender, EventArgs e) {
 
         }
