@@ -37,6 +37,13 @@ namespace Zenvitor.Utils.Record
 
         public int Index { get; private set; }
         public string Name { get; private set; }
+
+        /// <summary>Shown in the camera lists.</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
         public DeviceProperty[] DeviceProperties { get; private set; }
         public DeviceProperty SelectedProperty { get; private set; }
         /// <summary>Shown by the preview while a recording of this camera is paused.</summary>
