@@ -24,6 +24,9 @@ namespace Zenvitor.Tests
             Directory.CreateDirectory(dir);
             AppConfig.RecShowCountdown = false;
             AppConfig.RecShowHotkeyReminder = false;
+            // The main window answers the end of a recording; as at the program's start, it is
+            // made on the UI thread (here the test's), so the recorder's callbacks are sent to it.
+            Assert.NotEqual(IntPtr.Zero, AdvancedCaptureForm.Instance.Handle);
         }
 
         public void Dispose()
