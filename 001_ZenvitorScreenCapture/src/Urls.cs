@@ -24,6 +24,15 @@ namespace Zenvitor.ScreenCapture
             }
         }
 
+        /// <summary>
+        /// The update appcast the updater reads; the ZENVITOR_APPCAST setting names it, and none is
+        /// read without it.
+        /// </summary>
+        public static string Update
+        {
+            get { return Environment.GetEnvironmentVariable("ZENVITOR_APPCAST") ?? ""; }
+        }
+
         public static string Purchase
         {
             get
@@ -149,6 +158,14 @@ namespace Zenvitor.ScreenCapture
             {
                 return ProductHelper.GetProductUrl(CommUtilities.Native.Common.enumProductID.VEP);
             }
+        }
+
+        /// <summary>
+        /// The vendor cloud's site (ShowMore is RecCloud's earlier name), without a trailing slash.
+        /// </summary>
+        public static string ShowMore
+        {
+            get { return (RecCloud.CommInfo.ProductUrl ?? "").TrimEnd('/'); }
         }
 
         public static string ApowerREC
