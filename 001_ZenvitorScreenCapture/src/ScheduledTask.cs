@@ -109,12 +109,12 @@ namespace Zenvitor.Screenshot
         }
 
         /// <summary>
-        /// A one-time task whose start time has passed can never start.
+        /// A one-time task whose start time has passed: read back after a restart, it may have run.
         /// </summary>
         [XmlIgnore]
         public bool Outdate
         {
-            get { return !Daily && StartTime + startWindow <= DateTime.Now; }
+            get { return !Daily && StartTime <= DateTime.Now; }
         }
 
         public bool IsStartTime(DateTime time)
