@@ -168,14 +168,6 @@ namespace Zenvitor.ScreenCapture
             }
         }
 
-        /// <summary>
-        /// The vendor cloud's site (ShowMore is RecCloud's earlier name), without a trailing slash.
-        /// </summary>
-        public static string ShowMore
-        {
-            get { return (RecCloud.CommInfo.ProductUrl ?? "").TrimEnd('/'); }
-        }
-
         public static string ApowerREC
         {
             get
