@@ -47,6 +47,8 @@ namespace Zenvitor.Tests
                 Assert.Equal(ScheduledTask.TaskStatus.Running, task.Status);
                 Stopwatch watch = Stopwatch.StartNew();
                 while (task.Status == ScheduledTask.TaskStatus.Running && watch.ElapsedMilliseconds < 15000) Wait(50);
+                // The shutdown request follows the status change on the timer's thread.
+                while (User32.ExitRequests.Count == exitRequests && watch.ElapsedMilliseconds < 15000) Wait(50);
             }
 
             Assert.Equal(ScheduledTask.TaskStatus.Stopped, task.Status);
