@@ -242,7 +242,12 @@ namespace Zenvitor.Screenshot
                     {
                         path = Path.Combine(OutputDir, string.Format("{0}({1}).{2}", name, i, ext));
                     }
-                    image.Save(path, GetImageFormat(ext));
+                    // Through a file stream, which takes the program's Windows-style paths where
+                    // the platform maps them.
+                    using (FileStream stream = File.Create(path))
+                    {
+                        image.Save(stream, GetImageFormat(ext));
+                    }
                     capturedCount++;
 
                     return true;
