@@ -1,13 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using Zenvitor.CommUtilities.Native;
+using Zenvitor.CommUtilities.Native.Common;
+using Zenvitor.CommUtilities.Native.Passport;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
+using Zenvitor.ScreenCapture.Processors;
+using Zenvitor.Utils.Record;
 using Zenvitor.WinAPI;
 
 namespace Zenvitor.Tests
 {
-    public class MainWindowTests
+    /// <summary>
+    /// Program.Main's start, piece by piece in its order, up to the shown main window (what
+    /// Application.Run would show).
+    /// </summary>
+    public class ProgramStart
     {
+        public ProgramStart()
+        {
+            AppConfig.LoadConfig();
+            AppConfig.HotkeyEnabled = true;
+            Account.SubscribePassportMessage();
+            CommNative.Init((CommAppInfo)Call("GetCommAppNativeInfo"), (CommProductInfo)Call("GetCommProductNativeInfo"), (CommWindowInfo)Call("GetCommWindowNativeInfo"));
+            Account.Initialize();
+            LanguageProcessor.Initilize();
+            Passport.UIInit(AdvancedCaptureForm.Instance.Handle);
+            RegisterMgr.Initialize();
+            RecordEnv.InitRecorder();
+            CodecProcessor.LoadCodecConfigs();
+            Call("PreInitializeForms");
+            ScheduleTaskProcessor.Initialize();
+            HistoryProcessor.AutoClear();
+            AdvancedCaptureForm.Instance.Show();
+            Application.DoEvents();
+        }
+
+        private static object Call(string name)
+        {
+            return typeof(Program).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+    }
+
+    public class MainWindowTests : IClassFixture<ProgramStart>
+    {
+        [Fact]
+        public void StartShowsTheMainWindowWithItsPanelsTrayAndHotkeys()
+        {
+            AdvancedCaptureForm form = AdvancedCaptureForm.Instance;
+            Assert.True(form.Visible);
+            Assert.Single(form.Controls.OfType<RecordViewControl>());
+            Panel screenshot = form.Controls.OfType<Panel>().Single();
+            Assert.Single(screenshot.Controls.OfType<PanelScreenshotMode>());
+            Assert.Equal(3, screenshot.Controls.OfType<QuickLaunchItem>().Count());
+            Assert.Equal(12, screenshot.Controls.OfType<ListBox>().Single().Items.Count);
+            // The header links sit inside the window, left of the minimize button.
+            foreach (LinkLabel link in form.Controls.OfType<LinkLabel>().Where(l => l.Visible))
+            {
+                Assert.InRange(link.Left, 0, form.Width - link.Width);
+            }
+
+            Assert.True(form.MainNotifyIcon.Visible);
+            Assert.Equal(5, form.MainNotifyIcon.ContextMenuStrip.Items.Count);
+
+            // The hotkeys shown are the ones registered on the main window.
+            Assert.Equal(AppConfig.HotkeyQuickScreenshot1, CaptureProcessor.CurrentCaptureHotkeyStr);
+            Assert.Equal(AppConfig.HotkeyRecStartStop, RecordProcessor.CurrentRecordHotkeyStr);
+        }
+
         [Fact]
         public void ShowMainWindowFromASecondCopyShowsTheHiddenMainWindow()
         {
@@ -28,6 +93,29 @@ namespace Zenvitor.Tests
             }
             Assert.True(form.Visible);
             form.Hide();
+        }
+
+        [Fact]
+        public void SwitchingLanguageRelabelsTheMainWindow()
+        {
+            string dir = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Lang");
+            string german = Path.Combine(dir, "German.ini");
+            File.WriteAllLines(german, new[] { "[Info]", "LanguageName=German", "DisplayName=Deutsch", "Code=de", "[Strings]",
+                "CommHelp=Hilfe", "ScreenshotModeFullScreen=Vollbild", "ImageEditorRibbonExit=Beenden" });
+            AdvancedCaptureForm form = AdvancedCaptureForm.Instance;
+            try
+            {
+                Lang.Init(dir);
+                LanguageProcessor.ChangeLanguage("German");
+                Assert.Equal("Hilfe", form.Controls.OfType<LinkLabel>().Single(l => l.Name == "lnkHelp").Text);
+                Assert.Equal("Vollbild", form.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single().Items[1]);
+                Assert.Equal("Beenden", form.MainNotifyIcon.ContextMenuStrip.Items[4].Text);
+            }
+            finally
+            {
+                LanguageProcessor.ChangeLanguage("English");
+                File.Delete(german);
+            }
         }
     }
 }

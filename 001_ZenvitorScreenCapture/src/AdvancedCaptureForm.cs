@@ -71,6 +71,8 @@ namespace Zenvitor.ScreenCapture
         {
             Text = App.Name;
             StartPosition = FormStartPosition.CenterScreen;
+            // The header links are laid out leftwards from the minimize button.
+            MinimizeBox = true;
             CreateScreenshotPanel();
             recordView = new RecordViewControl { Visible = false };
             recordView.CaptureShiftClick = () => ShowScreenshotPanel(true);
