@@ -46,11 +46,13 @@ namespace Zenvitor.ScreenCapture
         internal static Bitmap RenderPage(string url, Size size)
         {
             string shot = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            // A profile of its own, so a browser already running does not take the page over.
+            string profile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             try
             {
                 var info = new ProcessStartInfo("chromium",
-                    string.Format("--headless --no-sandbox --disable-gpu --hide-scrollbars --window-size={0},{1} --screenshot=\"{2}\" \"{3}\"",
-                        size.Width, size.Height, shot, url))
+                    string.Format("--headless --no-sandbox --disable-gpu --no-first-run --disable-background-networking --disable-component-update --disable-sync --user-data-dir=\"{4}\" --hide-scrollbars --window-size={0},{1} --screenshot=\"{2}\" \"{3}\"",
+                        size.Width, size.Height, shot, url, profile))
                 {
                     UseShellExecute = false,
                     CreateNoWindow = true,
@@ -86,6 +88,10 @@ namespace Zenvitor.ScreenCapture
                 if (File.Exists(shot))
                 {
                     File.Delete(shot);
+                }
+                if (Directory.Exists(profile))
+                {
+                    Directory.Delete(profile, true);
                 }
             }
         }
