@@ -1,0 +1,150 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Drawing;
+using Zenvitor.ScreenCaptureImage;
+
+namespace Zenvitor.Tests
+{
+    /// <summary>
+    /// Each mode through CaptureFactory, its capture form driven by code once it is shown, over a form of one colour
+    /// at (40, 50) 160 x 120; the overlay covers the screen, so its points are screen points.
+    /// </summary>
+    public class CaptureModeTests
+    {
+        internal static void Mouse(Control control, string handler, int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        internal static void Drag(Control control, params Point[] points)
+        {
+            Mouse(control, "OnMouseDown", points[0].X, points[0].Y);
+            foreach (Point p in points)
+            {
+                Cursor.Position = p;
+                Mouse(control, "OnMouseMove", p.X, p.Y);
+            }
+            Point last = points[points.Length - 1];
+            Mouse(control, "OnMouseUp", last.X, last.Y);
+        }
+
+        /// <summary>Runs the mode; once its capture form is up, hands it to act.</summary>
+        internal static Bitmap Capture(CaptureMode mode, Action<Form> act, CaptureArguments args = default(CaptureArguments))
+        {
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f is CaptureForm && f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        act(form);
+                    }
+                };
+                timer.Start();
+                using (CaptureSurface surface = CaptureFactory.CreateCapture(mode).DoCapture(args))
+                {
+                    return surface == null ? null : new Bitmap(surface.GetImageForExport());
+                }
+            }
+        }
+
+        private static void AssertFill(Bitmap image, params Point[] points)
+        {
+            Assert.NotNull(image);
+            foreach (Point p in points)
+            {
+                Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), image.GetPixel(p.X, p.Y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FullScreenGivesTheWholeScreen()
+        {
+            using (Bitmap image = Capture(CaptureMode.FullScreen, f => { }))
+            {
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                AssertFill(image, new Point(40, 50), new Point(199, 169));
+            }
+        }
+
+        [Fact]
+        public void RegionDraggedOnTheAllInOneOverlayGivesItsPixels()
+        {
+            using (Bitmap image = Capture(CaptureMode.AllInOne, f => Drag(f, new Point(60, 70), new Point(100, 100), new Point(160, 130))))
+            {
+                Assert.Equal(new Size(100, 60), image.Size);
+                AssertFill(image, new Point(0, 0), new Point(99, 59));
+            }
+        }
+
+        [Fact]
+        public void WindowClickedGivesItsBounds()
+        {
+            using (Bitmap image = Capture(CaptureMode.Window, f => { Mouse(f, "OnMouseMove", 100, 100); Mouse(f, "OnMouseUp", 100, 100); }))
+            {
+                Assert.Equal(new Size(160, 120), image.Size);
+                AssertFill(image, new Point(0, 0), new Point(159, 119));
+            }
+        }
+
+        [Fact]
+        public void FixedRectangleClickedGivesTheSetSize()
+        {
+            Size size = new Size(AppConfig.CaptureFixedRectWidth, AppConfig.CaptureFixedRectHeight);
+            using (Bitmap image = Capture(CaptureMode.FixedRectangle, f => { Mouse(f, "OnMouseMove", 40 + size.Width, 50 + size.Height); Mouse(f, "OnMouseClick", 40 + size.Width, 50 + size.Height); }))
+            {
+                // The pointer holds the frame's bottom right corner.
+                Assert.Equal(size, image.Size);
+                AssertFill(image, new Point(0, 0));
+            }
+        }
+
+        [Fact]
+        public void PolygonClosedByADoubleClickGivesItsBounds()
+        {
+            using (Bitmap image = Capture(CaptureMode.Polygon, f =>
+            {
+                foreach (Point p in new[] { new Point(60, 70), new Point(160, 70), new Point(160, 130) })
+                {
+                    Mouse(f, "OnMouseDown", p.X, p.Y);
+                    Mouse(f, "OnMouseUp", p.X, p.Y);
+                }
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+            }))
+            {
+                Assert.Equal(new Size(100, 60), image.Size);
+                AssertFill(image, new Point(90, 10));
+            }
+        }
+
+        [Fact]
+        public void FreehandOutlineGivesItsBounds()
+        {
+            using (Bitmap image = Capture(CaptureMode.FreeHand, f => Drag(f, new Point(60, 70), new Point(160, 70), new Point(160, 130), new Point(60, 130))))
+            {
+                // The outline is smoothed into curves inside its points.
+                Assert.InRange(image.Width, 50, 100);
+                AssertFill(image, new Point(50, 30));
+            }
+        }
+
+        [Fact]
+        public void SpecialShapeDraggedGivesItsBounds()
+        {
+            using (Bitmap image = Capture(CaptureMode.SpecialShape, f => Drag(f, new Point(60, 70), new Point(160, 130)), new CaptureArguments { Shape = SpecialCaptureShape.SimpleRect }))
+            {
+                Assert.Equal(new Size(100, 60), image.Size);
+                AssertFill(image, new Point(50, 30));
+            }
+        }
+    }
+}
