@@ -21,7 +21,9 @@ namespace Zenvitor.ScreenCapture
         public static void ShowPin(string imagePath, Rectangle rect)
         {
             Image image;
-            using (Image file = Image.FromFile(imagePath))
+            // Read through a file stream, which takes the program's Windows-style paths where the platform maps them.
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(imagePath))
+            using (Image file = Image.FromStream(stream))
             {
                 image = new Bitmap(file);
             }

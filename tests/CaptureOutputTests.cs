@@ -1,0 +1,70 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Drawing;
+
+namespace Zenvitor.Tests
+{
+    /// <summary>
+    /// The destinations a capture is handed to, each given a 100 x 60 capture of the one-colour form.
+    /// </summary>
+    public class CaptureOutputTests
+    {
+        private static CaptureSurface Captured()
+        {
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                return CaptureHandler.CaptureRectangle(new Rectangle(60, 70, 100, 60), false);
+            }
+        }
+
+        private static void AssertFilled(Image image)
+        {
+            Assert.Equal(new Size(100, 60), image.Size);
+            Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), ((Bitmap)image).GetPixel(50, 30).ToArgb());
+        }
+
+        [Fact]
+        public void SavedFileDecodesToTheCapturedPixels()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zenvitor-save-test.png");
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(new FileDestination(path).Export(surface));
+            }
+            using (Image image = Image.FromFile(path))
+            {
+                AssertFilled(image);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void PinWindowShowsTheImage()
+        {
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(new ScreenPasteDestionation { ImageRect = new Rectangle(400, 300, 100, 60) }.Export(surface));
+            }
+            using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
+            {
+                Bitmap b = new Bitmap(10, 10); Clipboard.SetImage(b); System.Console.WriteLine("DBG1 " + (Clipboard.GetImage() == null));
+                Clipboard.SetDataObject(b, true); System.Console.WriteLine("DBG2 " + (Clipboard.GetImage() == null));
+                Clipboard.SetDataObject(new DataObject(DataFormats.Bitmap, b), true); System.Console.WriteLine("DBG3 " + (Clipboard.GetImage() == null) + (Clipboard.GetData(DataFormats.Bitmap) == null));
+                Clipboard.SetText("x"); System.Console.WriteLine("DBG4 " + Clipboard.GetText());
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(new Rectangle(400, 300, 100, 60), pin.Bounds);
+                using (Bitmap shown = ScreenCaptor.CaptureRectangle(pin.Bounds))
+                {
+                    AssertFilled(shown);
+                }
+            }
+        }
+    }
+}
