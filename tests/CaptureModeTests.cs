@@ -18,6 +18,7 @@ namespace Zenvitor.Tests
     {
         internal static void Mouse(Control control, string handler, int x, int y, MouseButtons button = MouseButtons.Left)
         {
+            Cursor.Position = new Point(x, y);
             typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
                 .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
@@ -27,7 +28,6 @@ namespace Zenvitor.Tests
             Mouse(control, "OnMouseDown", points[0].X, points[0].Y);
             foreach (Point p in points)
             {
-                Cursor.Position = p;
                 Mouse(control, "OnMouseMove", p.X, p.Y);
             }
             Point last = points[points.Length - 1];
@@ -144,6 +144,33 @@ namespace Zenvitor.Tests
             {
                 Assert.Equal(new Size(100, 60), image.Size);
                 AssertFill(image, new Point(50, 30));
+            }
+        }
+
+        [Fact]
+        public void ScrollingATestWindowGivesMoreThanItShows()
+        {
+            Bitmap page = new Bitmap(260, 1200);
+            for (int y = 0; y < page.Height; y++)
+            {
+                for (int x = 0; x < page.Width; x++)
+                {
+                    page.SetPixel(x, y, Color.FromArgb(y * 7 % 256, y * 13 % 256, (x + y) % 256));
+                }
+            }
+            using (Form scrolled = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None, AutoScroll = true, TopMost = true, ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(300, 100, 300, 300)
+            })
+            {
+                scrolled.Controls.Add(new PictureBox { Image = page, Size = page.Size });
+                scrolled.Show();
+                using (Bitmap image = Capture(CaptureMode.ScrollWindow, f => { Mouse(f, "OnMouseMove", 450, 250); Mouse(f, "OnMouseUp", 450, 250); }))
+                {
+                    // Not the whole screen that a failed scroll falls back to: the window's width, more than its height.
+                    Assert.True(image.Width <= 300 && image.Height > 300, image.Size.ToString());
+                }
             }
         }
     }
