@@ -2,11 +2,13 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
 using Zenvitor.ScreenCapture.Controls;
+using Zenvitor.ScreenCapture.Forms;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.Tests
@@ -17,9 +19,54 @@ namespace Zenvitor.Tests
     /// </summary>
     public class ImageEditorTests
     {
-        private static T Field<T>(object owner, string name)
+        private static T Field<T>(object owner, string name, Type declaring = null)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            return (T)(declaring ?? owner.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Once a window that matches is up, acts on it as the user would (fills it in and clicks its button).
+        /// </summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (dialog != null)
+                {
+                    Application.Idle -= idle;
+                    act(dialog);
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>
+        /// Types the path into the save dialog (Mono's own file dialog) and clicks Save.
+        /// </summary>
+        private static void SaveDialogAnswers(string path)
+        {
+            WhenShown(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Field<ComboBox>(dialog, "fileNameComboBox", typeof(FileDialog)).Text = path;
+                Field<Button>(dialog, "openSaveButton", typeof(FileDialog)).PerformClick();
+            });
+        }
+
+        private static string NewPng(Color color, int width, int height)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap bitmap = new Bitmap(width, height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(color);
+                }
+                bitmap.Save(path, ImageFormat.Png);
+            }
+            return path;
         }
 
         private static void Mouse(Control control, string method, MouseButtons buttons, Point at)
@@ -117,6 +164,110 @@ namespace Zenvitor.Tests
                 Assert.Equal(Color.White.ToArgb(), saved.GetPixel(110, 85).ToArgb());
             }
             File.Delete(path);
+        }
+
+        [Fact]
+        public void SaveAsEachFormatIsReadBack()
+        {
+            string path = NewPng(Color.Red, 40, 30);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            string dir = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                RibbonNew ribbon = Field<RibbonNew>(form, "ribbon");
+                var formats = new[] { Tuple.Create(EditorOperation.SaveAsPng, ImageFormat.Png), Tuple.Create(EditorOperation.SaveAsJpg, ImageFormat.Jpeg),
+                    Tuple.Create(EditorOperation.SaveAsBmp, ImageFormat.Bmp), Tuple.Create(EditorOperation.SaveAsGif, ImageFormat.Gif), Tuple.Create(EditorOperation.SaveAsTiff, ImageFormat.Tiff) };
+                foreach (var format in formats)
+                {
+                    string saved = Path.Combine(dir, "saved-" + format.Item1);
+                    SaveDialogAnswers(saved);
+                    ribbon.OperHandler(format.Item1);
+                    saved += "." + format.Item1.ToString().Substring("SaveAs".Length).ToLower();
+                    Assert.Equal(saved, form.EdittingSurface.ImageFullName);
+                    using (Bitmap back = new Bitmap(saved))
+                    {
+                        Assert.Equal(format.Item2.Guid, back.RawFormat.Guid);
+                        Assert.Equal(new Size(40, 30), back.Size);
+                        Assert.True(back.GetPixel(20, 15).R > 200 && back.GetPixel(20, 15).G < 50, format.Item1.ToString());
+                    }
+                }
+                string pdf = Path.Combine(dir, "saved.pdf");
+                SaveDialogAnswers(pdf);
+                ribbon.OperHandler(EditorOperation.SaveAsPdf);
+                string text = File.ReadAllText(pdf);
+                Assert.StartsWith("%PDF", text);
+                Assert.Contains("/Image", text);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void NewImageHasTheChosenSize()
+        {
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                WhenShown(f => f is NewImageSettingForm, f =>
+                {
+                    Field<NumericUpDown>(f, "nudWidth").Value = 321;
+                    Field<NumericUpDown>(f, "nudHeight").Value = 123;
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.New);
+                using (Image image = form.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(new Size(321, 123), image.Size);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SaveAllWritesEveryOpenTab()
+        {
+            string first = NewPng(Color.Red, 20, 10), second = NewPng(Color.Green, 30, 15);
+            ImageEditorForm.OpenFile(first);
+            ImageEditorForm.OpenFile(second);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            string dir = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                WhenShown(f => f is SaveAllForm, f =>
+                {
+                    Field<TextBox>(f, "txtDir").Text = dir;
+                    Field<RadioButton>(f, "rbtnAllImages").Checked = true;
+                    Field<ComboBox>(f, "cboFormats").SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(OutputFormat)), OutputFormat.bmp);
+                    Field<Button>(f, "btnOk").PerformClick();
+                });
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.SaveAll);
+                foreach (string opened in new[] { first, second })
+                {
+                    using (Bitmap saved = new Bitmap(Path.Combine(dir, Path.GetFileNameWithoutExtension(opened) + ".bmp")))
+                    using (Bitmap original = new Bitmap(opened))
+                    {
+                        Assert.Equal(original.Size, saved.Size);
+                        Assert.Equal(original.GetPixel(5, 5).ToArgb(), saved.GetPixel(5, 5).ToArgb());
+                    }
+                }
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(first);
+                File.Delete(second);
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -76,9 +76,8 @@ namespace Zenvitor.ScreenCapture
             string path2 = bNoDialog ? path1 : saveFileDlg.FileName;
             if (result)
             {
-                // The folder is the text before the last backslash, e.g. "C:\a\b.png" gives
-                // "C:\a".
-                AppConfig.OutputLastSaveDir = path2.Substring(0, path2.LastIndexOf('\\'));
+                // The folder of the file, e.g. "C:\a\b.png" gives "C:\a".
+                AppConfig.OutputLastSaveDir = Path.GetDirectoryName(path2);
                 AppConfig.OutputLastSaveFormat = settings.Format.ToString();
                 this.DstFilePath = path2;
             }
