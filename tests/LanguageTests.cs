@@ -20,6 +20,7 @@ namespace Zenvitor.Tests
             LanguageProcessor.LangChangedEventHandler onChanged = () => changes++;
             try
             {
+                LangEx.LangInitialized = false;
                 Assert.Equal("#ButtonSave#", LangEx.Get("ButtonSave"));
                 Zenvitor.CommUtilities.Native.Lang.Init(dir);
                 LangEx.LangInitialized = true;
