@@ -2,22 +2,26 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
+using Zenvitor.Net.Upload;
 using Zenvitor.ScreenCapture;
 
 namespace Zenvitor.Tests
 {
     /// <summary>
     /// FTP uploads of a recording to a local FTP server (Debian's python3-pyftpdlib) on 127.0.0.1,
-    /// with the server and account taken from the upload settings.
+    /// with the server and account taken from the upload settings; YouTube uploads to the local folder.
     /// </summary>
     public class FtpUploadTests
     {
         [Fact]
-        public void FtpUploadStoresTheFileInTheSetFolderAndAWrongPasswordFails()
+        public void FtpUploadStoresTheFileInTheSetFolderAndAWrongPasswordShowsFailureInTheProgressForm()
         {
             string root = Path.Combine(Path.GetTempPath(), "ftproot_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(root, "videos"));
@@ -51,13 +55,21 @@ namespace Zenvitor.Tests
                     AppConfig.UploadFtpRemoteDir = "videos";
 
                     var progress = new List<double>();
-                    int result = Run(upload, progress);
-                    Assert.Equal(0, result);
+                    string address;
+                    Assert.Equal(0, Run(upload, progress, out address));
                     Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(root, "videos", Path.GetFileName(file))));
                     Assert.Contains(100.0, progress);
 
+                    // As UploadHelper drives it: the progress popup starts the upload once shown.
                     AppConfig.UploadFtpPassword = "wrong";
-                    Assert.Equal(1, Run(new VideoFileToFtpUpload(file), new List<double>()));
+                    UploadProgressForm.Upload(new VideoFileToFtpUpload(file));
+                    Form form = Application.OpenForms.OfType<UploadProgressForm>().Last();
+                    Control failed = form.Controls["lblFailed"];
+                    for (var watch = Stopwatch.StartNew(); !failed.Visible && watch.ElapsedMilliseconds < 20000; Thread.Sleep(20))
+                        Application.DoEvents();
+                    Assert.True(failed.Visible);
+                    Assert.False(form.Controls["lblFile"].Visible);
+                    form.Close();
                 }
                 finally
                 {
@@ -68,14 +80,49 @@ namespace Zenvitor.Tests
             }
         }
 
-        private static int Run(IUpload upload, List<double> progress)
+        [Fact]
+        public void YouTubeUploadStoresTheFileAndItsMetadataInTheSetFolderAndReportsItsAddress()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sites_" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(Path.GetTempPath(), "rec_" + Guid.NewGuid().ToString("N") + ".mp4");
+            byte[] bytes = new byte[200 * 1024];
+            new Random(9).NextBytes(bytes);
+            File.WriteAllBytes(file, bytes);
+            Environment.SetEnvironmentVariable("ZENVITOR_UPLOAD_DIR", dir);
+            try
+            {
+                var meta = new VideoMeta { Title = "Demo", Description = "A clip", Tag = "a,b", IsPublic = true,
+                    Category = VideoFileToYouTubeUpload.DefaultMeta.Category };
+                string address;
+                Assert.Equal(0, Run(new VideoFileToYouTubeUpload(file) { Meta = meta }, new List<double>(), out address));
+
+                string stored = Path.Combine(dir, "YouTube", Path.GetFileName(file));
+                Assert.Equal(new Uri(stored).AbsoluteUri, address);
+                Assert.Equal(bytes, File.ReadAllBytes(stored));
+                XElement video = XElement.Load(stored + ".xml");
+                Assert.Equal("Demo", (string)video.Element("title"));
+                Assert.Equal("a,b", (string)video.Element("tags"));
+                Assert.Equal("22", (string)video.Element("category").Attribute("id"));
+                Assert.True((bool)video.Element("public"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ZENVITOR_UPLOAD_DIR", null);
+                File.Delete(file);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        private static int Run(IUpload upload, List<double> progress, out string address)
         {
             int result = -1;
+            string param = null;
             var done = new ManualResetEventSlim();
             upload.UploadingProgressChanged += p => { lock (progress) progress.Add(p); };
-            upload.UploadingResultGot += (r, param) => { result = r; done.Set(); };
+            upload.UploadingResultGot += (r, p) => { result = r; param = p; done.Set(); };
             Assert.True(upload.StartUploading());
             Assert.True(done.Wait(20000));
+            address = param;
             return result;
         }
 
