@@ -69,7 +69,10 @@ namespace Zenvitor.Tests
                         Application.DoEvents();
                     Assert.True(failed.Visible);
                     Assert.False(form.Controls["lblFile"].Visible);
-                    form.Close();
+                    // With the pointer away, the finished popup closes itself after about 4 seconds.
+                    for (var watch = Stopwatch.StartNew(); form.Visible && watch.ElapsedMilliseconds < 10000; Thread.Sleep(20))
+                        Application.DoEvents();
+                    Assert.False(form.Visible);
                 }
                 finally
                 {

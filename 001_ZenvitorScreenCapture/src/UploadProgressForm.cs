@@ -208,6 +208,7 @@ namespace Zenvitor.ScreenCapture
             // Set on the calling thread before any marshalling, so OnClosing treats the upload as
             // finished at once.
             isCompleted = true;
+            this.SafeBeginInvokeCallback(timer.Start);
 
             if (result == 0)    // Success
             {
