@@ -19,6 +19,14 @@ namespace Utils
 			}
 			catch (Exception)
 			{
+				// Mono finds no program for a web address by itself; the desktop's opener takes it.
+				try
+				{
+					Process.Start("xdg-open", "\"" + url + "\"");
+				}
+				catch (Exception)
+				{
+				}
 			}
 		}
 
