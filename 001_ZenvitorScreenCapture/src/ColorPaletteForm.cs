@@ -419,8 +419,6 @@ namespace Zenvitor.ScreenCapture
             // The palette is hidden so it does not cover the screen while picking. The colour
             // stays unchanged if the picker returns false.
             this.Hide();
-            // Lets the windows underneath repaint first, or the picker's capture still shows the palette.
-            Application.DoEvents();
 
             Color color = Color.Empty;
             if (ColorPickerForm.ShowForm(ref color))

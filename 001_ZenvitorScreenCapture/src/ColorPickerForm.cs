@@ -40,6 +40,8 @@ namespace Zenvitor.ScreenCapture
 
             try
             {
+                // Lets the windows uncovered by a just-closed menu or dialog repaint before the capture.
+                Application.DoEvents();
                 // The surface stays alive for the whole modal session because the form paints from
                 // it; it is disposed only after the dialog returns.
                 using (CaptureSurface surf = CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
@@ -68,6 +70,7 @@ namespace Zenvitor.ScreenCapture
 
             try
             {
+                Application.DoEvents();
                 using (CaptureSurface surf = CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
                 {
                     instance = new ColorPickerForm(surf);

@@ -22,6 +22,8 @@ namespace Zenvitor.ScreenCapture
             {
                 try
                 {
+                    // Lets the windows uncovered by a just-closed menu or dialog repaint before the capture.
+                    Application.DoEvents();
                     using (var surface = Zenvitor.ScreenCapture.CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
                     {
                         instance = new CrossHairForm(surface);
