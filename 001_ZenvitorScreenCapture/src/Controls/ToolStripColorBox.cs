@@ -130,7 +130,8 @@ namespace Zenvitor.ScreenCapture.Controls
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            currentMousePos = e.Location;
+            // Read from the pointer: Mono's ToolStrip hands its items the strip's coordinates, not the item's.
+            currentMousePos = Point.Subtract(Owner.PointToClient(Control.MousePosition), new Size(Bounds.Location));
             Rectangle rectOld = currentRect;
 
             bool inRect = false;
