@@ -6,6 +6,7 @@ using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCapture.Properties;
 using Zenvitor.Utils.Record;
+using Zenvitor.WinAPI;
 
 using log4net;
 using Zenvitor.ScreenCapture.BaseForms;
@@ -160,6 +161,8 @@ namespace Zenvitor.ScreenCapture
             // This is attached in OnLoad, after the constructor has created the box, so the box's
             // initial Visible=false does not fire the handler.
             cameraShowBox.VisibleChanged += OnCameraShowBoxVisibleChanged;
+            cameraShowBox.LocationChanged += (s, a) => ShapeToVisibleParts();
+            cameraShowBox.SizeChanged += (s, a) => ShapeToVisibleParts();
         }
 
         protected override void OnShown(EventArgs e)
@@ -169,6 +172,7 @@ namespace Zenvitor.ScreenCapture
             // Registering the handle needs it to exist, which is why this happens in OnShown and
             // not in the constructor.
             WindowDetails.RegisterIgnoreHandle(this.Handle);
+            ShapeToVisibleParts();
 
             // With a countdown, the toolbar is placed only when the countdown ends. Without one,
             // it is placed right away.
@@ -355,6 +359,31 @@ namespace Zenvitor.ScreenCapture
 
             // From this point the camera box can only move inside the recorded area.
             cameraShowBox.ParentBounds = RecRegion;
+            ShapeToVisibleParts();
+        }
+
+        /// <summary>
+        /// Shapes the window (SetWindowRgn) to the border around RecRegion and the shown camera box,
+        /// the parts not painted in the TransparencyKey colour, so the rest shows the desktop and lets
+        /// clicks through where a window system does not honour the key (X11).
+        /// </summary>
+        private void ShapeToVisibleParts()
+        {
+            if (!IsHandleCreated) {
+                return;
+            }
+            using (Region region = new Region(Rectangle.Empty))
+            using (Graphics g = CreateGraphics()) {
+                if (animateRect != null) {
+                    // AnimateRectangle draws up to 4 px and its pen's width outside the region.
+                    region.Union(Rectangle.Inflate(RecRegion, 5, 5));
+                    region.Exclude(RecRegion);
+                }
+                if (cameraShowBox.Visible) {
+                    region.Union(cameraShowBox.Bounds);
+                }
+                User32.SetWindowRgn(Handle, region.GetHrgn(g), true);
+            }
         }
 		#endregion
 
@@ -422,6 +451,7 @@ namespace Zenvitor.ScreenCapture
             }
 
             cameraShowBox.ShowPlayer(cameraShowBox.Visible);
+            ShapeToVisibleParts();
         }
 
         private void ReLocateToolbar(bool visible)
