@@ -42,11 +42,19 @@ namespace Zenvitor.Tests
             rec.RecOptions.RecordRect = new Rectangle(10, 10, 320, 240);
             rec.RecOptions.OutputFile = Path.Combine(dir, "region.mp4");
 
-            string output = Record(rec, () => Pump(2000));
+            string output;
+            // A window under the region: the recording form over it must let it show through.
+            using (var window = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Red, StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(0, 0, 400, 300) })
+            {
+                window.Show();
+                output = Record(rec, () => Pump(2000));
+            }
 
             var info = Probe(output);
             Assert.Equal("320x240", info.Item1);
             Assert.InRange(info.Item2, 1.5, 2.7);
+            Color seen = FrameColor(output, 160, 200);
+            Assert.True(seen.R > 200 && seen.G < 60 && seen.B < 60, seen.ToString());
         }
 
         [Fact]
@@ -168,6 +176,20 @@ namespace Zenvitor.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             } while (clock.ElapsedMilliseconds < ms);
+        }
+
+        /// <summary>
+        /// The colour at x, y of the video's last frame.
+        /// </summary>
+        private static Color FrameColor(string file, int x, int y)
+        {
+            string png = file + ".png";
+            Process.Start(new ProcessStartInfo("ffmpeg", "-v error -y -sseof -0.5 -i \"" + file + "\" -frames:v 1 \"" + png + "\"")
+                { UseShellExecute = false }).WaitForExit();
+            using (var frame = new Bitmap(png))
+            {
+                return frame.GetPixel(x, y);
+            }
         }
 
         /// <summary>
