@@ -282,7 +282,7 @@ namespace Zenvitor.Utils.Record
                     if (venc == "libx264") args += " -pix_fmt yuv420p";
                     if (venc != "gif") args += $" -b:v {(o.Bitrate > 0 ? o.Bitrate : RecVideo.DefaultOptions.Bitrate)}k";
                 }
-                Process p = StartFfmpeg($"-progress pipe:1 {args} \"{output}\"", false);
+                Process p = StartFfmpeg($"-progress pipe:1 {args} \"{Native(output)}\"", false);
                 string line;
                 while ((line = p.StandardOutput.ReadLine()) != null)
                 {
@@ -313,9 +313,12 @@ namespace Zenvitor.Utils.Record
             }
         }
 
+        /// <summary>The program's (Windows-style) path as ffmpeg sees it: Mono maps backslashes (MONO_IOMAP) only for its own file calls.</summary>
+        private static string Native(string path) => path.Replace('\\', Path.DirectorySeparatorChar);
+
         private static MediaInfo GetMediaInfo(string file)
         {
-            var p = Process.Start(new ProcessStartInfo("ffprobe", $"-v error -show_entries format=duration -of default=nw=1:nk=1 \"{file}\"")
+            var p = Process.Start(new ProcessStartInfo("ffprobe", $"-v error -show_entries format=duration -of default=nw=1:nk=1 \"{Native(file)}\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             double seconds;
             double.TryParse(p.StandardOutput.ReadToEnd().Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out seconds);
