@@ -19,6 +19,18 @@ namespace Utils
 			}
 			catch (Exception)
 			{
+				// Mono runs an existing file rather than opening it as Windows' shell does
+				// ("Access denied"): the desktop's opener takes it, with the path it can read.
+				try
+				{
+					if (Path.DirectorySeparatorChar == '/')
+					{
+						Process.Start("xdg-open", "\"" + url.Replace('\\', '/') + "\"");
+					}
+				}
+				catch (Exception)
+				{
+				}
 			}
 		}
 
