@@ -19,10 +19,11 @@ namespace Utils
 			}
 			catch (Exception)
 			{
-				// Mono finds no program for a web address by itself; the desktop's opener takes it.
+				// Mono finds no program for a web address, and runs an existing file rather than
+				// opening it ("Access denied"): the desktop's opener takes either, with a path it can read.
 				try
 				{
-					Process.Start("xdg-open", "\"" + url + "\"");
+					Process.Start("xdg-open", "\"" + url.Replace('\\', '/') + "\"");
 				}
 				catch (Exception)
 				{
