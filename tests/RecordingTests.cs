@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -94,11 +96,30 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void AnUnregisteredRecordingStopsItselfAtTheTimeLimit()
+        {
+            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
+            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
+            rec.RecOptions.RecordRect = new Rectangle(0, 0, 160, 120);
+            rec.RecOptions.OutputFile = Path.Combine(dir, "limited.mp4");
+
+            string output = Record(rec, () =>
+            {
+                // The unregistered copy hands the engine a 3-minute stop; the engine reads it from the
+                // running options as it records, so a shorter one there spares the test the 3 minutes.
+                Assert.Equal(enumRecStopType.time, rec.RecOptions.StopType);
+                Assert.Equal(3 * 60 * 1000, rec.RecOptions.StopForDuration);
+                rec.RecOptions.StopForDuration = 1500;
+                Assert.True(Wait(() => !RecordProcessor.IsRecording, 10000));
+            });
+
+            Assert.InRange(Probe(output).Item2, 1.2, 2.0);
+        }
+
+        [Fact]
         public void ARenamedRecordingIsRenamedOnDiskAndKeptInTheListAcrossARestart()
         {
-            string listFile = Path.Combine(AppConfig.UserAppDataPath, "RecordFiles.json");
-            string kept = File.Exists(listFile) ? File.ReadAllText(listFile) : null;
-            try
+            KeepingTheList(() =>
             {
                 string path = Path.Combine(dir, "clip.mp4");
                 File.WriteAllText(path, "video");
@@ -119,6 +140,82 @@ namespace Zenvitor.Tests
                 Assert.Equal(Path.Combine(dir, "renamed.mp4"), loaded[0].FullPath);
                 Assert.Equal("00:00:01", loaded[0].Duration);
                 Assert.True(loaded[0].CanOperate);
+            });
+        }
+
+        [Fact]
+        public void DeleteTakesARecordingOffTheListAndFromDiskOnlyWhenAsked()
+        {
+            KeepingTheList(() =>
+            {
+                string kept = Path.Combine(dir, "kept.mp4"), gone = Path.Combine(dir, "gone.mp4");
+                File.WriteAllText(kept, "video");
+                File.WriteAllText(gone, "video");
+                VidoeFileMgr.SaveFileInfo(new System.Collections.Generic.List<RecordAVFile>
+                    { new RecordAVFile(kept) { CanOperate = true }, new RecordAVFile(gone) { CanOperate = true } });
+
+                using (var form = new Form())
+                {
+                    var view = new Zenvitor.ScreenCapture.Controls.RecordViewControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    try
+                    {
+                        DeleteFirstRow(view, false);
+                        Assert.True(File.Exists(kept));
+                        Assert.Equal(new[] { gone }, VidoeFileMgr.LoadFileInfo().ConvertAll(f => f.FullPath));
+
+                        DeleteFirstRow(view, true);
+                        Assert.False(File.Exists(gone));
+                        Assert.Empty(VidoeFileMgr.LoadFileInfo());
+                    }
+                    finally
+                    {
+                        // The panel answers the recorder's events; this one must not save its list on later recordings.
+                        view.GetType().GetMethod("UnBindRecEvents", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// Selects the list's first row, chooses Delete from its context menu and answers the question with
+        /// "delete from disk" ticked or not.
+        /// </summary>
+        private static void DeleteFirstRow(Control view, bool fromDisk)
+        {
+            Func<string, object> field = name => view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            var grid = (DataGridView)field("dgvVideoFiles");
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                MessageBoxForm box = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible);
+                if (box != null)
+                {
+                    Application.Idle -= idle;
+                    box.CheckBox.Checked = fromDisk;
+                    box.Buttons.First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }
+            };
+            Application.Idle += idle;
+            var menu = (ContextMenuStrip)field("tsFileListMenu");
+            menu.Show(grid, Point.Empty);
+            ((ToolStripItem)field("ctxMenuDelete")).PerformClick();
+            menu.Close();
+        }
+
+        /// <summary>
+        /// Runs the action and puts back the recordings list it may change.
+        /// </summary>
+        private static void KeepingTheList(Action action)
+        {
+            string listFile = Path.Combine(AppConfig.UserAppDataPath, "RecordFiles.json");
+            string kept = File.Exists(listFile) ? File.ReadAllText(listFile) : null;
+            try
+            {
+                action();
             }
             finally
             {
