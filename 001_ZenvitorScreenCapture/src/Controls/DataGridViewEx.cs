@@ -11,6 +11,7 @@ namespace Zenvitor.ScreenCapture.Controls
     {
         private static readonly Color EvenRowColor = Color.White;
         private static readonly Color OddRowColor = Color.FromArgb(247, 249, 252);
+        private static readonly Color SelectedRowColor = Color.FromArgb(235, 242, 255);
 
         public event KeyEventHandler HotKeyEvent = (s, e) => { };
 
@@ -35,13 +36,16 @@ namespace Zenvitor.ScreenCapture.Controls
         }
 
         /// <summary>
-        /// Gives the row the background of its stripe.
+        /// Gives the row the background of its stripe, and a light highlight with the grid's text colour
+        /// when selected (the grid's own selection style is white text on white).
         /// </summary>
         public void SetRowStyle(int rowIndex)
         {
             if (rowIndex >= 0 && rowIndex < RowCount)
             {
                 Rows[rowIndex].DefaultCellStyle.BackColor = rowIndex % 2 == 0 ? EvenRowColor : OddRowColor;
+                Rows[rowIndex].DefaultCellStyle.SelectionBackColor = SelectedRowColor;
+                Rows[rowIndex].DefaultCellStyle.SelectionForeColor = DefaultCellStyle.ForeColor;
             }
         }
 
