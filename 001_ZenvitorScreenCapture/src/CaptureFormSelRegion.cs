@@ -88,6 +88,9 @@ namespace Zenvitor.ScreenCapture
                 {
                     regionSettingForm.Visible = true;
                 }
+                // The panel's window is older than the overlay's; without a window manager (X11) owning
+                // it does not keep it above, so it is raised here.
+                regionSettingForm.BringToFront();
             }
         }
         protected override void OnSurfaceCanvasRectChanged()
