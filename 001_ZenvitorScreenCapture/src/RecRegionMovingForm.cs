@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Zenvitor.ScreenCapture.BaseForms;
+using Zenvitor.WinAPI;
 
 namespace Zenvitor.ScreenCapture
 {
@@ -70,6 +71,23 @@ namespace Zenvitor.ScreenCapture
         {
             mouseIsDown = false;
             base.OnMouseUp(e);
+        }
+
+        /// <summary>
+        /// The window is shaped to the round grip (SetWindowRgn), as X11 does not honour the TransparencyKey.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddEllipse(0, 0, Width, Height);
+                using (Region region = new Region(path))
+                using (Graphics g = CreateGraphics())
+                {
+                    User32.SetWindowRgn(Handle, region.GetHrgn(g), true);
+                }
+            }
         }
 
         /// <summary>
