@@ -53,6 +53,13 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             get
             {
+                // The box's window comes first, so the player's window (whose handle the preview
+                // takes) is made inside it even while the box is hidden; under Mono a player made
+                // before the box never shows what is drawn into it.
+                if (!IsHandleCreated)
+                {
+                    CreateHandle();
+                }
                 Control player = Controls.OfType<UCWebcamPlayer>().FirstOrDefault();
                 if (player == null)
                 {
