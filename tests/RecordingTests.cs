@@ -129,7 +129,7 @@ namespace Zenvitor.Tests
         /// <summary>
         /// Starts the record, runs the action while it records, stops it and waits for the file.
         /// </summary>
-        private static string Record(IRecord rec, Action whileRecording)
+        internal static string Record(IRecord rec, Action whileRecording)
         {
             MediaInfo done = null;
             string error = null;
@@ -155,7 +155,7 @@ namespace Zenvitor.Tests
             }
         }
 
-        private static bool Wait(Func<bool> condition, int timeoutMs)
+        internal static bool Wait(Func<bool> condition, int timeoutMs)
         {
             var clock = Stopwatch.StartNew();
             while (!condition() && clock.ElapsedMilliseconds < timeoutMs)
@@ -168,7 +168,7 @@ namespace Zenvitor.Tests
         /// <summary>
         /// Keeps the windows of the recording answering while the time passes.
         /// </summary>
-        private static void Pump(int ms)
+        internal static void Pump(int ms)
         {
             var clock = Stopwatch.StartNew();
             do
@@ -181,7 +181,7 @@ namespace Zenvitor.Tests
         /// <summary>
         /// The colour at x, y of the video's last frame.
         /// </summary>
-        private static Color FrameColor(string file, int x, int y)
+        internal static Color FrameColor(string file, int x, int y)
         {
             string png = file + ".png";
             Process.Start(new ProcessStartInfo("ffmpeg", "-v error -y -sseof -0.5 -i \"" + file + "\" -frames:v 1 \"" + png + "\"")
@@ -195,7 +195,7 @@ namespace Zenvitor.Tests
         /// <summary>
         /// The video frame size ("" for sound only) and the duration in seconds.
         /// </summary>
-        private static Tuple<string, double> Probe(string file)
+        internal static Tuple<string, double> Probe(string file)
         {
             var p = Process.Start(new ProcessStartInfo("ffprobe",
                 "-v error -select_streams v -show_entries stream=width,height:format=duration -of default=nw=1 \"" + file + "\"")
