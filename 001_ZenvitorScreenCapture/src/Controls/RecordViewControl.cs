@@ -773,7 +773,7 @@ namespace Zenvitor.ScreenCapture.Controls {
             {
                 StartPosition = FormStartPosition.CenterParent
             };
-            settingForm.ShowDialog();
+            settingForm.ShowDialog(this);
         }
 
         private void OnScreenItemClicked(object sender, EventArgs e) {
