@@ -35,7 +35,11 @@ namespace Zenvitor.ScreenCapture.Controls
             switch (m.Msg)
             {
                 case 0x000F: // WM_PAINT
-                    if (!_bPainting)
+                    // Without a native trackbar to report its thumb (under Mono the toolkit places the
+                    // thumb while painting it), the toolkit paints the trackbar, so it shows and drags.
+                    var nativeThumb = new RECT();
+                    SendMessage(m.HWnd, TBM_GETTHUMBRECT, 0, ref nativeThumb);
+                    if (!_bPainting && nativeThumb.Width != 0)
                     {
                         _bPainting = true;
 
