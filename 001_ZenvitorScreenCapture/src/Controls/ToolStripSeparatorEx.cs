@@ -24,12 +24,13 @@ namespace Zenvitor.ScreenCapture.Controls
         /// <param name="e">参数</param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            // Base drawing runs first, then Clear below paints over all of it.
+            // Base drawing runs first, then the fill below paints over all of it.
             base.OnPaint(e);
 
             Graphics graphics = e.Graphics;
             // 先擦除菜单项原来的外观
-            graphics.Clear(Color.White);
+            // (only the item's own area: Mono paints items with an unclipped Graphics, where Clear wiped the items above)
+            graphics.FillRectangle(Brushes.White, 0, 0, this.Width, this.Height);
             // A 1.8-wide pale line across the middle, inset 20 pixels on each side. For example, a
             // width of 100 draws it from 20 to 80.
             graphics.DrawLine(new Pen(Color.FromArgb(239, 243, 250), 1.8f), 20, this.Height / 2, this.Width - 20, this.Height / 2);
