@@ -804,6 +804,8 @@ namespace Zenvitor.ScreenCaptureImage
                 else if (element.Selected)
                 {
                     element.ShowGrippers();
+                    // It was selected while it had no size; now that it has one, the tool bars look again (crop follows a selected part).
+                    SendMessageEvent(this, SurfaceMessageType.SelectionChanged, null);
                 }
             }
             element.Invalidate();
