@@ -7,7 +7,7 @@ using Zenvitor.ScreenCapture.BaseForms;
 namespace Zenvitor.ScreenCapture.Controls
 {
     /// <summary>
-    /// A flat drop-down list inside a rounded border. The list itself is ComboBox; Text and
+    /// A flat drop-down list inside a rounded border. The list itself is a CustomComboBox; Text and
     /// KeyPress pass through to it. With AutoSize the height follows the list's.
     /// </summary>
     public class RoundDropDownList : UserControl
@@ -23,7 +23,7 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
-            comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FlatStyle = FlatStyle.Flat };
+            comboBox = new CustomComboBox();
             comboBox.KeyPress += (s, e) => OnKeyPress(e);
             comboBox.TextChanged += (s, e) => OnTextChanged(e);
             Controls.Add(comboBox);
