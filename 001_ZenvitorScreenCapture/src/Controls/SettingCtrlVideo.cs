@@ -19,6 +19,7 @@ namespace Zenvitor.ScreenCapture.Controls
             Controls.Add(lblTitle);
             Controls.Add(lblFormat);
             Controls.Add(cboFormats);
+            cboFormats.ComboBox.ForeColor = Color.FromArgb(52, 52, 52);
         }
 
         public override void LoadConfigs()
