@@ -137,6 +137,8 @@ namespace Zenvitor.ScreenCapture
                     return new[] { DialogResult.OK, DialogResult.Cancel };
                 case MessageBoxButtons.YesNo:
                     return new[] { DialogResult.Yes, DialogResult.No };
+                case MessageBoxButtons.YesNoCancel:
+                    return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
                 default:
                     return new[] { DialogResult.OK };
             }
