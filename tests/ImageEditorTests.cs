@@ -75,6 +75,14 @@ namespace Zenvitor.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(buttons, buttons == MouseButtons.None ? 0 : 1, at.X, at.Y, 0) });
         }
 
+        /// <summary>
+        /// Runs a ribbon panel's click handler as its button or menu item does.
+        /// </summary>
+        private static void Click(object panel, string handler)
+        {
+            panel.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+        }
+
         [Fact]
         public void GrayscaleFromTheImagePanelIsUndone()
         {
@@ -267,6 +275,139 @@ namespace Zenvitor.Tests
                 File.Delete(first);
                 File.Delete(second);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ImagePanelRotatesFlipsAndResizes()
+        {
+            string path = NewPng(Color.White, 40, 20);
+            using (Bitmap marked = new Bitmap(path))
+            {
+                using (Graphics g = Graphics.FromImage(marked))
+                {
+                    g.FillRectangle(Brushes.Red, 0, 0, 5, 5);
+                }
+                marked.Save(path, ImageFormat.Png);
+            }
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                RibbonPanelImageNew panel = Field<RibbonPanelImageNew>(form, "panelImage");
+                Click(panel, "tsmiRotateLeft_Click");
+                using (Bitmap rotated = (Bitmap)form.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(new Size(20, 40), rotated.Size);
+                    Assert.Equal(Color.Red.ToArgb(), rotated.GetPixel(17, 2).ToArgb());
+                }
+                Click(panel, "tsmiFlipHorizonal_Click");
+                using (Bitmap flipped = (Bitmap)form.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(Color.Red.ToArgb(), flipped.GetPixel(2, 2).ToArgb());
+                }
+                foreach (var resize in new[] { Tuple.Create("tsmiImageSize_Click", new Size(10, 30)), Tuple.Create("tsmiCanvasSize_Click", new Size(50, 60)) })
+                {
+                    WhenShown(f => f is ResizeSettingForm, f =>
+                    {
+                        Field<NumericUpDown>(f, "nudWidth").Value = resize.Item2.Width;
+                        Field<NumericUpDown>(f, "nudHeight").Value = resize.Item2.Height;
+                        Field<Button>(f, "btnOk").PerformClick();
+                    });
+                    Click(panel, resize.Item1);
+                    Assert.Equal(resize.Item2, form.EdittingSurface.Image.Size);
+                }
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ViewPanelZooms()
+        {
+            string path = NewPng(Color.Red, 40, 30);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                RibbonPanelShowNew view = Field<RibbonPanelNew[]>(form, "panels").OfType<RibbonPanelShowNew>().Single();
+                var surface = form.EdittingSurface;
+                Click(view, "btnZoomIn_ButtonClick");
+                Assert.Equal(80, surface.ImageRectangle.Width);
+                Click(view, "btnZoomOut_ButtonClick");
+                Click(view, "btnZoomOut_ButtonClick");
+                Assert.Equal(30, surface.ImageRectangle.Width);
+                ComboBox list = Field<RoundDropDownList>(view, "cboZoom").ComboBox;
+                list.SelectedIndex = list.Items.Count - 1;
+                Assert.Equal(320, surface.ImageRectangle.Width);
+                Click(view, "btnReal_WholeClick");
+                Assert.Equal(40, surface.ImageRectangle.Width);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void CropTakesTheSelectedPart()
+        {
+            string path = NewPng(Color.Blue, 120, 90);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                var surface = form.EdittingSurface;
+                RibbonPanelImageNew panel = Field<RibbonPanelImageNew>(form, "panelImage");
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Select);
+                Point origin = surface.ImageRectangle.Location;
+                Mouse(surface, "OnMouseDown", MouseButtons.Left, new Point(origin.X + 10, origin.Y + 10));
+                Mouse(surface, "OnMouseMove", MouseButtons.Left, new Point(origin.X + 40, origin.Y + 30));
+                Mouse(surface, "OnMouseMove", MouseButtons.Left, new Point(origin.X + 60, origin.Y + 50));
+                Mouse(surface, "OnMouseUp", MouseButtons.Left, new Point(origin.X + 60, origin.Y + 50));
+                Control crop = Field<Control>(panel, "btnCrop");
+                Assert.True(crop.Enabled);
+                Click(panel, "btnCrop_ButtonClick");
+                Assert.Equal(new Size(50, 40), surface.Image.Size);
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ClosingAChangedImageAsksAndCancelKeepsIt()
+        {
+            string path = NewPng(Color.Red, 40, 30);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                Click(Field<RibbonPanelImageNew>(form, "panelImage"), "tsmiGray_Click");
+                string[] answers = null;
+                WhenShown(f => f is MessageBoxForm, f =>
+                {
+                    answers = f.Controls.OfType<Button>().Select(b => b.DialogResult.ToString()).ToArray();
+                    f.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+                });
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Close);
+                Assert.Equal(new[] { "Yes", "No", "Cancel" }, answers);
+                Assert.Single(Field<ImageTabControl>(form, "tabImages").TabPages);
+                Assert.Equal(path, form.EdittingSurface.ImageFullName);
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
             }
         }
     }
