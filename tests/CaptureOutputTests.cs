@@ -1,9 +1,11 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 
 namespace Zenvitor.Tests
@@ -43,6 +45,43 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void ClipboardHoldsTheImage()
+        {
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(new ClipboardDestionation().Export(surface));
+            }
+            // Read after the capture and its image are gone.
+            using (Image image = ClipboardProcessor.GetImage())
+            {
+                AssertFilled(image);
+            }
+        }
+
+        [Fact]
+        public void EditorOpensTheClipboardImage()
+        {
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(ClipboardProcessor.SetClipboardData(surface));
+            }
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                RibbonNew ribbon = (RibbonNew)typeof(ImageEditorForm).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ribbon.OperHandler(EditorOperation.OpenFromClipboard);
+                using (Image image = form.EdittingSurface.GetImageForExport())
+                {
+                    AssertFilled(image);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void PinWindowShowsTheImage()
         {
             using (CaptureSurface surface = Captured())
@@ -51,10 +90,7 @@ namespace Zenvitor.Tests
             }
             using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
             {
-                Bitmap b = new Bitmap(10, 10); Clipboard.SetImage(b); System.Console.WriteLine("DBG1 " + (Clipboard.GetImage() == null));
-                Clipboard.SetDataObject(b, true); System.Console.WriteLine("DBG2 " + (Clipboard.GetImage() == null));
-                Clipboard.SetDataObject(new DataObject(DataFormats.Bitmap, b), true); System.Console.WriteLine("DBG3 " + (Clipboard.GetImage() == null) + (Clipboard.GetData(DataFormats.Bitmap) == null));
-                Clipboard.SetText("x"); System.Console.WriteLine("DBG4 " + Clipboard.GetText());
+                for (int i = 0; i < 50; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);

@@ -14,6 +14,9 @@ namespace Zenvitor.ScreenCapture
     {
         private static log4net.ILog log = log4net.LogManager.GetLogger(typeof(ClipboardProcessor));
         private const int Retries = 5;
+        // Mono's X11 clipboard drops the Bitmap format when reading it back, but hands back a
+        // serializable object under a format of its own.
+        private static readonly string ImageFormat = typeof(Bitmap).FullName;
 
         public static bool SetClipboardData(Image image)
         {
@@ -21,7 +24,12 @@ namespace Zenvitor.ScreenCapture
             {
                 try
                 {
-                    Clipboard.SetImage(image);
+                    // The clipboard gets its own copy: Mono's keeps the object and encodes it only
+                    // when asked, after the caller has disposed its image.
+                    Bitmap copy = new Bitmap(image);
+                    DataObject data = new DataObject(DataFormats.Bitmap, copy);
+                    data.SetData(ImageFormat, copy);
+                    Clipboard.SetDataObject(data, true);
                     return true;
                 }
                 catch (Exception ex)
@@ -48,7 +56,8 @@ namespace Zenvitor.ScreenCapture
         {
             try
             {
-                return Clipboard.ContainsImage() ? Clipboard.GetImage() : null;
+                IDataObject data = Clipboard.GetDataObject();
+                return data == null ? null : (Image)(data.GetData(DataFormats.Bitmap) ?? data.GetData(ImageFormat));
             }
             catch (Exception ex)
             {
