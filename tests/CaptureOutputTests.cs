@@ -1,7 +1,10 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -21,6 +24,11 @@ namespace Zenvitor.Tests
             {
                 return CaptureHandler.CaptureRectangle(new Rectangle(60, 70, 100, 60), false);
             }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static void AssertFilled(Image image)
@@ -79,6 +87,39 @@ namespace Zenvitor.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void PrintWritesAPageFile()
+        {
+            // .ci/run starts cupsd with cups-pdf's printer "PDF", which writes each job into ~/PDF.
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            using (CaptureSurface surface = Captured())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    PrintForm form = Application.OpenForms.OfType<PrintForm>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Field<ComboBox>(form, "cboPrinters").SelectedItem = "PDF";
+                        Field<Button>(form, "btnOK").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.True(new PrintDestionation().Export(surface));
+            }
+            FileInfo page = null;
+            for (var watch = Stopwatch.StartNew(); page == null && watch.ElapsedMilliseconds < 30000; Thread.Sleep(200))
+            {
+                page = Directory.Exists(dir) ? new DirectoryInfo(dir).GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= started) : null;
+            }
+            Assert.NotNull(page);
+            Thread.Sleep(500);
+            Assert.StartsWith("%PDF", File.ReadAllText(page.FullName));
+            page.Delete();
         }
 
         [Fact]

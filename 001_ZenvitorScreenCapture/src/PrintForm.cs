@@ -702,8 +702,9 @@ namespace Zenvitor.ScreenCapture
             UpdatePageSizes();
 
             // With no printer the maximum is 1, which equals the designer's minimum, so the only
-            // allowed value is 1.
-            nudCopies.Maximum = SelectedPrinter == null ? 1 : SelectedPrinter.MaximumCopies;
+            // allowed value is 1. Mono reports a MaximumCopies of 0 for CUPS printers, which would
+            // pull the count down to 0 copies, a job CUPS refuses.
+            nudCopies.Maximum = SelectedPrinter == null ? 1 : Math.Max(1, SelectedPrinter.MaximumCopies);
             nudCopies.Enabled = (int)nudCopies.Maximum > 1;
             // Every setting depends on a selected printer; with none, the form cannot be
             // confirmed.
