@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
 using Zenvitor.ScreenCapture.Drawing;
+using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
 
 namespace Zenvitor.Tests
@@ -171,6 +173,94 @@ namespace Zenvitor.Tests
                     // Not the whole screen that a failed scroll falls back to: the window's width, more than its height.
                     Assert.True(image.Width <= 300 && image.Height > 300, image.Size.ToString());
                 }
+            }
+        }
+
+        [Fact]
+        public void SpliceJoinsTheTakenRegionsInTheEditor()
+        {
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                Form dragged = null;
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f is CaptureForm && f.Visible);
+                    if (form != null && form != dragged)
+                    {
+                        dragged = form;
+                        Drag(form, new Point(60, 70), new Point(100, 100), new Point(160, 130));
+                    }
+                };
+                timer.Start();
+                Assert.Null(CaptureFactory.CreateCapture(CaptureMode.Splice).DoCapture(new CaptureArguments()));
+                // Take screenshot twice, then OK.
+                Button[] buttons = SpliceCaptureForm.Instance.Controls.OfType<Button>().ToArray();
+                buttons[0].PerformClick();
+                buttons[0].PerformClick();
+                buttons[1].PerformClick();
+            }
+            ImageEditorForm editor = ImageEditorForm.Instance;
+            try
+            {
+                using (Bitmap image = (Bitmap)editor.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(new Size(100, 120), image.Size);
+                    AssertFill(image, new Point(50, 30), new Point(50, 90));
+                }
+            }
+            finally
+            {
+                editor.Close();
+            }
+        }
+
+        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard.</summary>
+        private static bool Behind(string method)
+        {
+            Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
+            object processor = type.GetProperty("Instance").GetValue(null);
+            return (bool)type.GetMethod(method).Invoke(processor, new object[] { null, new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
+        }
+
+        [Fact]
+        public void RepeatLastCapturesTheScreenAgain()
+        {
+            Assert.True(Behind("MakeCapture"));
+            Clipboard.Clear();
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                Assert.True(Behind("RepeatCapture"));
+            }
+            using (Bitmap image = (Bitmap)ClipboardProcessor.GetImage())
+            {
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                AssertFill(image, new Point(40, 50));
+            }
+        }
+
+        [Fact]
+        public void DelayedCaptureWaitsOutTheCountdown()
+        {
+            bool enabled = AppConfig.CaptureEnableDelay;
+            int seconds = AppConfig.CaptureDelayTime;
+            AppConfig.CaptureEnableDelay = true;
+            AppConfig.CaptureDelayTime = 1;
+            try
+            {
+                Clipboard.Clear();
+                Stopwatch watch = Stopwatch.StartNew();
+                Assert.True(Behind("MakeCapture"));
+                Assert.InRange(watch.ElapsedMilliseconds, 1000, 10000);
+                using (Image image = ClipboardProcessor.GetImage())
+                {
+                    Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                }
+            }
+            finally
+            {
+                AppConfig.CaptureEnableDelay = enabled;
+                AppConfig.CaptureDelayTime = seconds;
             }
         }
     }
