@@ -177,6 +177,22 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void MenuCaptureGivesTheOpenMenu()
+        {
+            using (Form menu = ScreenCaptorTests.ShowFilledForm())
+            {
+                // Another program's open menu: a window that X knows as a popup menu.
+                IntPtr window = WindowDetails.GetCurrentWindowDetails().First(w => w.WindowRectangle == menu.Bounds).Handle;
+                Process.Start("xprop", "-id " + window + " -f _NET_WM_WINDOW_TYPE 32a -set _NET_WM_WINDOW_TYPE _NET_WM_WINDOW_TYPE_POPUP_MENU").WaitForExit();
+                using (CaptureSurface surface = CaptureFactory.CreateCapture(CaptureMode.Menu).DoCapture(new CaptureArguments()))
+                {
+                    Assert.Equal(menu.Size, surface.Image.Size);
+                    AssertFill((Bitmap)surface.Image, new Point(0, 0), new Point(159, 119));
+                }
+            }
+        }
+
+        [Fact]
         public void SpliceJoinsTheTakenRegionsInTheEditor()
         {
             using (Form filled = ScreenCaptorTests.ShowFilledForm())

@@ -98,12 +98,13 @@ namespace Zenvitor.WinAPI
         }
 
         /// <summary>
-        /// The class part of the window's WM_CLASS (standing for the class name), or "" without one.
+        /// The class part of the window's WM_CLASS (standing for the class name), or "" without one;
+        /// a window that X knows as a menu gets Windows' menu class "#32768".
         /// </summary>
         public static int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount)
         {
             string[] names = X11.Call(() => X11.ClassNames(hWnd), new string[0]);
-            string name = names.Length > 1 ? names[1] : "";
+            string name = X11.Call(() => X11.IsMenu(hWnd), false) ? "#32768" : names.Length > 1 ? names[1] : "";
             lpClassName.Length = 0;
             lpClassName.Append(name.Length < nMaxCount ? name : name.Substring(0, Math.Max(0, nMaxCount - 1)));
             return lpClassName.Length;

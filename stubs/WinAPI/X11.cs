@@ -306,6 +306,28 @@ namespace Zenvitor.WinAPI
         }
 
         /// <summary>
+        /// Whether the window's _NET_WM_WINDOW_TYPE names it a popup or drop-down menu.
+        /// </summary>
+        internal static bool IsMenu(IntPtr window)
+        {
+            IntPtr type, count, after, data;
+            int format;
+            if (XGetWindowProperty(Display, window, XInternAtom(Display, "_NET_WM_WINDOW_TYPE", false), IntPtr.Zero, (IntPtr)16, false, IntPtr.Zero,
+                out type, out format, out count, out after, out data) != 0 || data == IntPtr.Zero)
+            {
+                return false;
+            }
+            bool menu = false;
+            for (int i = 0; format == 32 && i < (int)count; i++)
+            {
+                string name = AtomName(Marshal.ReadIntPtr(data, i * IntPtr.Size));
+                menu |= name == "_NET_WM_WINDOW_TYPE_POPUP_MENU" || name == "_NET_WM_WINDOW_TYPE_DROPDOWN_MENU";
+            }
+            XFree(data);
+            return menu;
+        }
+
+        /// <summary>
         /// A text (8-bit, UTF-8) property of a window, or null if it has none.
         /// </summary>
         internal static string ReadText(IntPtr window, IntPtr property, bool delete)
