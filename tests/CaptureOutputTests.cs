@@ -1,9 +1,14 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 
 namespace Zenvitor.Tests
@@ -19,6 +24,11 @@ namespace Zenvitor.Tests
             {
                 return CaptureHandler.CaptureRectangle(new Rectangle(60, 70, 100, 60), false);
             }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static void AssertFilled(Image image)
@@ -43,6 +53,76 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void ClipboardHoldsTheImage()
+        {
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(new ClipboardDestionation().Export(surface));
+            }
+            // Read after the capture and its image are gone.
+            using (Image image = ClipboardProcessor.GetImage())
+            {
+                AssertFilled(image);
+            }
+        }
+
+        [Fact]
+        public void EditorOpensTheClipboardImage()
+        {
+            using (CaptureSurface surface = Captured())
+            {
+                Assert.True(ClipboardProcessor.SetClipboardData(surface));
+            }
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                RibbonNew ribbon = (RibbonNew)typeof(ImageEditorForm).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                ribbon.OperHandler(EditorOperation.OpenFromClipboard);
+                using (Image image = form.EdittingSurface.GetImageForExport())
+                {
+                    AssertFilled(image);
+                }
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PrintWritesAPageFile()
+        {
+            // .ci/run starts cupsd with cups-pdf's printer "PDF", which writes each job into ~/PDF.
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime started = DateTime.Now.AddSeconds(-1);
+            using (CaptureSurface surface = Captured())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    PrintForm form = Application.OpenForms.OfType<PrintForm>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Field<ComboBox>(form, "cboPrinters").SelectedItem = "PDF";
+                        Field<Button>(form, "btnOK").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.True(new PrintDestionation().Export(surface));
+            }
+            FileInfo page = null;
+            for (var watch = Stopwatch.StartNew(); page == null && watch.ElapsedMilliseconds < 30000; Thread.Sleep(200))
+            {
+                page = Directory.Exists(dir) ? new DirectoryInfo(dir).GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= started) : null;
+            }
+            Assert.NotNull(page);
+            Thread.Sleep(500);
+            Assert.StartsWith("%PDF", File.ReadAllText(page.FullName));
+            page.Delete();
+        }
+
+        [Fact]
         public void PinWindowShowsTheImage()
         {
             using (CaptureSurface surface = Captured())
@@ -51,10 +131,7 @@ namespace Zenvitor.Tests
             }
             using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
             {
-                Bitmap b = new Bitmap(10, 10); Clipboard.SetImage(b); System.Console.WriteLine("DBG1 " + (Clipboard.GetImage() == null));
-                Clipboard.SetDataObject(b, true); System.Console.WriteLine("DBG2 " + (Clipboard.GetImage() == null));
-                Clipboard.SetDataObject(new DataObject(DataFormats.Bitmap, b), true); System.Console.WriteLine("DBG3 " + (Clipboard.GetImage() == null) + (Clipboard.GetData(DataFormats.Bitmap) == null));
-                Clipboard.SetText("x"); System.Console.WriteLine("DBG4 " + Clipboard.GetText());
+                for (int i = 0; i < 50; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
