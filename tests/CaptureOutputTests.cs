@@ -104,8 +104,16 @@ namespace Zenvitor.Tests
                     if (form != null)
                     {
                         timer.Stop();
-                        Field<ComboBox>(form, "cboPrinters").SelectedItem = "PDF";
-                        Field<Button>(form, "btnOK").PerformClick();
+                        ComboBox printers = Field<ComboBox>(form, "cboPrinters");
+                        printers.SelectedItem = "PDF";
+                        if (printers.SelectedItem == null)
+                        {
+                            form.Close(); // no such printer (cupsd not running): fail rather than wait
+                        }
+                        else
+                        {
+                            Field<Button>(form, "btnOK").PerformClick();
+                        }
                     }
                 };
                 timer.Start();
