@@ -185,6 +185,9 @@ namespace Zenvitor.ScreenCapture
             this.ClientSize = new System.Drawing.Size(684, 262);
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "CaptureFormSelRegion";
+            // As in CaptureFormWithEdit: under Mono a borderless form that shows an icon never gets its own painting on
+            // screen, so the overlay stayed blank until the selection was made.
+            this.ShowIcon = false;
             this.Text = "CaptureFormSelRegion";
             this.ResumeLayout(false);
 
