@@ -1203,6 +1203,10 @@ namespace Zenvitor.ScreenCapture.Controls {
 
             var newRow = new DataGridViewRecFileRow();
             newRow.CreateCells(this.dgvVideoFiles);
+            // A row made here does not come from the RowTemplate, so its cells take its read-only state: only Rename opens one.
+            foreach (DataGridViewCell cell in newRow.Cells) {
+                cell.ReadOnly = true;
+            }
 
             newRow.RecFile = file;
 
