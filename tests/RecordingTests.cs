@@ -36,13 +36,20 @@ namespace Zenvitor.Tests
             Directory.Delete(dir, true);
         }
 
-        [Fact]
-        public void RegionRecordingGivesAVideoOfTheRegionAndTheRecordedLength()
+        /// <summary>A screen recording of the area with no audio input, into the file.</summary>
+        internal static IRecord SilentScreenRecord(Rectangle area, string output)
         {
             AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
             var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
-            rec.RecOptions.RecordRect = new Rectangle(10, 10, 320, 240);
-            rec.RecOptions.OutputFile = Path.Combine(dir, "region.mp4");
+            rec.RecOptions.RecordRect = area;
+            rec.RecOptions.OutputFile = output;
+            return rec;
+        }
+
+        [Fact]
+        public void RegionRecordingGivesAVideoOfTheRegionAndTheRecordedLength()
+        {
+            var rec = SilentScreenRecord(new Rectangle(10, 10, 320, 240), Path.Combine(dir, "region.mp4"));
 
             string output;
             // A window under the region: the recording form over it must let it show through.
@@ -62,10 +69,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void PausedTimeIsLeftOutOfTheVideo()
         {
-            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
-            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
-            rec.RecOptions.RecordRect = new Rectangle(0, 0, 160, 120);
-            rec.RecOptions.OutputFile = Path.Combine(dir, "paused.mp4");
+            var rec = SilentScreenRecord(new Rectangle(0, 0, 160, 120), Path.Combine(dir, "paused.mp4"));
 
             string output = Record(rec, () =>
             {
@@ -98,10 +102,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void AnUnregisteredRecordingStopsItselfAtTheTimeLimit()
         {
-            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
-            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
-            rec.RecOptions.RecordRect = new Rectangle(0, 0, 160, 120);
-            rec.RecOptions.OutputFile = Path.Combine(dir, "limited.mp4");
+            var rec = SilentScreenRecord(new Rectangle(0, 0, 160, 120), Path.Combine(dir, "limited.mp4"));
 
             string output = Record(rec, () =>
             {

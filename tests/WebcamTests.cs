@@ -76,10 +76,7 @@ namespace Zenvitor.Tests
         {
             AppConfig.RecShowCountdown = false;
             AppConfig.RecShowHotkeyReminder = false;
-            AppConfig.RecAudioInput = enumAudioInput.AUDIO_INPUT_NONE.ToString();
-            var rec = RecordFactory.CreateRecord(enumRecType.REC_TYPE_VIDEO);
-            rec.RecOptions.RecordRect = new Rectangle(0, 0, 640, 480);
-            rec.RecOptions.OutputFile = Path.Combine(dir, "pip.mp4");
+            var rec = SilentScreenRecord(new Rectangle(0, 0, 640, 480), Path.Combine(dir, "pip.mp4"));
 
             string output = Record(rec, () =>
             {
