@@ -86,22 +86,14 @@ namespace Zenvitor.Tests
         [Fact]
         public void GrayscaleFromTheImagePanelIsUndone()
         {
-            string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
-            using (Bitmap red = new Bitmap(40, 30))
-            {
-                using (Graphics g = Graphics.FromImage(red))
-                {
-                    g.Clear(Color.Red);
-                }
-                red.Save(path, ImageFormat.Png);
-            }
+            string path = NewPng(Color.Red, 40, 30);
             ImageEditorForm.OpenFile(path);
             ImageEditorForm form = ImageEditorForm.Instance;
             try
             {
                 var surface = form.EdittingSurface;
                 RibbonPanelImageNew panel = Field<RibbonPanelImageNew>(form, "panelImage");
-                panel.GetType().GetMethod("tsmiGray_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+                Click(panel, "tsmiGray_Click");
                 using (Bitmap gray = (Bitmap)surface.GetImageForExport())
                 {
                     Color pixel = gray.GetPixel(20, 15);
@@ -123,15 +115,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void RectangleDrawnInTheEditorIsSavedIntoTheOpenedFile()
         {
-            string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
-            using (Bitmap white = new Bitmap(120, 90))
-            {
-                using (Graphics g = Graphics.FromImage(white))
-                {
-                    g.Clear(Color.White);
-                }
-                white.Save(path, ImageFormat.Png);
-            }
+            string path = NewPng(Color.White, 120, 90);
             ImageEditorForm.OpenFile(path);
             ImageEditorForm form = ImageEditorForm.Instance;
             try
