@@ -212,10 +212,7 @@ namespace Zenvitor.Tests
                 Assert.Null(CaptureFactory.CreateCapture(CaptureMode.Splice).DoCapture(new CaptureArguments()));
                 // The splice window settles where it is shown (off the filled form) before the screen is taken; then take
                 // screenshot twice, and OK.
-                for (Stopwatch settle = Stopwatch.StartNew(); settle.ElapsedMilliseconds < 500; System.Threading.Thread.Sleep(10))
-                {
-                    Application.DoEvents();
-                }
+                RecordingTests.Pump(500);
                 Button[] buttons = SpliceCaptureForm.Instance.Controls.OfType<Button>().ToArray();
                 buttons[0].PerformClick();
                 buttons[0].PerformClick();

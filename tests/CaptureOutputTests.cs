@@ -26,11 +26,6 @@ namespace Zenvitor.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static void AssertFilled(Image image)
         {
             Assert.Equal(new Size(100, 60), image.Size);
@@ -104,7 +99,7 @@ namespace Zenvitor.Tests
                     if (form != null)
                     {
                         timer.Stop();
-                        ComboBox printers = Field<ComboBox>(form, "cboPrinters");
+                        ComboBox printers = ImageEditorTests.Field<ComboBox>(form, "cboPrinters");
                         printers.SelectedItem = "PDF";
                         if (printers.SelectedItem == null)
                         {
@@ -112,7 +107,7 @@ namespace Zenvitor.Tests
                         }
                         else
                         {
-                            Field<Button>(form, "btnOK").PerformClick();
+                            ImageEditorTests.Field<Button>(form, "btnOK").PerformClick();
                         }
                     }
                 };
@@ -139,11 +134,7 @@ namespace Zenvitor.Tests
             }
             using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
             {
-                for (int i = 0; i < 50; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(10);
-                }
+                RecordingTests.Pump(500);
                 Assert.Equal(new Rectangle(400, 300, 100, 60), pin.Bounds);
                 using (Bitmap shown = ScreenCaptor.CaptureRectangle(pin.Bounds))
                 {

@@ -65,13 +65,11 @@ namespace Zenvitor.Tests
                     UploadProgressForm.Upload(new VideoFileToFtpUpload(file));
                     Form form = Application.OpenForms.OfType<UploadProgressForm>().Last();
                     Control failed = form.Controls["lblFailed"];
-                    for (var watch = Stopwatch.StartNew(); !failed.Visible && watch.ElapsedMilliseconds < 20000; Thread.Sleep(20))
-                        Application.DoEvents();
+                    RecordingTests.Wait(() => failed.Visible, 20000);
                     Assert.True(failed.Visible);
                     Assert.False(form.Controls["lblFile"].Visible);
                     // With the pointer away, the finished popup closes itself after about 4 seconds.
-                    for (var watch = Stopwatch.StartNew(); form.Visible && watch.ElapsedMilliseconds < 10000; Thread.Sleep(20))
-                        Application.DoEvents();
+                    RecordingTests.Wait(() => !form.Visible, 10000);
                     Assert.False(form.Visible);
                 }
                 finally

@@ -19,7 +19,7 @@ namespace Zenvitor.Tests
     /// </summary>
     public class ImageEditorTests
     {
-        private static T Field<T>(object owner, string name, Type declaring = null)
+        internal static T Field<T>(object owner, string name, Type declaring = null)
         {
             return (T)(declaring ?? owner.GetType()).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }

@@ -37,7 +37,7 @@ namespace Zenvitor.Tests
             return bmp;
         }
 
-        private static void Mouse(Control control, string handler, int x, int y)
+        internal static void Mouse(Control control, string handler, int x, int y)
         {
             typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });

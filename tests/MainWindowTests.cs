@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.CommUtilities.Native;
@@ -86,11 +85,7 @@ namespace Zenvitor.Tests
 
             // What Program.CheckProgramUnique sends to the running copy's window.
             Win32.SendArgs(form.Handle, "SHOW_MAIN_WINDOW");
-            for (int i = 0; i < 100 && !form.Visible; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            RecordingTests.Wait(() => form.Visible, 2000);
             Assert.True(form.Visible);
             form.Hide();
         }

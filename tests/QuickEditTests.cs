@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -13,12 +12,6 @@ namespace Zenvitor.Tests
 {
     public class QuickEditTests
     {
-        private static void Mouse(Control control, string handler, int x, int y)
-        {
-            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
-        }
-
         private static QuickEditToolbarButton Button(Control toolbar, string name)
         {
             return (QuickEditToolbarButton)toolbar.Controls.Find(name, true).Single();
@@ -53,10 +46,10 @@ namespace Zenvitor.Tests
                 Button(toolbar, "btnRect").PerformClick();
                 Assert.Equal(DrawingModes.Rect, surf.DrawingMode);
 
-                Mouse(surf, "OnMouseDown", 100, 100);
-                Mouse(surf, "OnMouseMove", 140, 130);
-                Mouse(surf, "OnMouseMove", 180, 160);
-                Mouse(surf, "OnMouseUp", 180, 160);
+                ImageSurfaceTests.Mouse(surf, "OnMouseDown", 100, 100);
+                ImageSurfaceTests.Mouse(surf, "OnMouseMove", 140, 130);
+                ImageSurfaceTests.Mouse(surf, "OnMouseMove", 180, 160);
+                ImageSurfaceTests.Mouse(surf, "OnMouseUp", 180, 160);
 
                 // The export is the 200 x 150 selection; the rectangle's left side is at x 50.
                 Assert.NotEqual(Color.White.ToArgb(), ExportedPixel(surf, 50, 80).ToArgb());

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -18,8 +16,6 @@ namespace Zenvitor.Tests
     /// </summary>
     public class ScheduledTaskTests
     {
-        private static readonly Color Fill = Color.FromArgb(200, 40, 40);
-
         [Fact]
         public void TaskStoppingAfterThreeCapturesWritesThreeImagesOfItsAreaThenShutsDown()
         {
@@ -34,21 +30,14 @@ namespace Zenvitor.Tests
             var changes = new List<string>();
             task.PropertyChanged += (s, e) => { lock (changes) changes.Add(e.PropertyName); };
 
-            using (Form form = new Form
+            using (Form form = ScreenCaptorTests.ShowFilledForm())
             {
-                FormBorderStyle = FormBorderStyle.None, BackColor = Fill, TopMost = true, ShowInTaskbar = false,
-                StartPosition = FormStartPosition.Manual, Location = new Point(40, 50), Size = new Size(160, 120)
-            })
-            {
-                form.Show();
                 Assert.True(task.IsStartTime(DateTime.Now));
-                Wait(500);
                 task.Start();
                 Assert.Equal(ScheduledTask.TaskStatus.Running, task.Status);
-                Stopwatch watch = Stopwatch.StartNew();
-                while (task.Status == ScheduledTask.TaskStatus.Running && watch.ElapsedMilliseconds < 15000) Wait(50);
+                RecordingTests.Wait(() => task.Status != ScheduledTask.TaskStatus.Running, 15000);
                 // The shutdown request follows the status change on the timer's thread.
-                while (User32.ExitRequests.Count == exitRequests && watch.ElapsedMilliseconds < 15000) Wait(50);
+                RecordingTests.Wait(() => User32.ExitRequests.Count != exitRequests, 15000);
             }
 
             Assert.Equal(ScheduledTask.TaskStatus.Stopped, task.Status);
@@ -61,7 +50,7 @@ namespace Zenvitor.Tests
                 {
                     Assert.Equal(new Size(90, 50), image.Size);
                     Color c = image.GetPixel(45, 25);
-                    Assert.True(Math.Abs(c.R - Fill.R) < 10 && Math.Abs(c.G - Fill.G) < 10 && Math.Abs(c.B - Fill.B) < 10, c.ToString());
+                    Assert.True(Math.Abs(c.R - ScreenCaptorTests.Fill.R) < 10 && Math.Abs(c.G - ScreenCaptorTests.Fill.G) < 10 && Math.Abs(c.B - ScreenCaptorTests.Fill.B) < 10, c.ToString());
                 }
             }
             Assert.Equal(exitRequests + 1, User32.ExitRequests.Count);
@@ -106,16 +95,6 @@ namespace Zenvitor.Tests
             ScheduleTaskProcessor.LoadTasks();
             Assert.Equal(new[] { "daily", "once" }, ScheduleTaskProcessor.TaskList.Select(t => t.Name).OrderBy(n => n));
             TaskIO.SaveTaskListToXml(new List<ScheduledTask>());
-        }
-
-        private static void Wait(int ms)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
         }
     }
 }

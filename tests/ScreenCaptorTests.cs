@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -23,12 +21,7 @@ namespace Zenvitor.Tests
                 StartPosition = FormStartPosition.Manual, Location = new Point(40, 50), Size = new Size(160, 120)
             };
             form.Show();
-            Stopwatch shown = Stopwatch.StartNew();
-            while (shown.ElapsedMilliseconds < 500)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            RecordingTests.Pump(500);
             return form;
         }
 
