@@ -16,16 +16,11 @@ namespace Zenvitor.CommUtilities.Native.Common
         Branding_Screen_Capture = 47,
     }
 
-    public class Product
+    // The product's links are those the program hands CommNative, with its name and copyright.
+    public class Product : CommProductInfo
     {
         public string Name { get; set; }
         public string CopyRight { get; set; }
-        public string HomeUrl { get; set; }
-        public string ProductUrl { get; set; }
-        public string ForumUrl { get; set; }
-        public string FAQUrl { get; set; }
-        public string SupportUrl { get; set; }
-        public string StoreUrl { get; set; }
     }
 
     public static class ProductService
