@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -7,12 +6,13 @@ using Zenvitor.ScreenCapture;
 namespace Zenvitor.Tests
 {
     /// <summary>
-    /// The colour picker over the X display: a click returns the colour of the pixel under it.
+    /// The colour picker over the X display, as the main window's Help menu and hotkey run it: a click
+    /// puts the colour of the pixel under it on the clipboard as text.
     /// </summary>
     public class ColorPickerTests
     {
         [Fact]
-        public void PickerReturnsTheColourOfTheClickedPixel()
+        public void PickedColourOfTheClickedPixelGoesToTheClipboard()
         {
             using (Form form = ScreenCaptorTests.ShowFilledForm())
             {
@@ -25,9 +25,8 @@ namespace Zenvitor.Tests
                 };
                 timer.Start();
 
-                Color picked = Color.Empty;
-                Assert.True(ColorPickerForm.ShowForm(ref picked));
-                Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), picked.ToArgb());
+                AdvancedCaptureForm.Instance.PickColor();
+                Assert.Equal("#0C2238", Clipboard.GetText());
             }
         }
     }

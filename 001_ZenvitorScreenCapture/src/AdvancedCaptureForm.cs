@@ -119,9 +119,14 @@ namespace Zenvitor.ScreenCapture
             CrossHairForm.ShowForm();
         }
 
+        /// <summary>
+        /// The picked colour goes to the clipboard as the picker showed it.
+        /// </summary>
         public void PickColor()
         {
-            ColorPickerForm.ShowForm();
+            Color color = Color.Empty;
+            if (ColorPickerForm.ShowForm(ref color))
+                Clipboard.SetDataObject(ColorValueProcessor.ColorToFormattedText(ColorValueProcessor.PreferredFormat, color, true));
         }
 
         public void WhiteBoard()
