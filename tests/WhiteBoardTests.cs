@@ -10,7 +10,8 @@ using Zenvitor.ScreenCapture.Recording.Edit;
 namespace Zenvitor.Tests
 {
     /// <summary>
-    /// Drawing on the screen: a pencil stroke made with the X pointer shows on a capture of the screen.
+    /// Drawing on the screen: a pencil stroke made with the X pointer shows on a capture of the screen
+    /// and goes with the closed whiteboard, whose overlay is closed too.
     /// </summary>
     public class WhiteBoardTests
     {
@@ -47,6 +48,11 @@ namespace Zenvitor.Tests
                 tools.Items["tsbtnEditBrush"].PerformClick();
                 Pump(Process.Start("xdotool", "mousemove 120 300 sleep 0.2 mousedown 1 sleep 0.2 mousemove 200 300 sleep 0.2 mousemove 280 300 sleep 0.2 mouseup 1"));
                 Assert.True(StrokePixels() > 50);
+                RecEditForm overlay = ImageEditorTests.Field<RecEditForm>(board, "editForm");
+                board.Close();
+                Pump(null);
+                Assert.True(overlay.IsDisposed);
+                Assert.Equal(0, StrokePixels());
             }
             finally
             {

@@ -126,6 +126,9 @@ namespace Zenvitor.ScreenCapture
 			base.OnClosed(e);
 			// Clearing the instance lets the next ShowForm build a fresh toolbar.
 			WhiteBoardForm.instance = null;
+			// The drawing overlay goes with its toolbar: Mono does not close owned forms, and the
+			// overlay lets only DoClose through.
+			this.editForm.DoClose();
 			// LanguageChanged is static, so the handler must be removed here or the closed form
 			// stays referenced and keeps receiving the event.
 			LanguageProcessor.LanguageChanged -= new LanguageProcessor.LangChangedEventHandler(this.OnLanguageChanged);
