@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -311,7 +312,7 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
-        public void ViewPanelZooms()
+        public void ViewPanelZoomsAndShowsFullScreen()
         {
             string path = NewPng(Color.Red, 40, 30);
             ImageEditorForm.OpenFile(path);
@@ -330,6 +331,25 @@ namespace Zenvitor.Tests
                 Assert.Equal(320, surface.ImageRectangle.Width);
                 Click(view, "btnReal_WholeClick");
                 Assert.Equal(40, surface.ImageRectangle.Width);
+
+                // Full screen centres the image on the whole screen until Escape.
+                Color centre = Color.Empty;
+                bool escaped = false;
+                WhenShown(f => f.Controls.OfType<PictureBox>().Any(), f =>
+                {
+                    RecordingTests.Pump(300);
+                    Rectangle screen = Screen.PrimaryScreen.Bounds;
+                    using (Bitmap shot = ScreenCaptor.CaptureRectangle(new Rectangle(screen.Width / 2, screen.Height / 2, 1, 1)))
+                    {
+                        centre = shot.GetPixel(0, 0);
+                    }
+                    Process.Start("xdotool", "key Escape").WaitForExit();
+                    escaped = RecordingTests.Wait(() => !f.Visible, 2000);
+                    f.Close();
+                });
+                Click(view, "btnScreenAll_WholeClick");
+                Assert.Equal(Color.Red.ToArgb(), centre.ToArgb());
+                Assert.True(escaped);
             }
             finally
             {

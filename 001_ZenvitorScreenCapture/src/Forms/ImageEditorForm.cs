@@ -372,7 +372,7 @@ namespace Zenvitor.ScreenCapture {
         /// Shows the image alone on the whole screen until a click or a key.
         /// </summary>
         private void ShowFullScreen(EditSurface surf) {
-            using (Form view = new Form { FormBorderStyle = FormBorderStyle.None, WindowState = FormWindowState.Maximized, BackColor = Color.Black, KeyPreview = true })
+            using (Form view = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Bounds = Screen.FromControl(this).Bounds, BackColor = Color.Black, KeyPreview = true })
             using (PictureBox picture = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.CenterImage, Image = surf.GetImageForExport() }) {
                 view.Controls.Add(picture);
                 picture.Click += (sender, e) => view.Close();
