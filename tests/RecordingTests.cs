@@ -67,6 +67,32 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void TheMouseHighlightAndAClickRingShowInTheFrames()
+        {
+            AppConfig.RecHotspotEnabled = AppConfig.RecAnimateClickEnabled = true;
+            AppConfig.RecHotspotColor = Color.Yellow;
+            AppConfig.RecHotspotSize = 40;
+            AppConfig.RecAnimateLeftColor = Color.Red;
+            var rec = SilentScreenRecord(new Rectangle(0, 0, 240, 200), Path.Combine(dir, "mouse.mp4"));
+
+            string output;
+            using (ScreenCaptorTests.ShowFilledForm())
+            {
+                // Stopped within the ring's time after the button comes up.
+                output = Record(rec, () =>
+                {
+                    Process click = Process.Start("xdotool", "mousemove 120 110 mousedown 1 sleep 0.5 mouseup 1 sleep 0.2");
+                    Wait(() => click.HasExited, 5000);
+                });
+            }
+
+            // Left of the pointer on the dark fill: the half-clear yellow highlight, and the red ring at its edge.
+            Color highlight = FrameColor(output, 108, 110), ring = FrameColor(output, 100, 110);
+            Assert.True(highlight.R > 100 && highlight.G > 100 && highlight.B < 60, highlight.ToString());
+            Assert.True(ring.R > 150 && ring.G < 90, ring.ToString());
+        }
+
+        [Fact]
         public void PausedTimeIsLeftOutOfTheVideo()
         {
             var rec = SilentScreenRecord(new Rectangle(0, 0, 160, 120), Path.Combine(dir, "paused.mp4"));

@@ -49,6 +49,13 @@ namespace Zenvitor.ScreenCapture
             RecOptions.Bitrate = AppConfig.RecVideoBitrate;
             RecOptions.VideoCodec = AppConfig.RecVideoCodec;
             RecOptions.CaptureCursor = AppConfig.RecIncludeMouse;
+            RecOptions.HotspotEnabled = AppConfig.RecHotspotEnabled;
+            RecOptions.HotspotColor = AppConfig.RecHotspotColor;
+            RecOptions.HotspotSize = AppConfig.RecHotspotSize;
+            RecOptions.ClickEnabled = AppConfig.RecAnimateClickEnabled;
+            RecOptions.ClickLeftColor = AppConfig.RecAnimateLeftColor;
+            RecOptions.ClickRightColor = AppConfig.RecAnimateRightColor;
+            RecOptions.ClickDuration = AppConfig.RecAnimateDuration;
             RecOptions.AudioInput = RecordEnv.UsingAudioInput;
         }
 

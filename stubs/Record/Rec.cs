@@ -67,6 +67,15 @@ namespace Zenvitor.Utils.Record
             /// <summary>One of RecVideo.GetVideoCodecs(format); otherwise the format's first.</summary>
             public string VideoCodec { get; set; }
             public bool CaptureCursor { get; set; }
+            /// <summary>A disc of HotspotColor, HotspotSize across, under the pointer.</summary>
+            public bool HotspotEnabled { get; set; }
+            public Color HotspotColor { get; set; }
+            public int HotspotSize { get; set; }
+            /// <summary>A ring in the button's colour around the pointer for ClickDuration ms after a click.</summary>
+            public bool ClickEnabled { get; set; }
+            public Color ClickLeftColor { get; set; }
+            public Color ClickRightColor { get; set; }
+            public int ClickDuration { get; set; }
         }
 
         private class Session
@@ -222,7 +231,7 @@ namespace Zenvitor.Utils.Record
                         if (o.RecordType == enumRecType.REC_TYPE_WEBCAM)
                             o.WebcamDevice.DrawFrame(grabber.Graphics, grabber.Size);
                         else
-                            grabber.GrabScreen(s.Region, o.CaptureCursor);
+                            grabber.GrabScreen(s.Region, o);
                         if (s.Watermark != null)
                         {
                             Rectangle wb = o.WatermarkImageBounds.IsEmpty ? new Rectangle(Point.Empty, s.Watermark.Size) : o.WatermarkImageBounds;
@@ -387,6 +396,8 @@ namespace Zenvitor.Utils.Record
             private readonly Bitmap bitmap;
             private GCHandle pin;
             private IntPtr display;
+            private DateTime clickTime;
+            private Color clickColor;
 
             public FrameGrabber(Size size)
             {
@@ -398,7 +409,7 @@ namespace Zenvitor.Utils.Record
             }
 
             /// <summary>The part of the area off the screen stays black.</summary>
-            public void GrabScreen(Rectangle area, bool cursor)
+            public void GrabScreen(Rectangle area, Option o)
             {
                 if (display == IntPtr.Zero && (display = XOpenDisplay(IntPtr.Zero)) == IntPtr.Zero)
                     throw new InvalidOperationException("Cannot open the X display " + Environment.GetEnvironmentVariable("DISPLAY"));
@@ -422,12 +433,27 @@ namespace Zenvitor.Utils.Record
                 IntPtr r, c;
                 int px, py, wx, wy;
                 uint mask;
-                if (cursor && XQueryPointer(display, root, out r, out c, out px, out py, out wx, out wy, out mask))
+                if ((o.CaptureCursor || o.HotspotEnabled || o.ClickEnabled) && XQueryPointer(display, root, out r, out c, out px, out py, out wx, out wy, out mask))
                 {
-                    int x = px - area.X, y = py - area.Y;
-                    Point[] arrow = { new Point(x, y), new Point(x, y + 16), new Point(x + 4, y + 12), new Point(x + 8, y + 19), new Point(x + 10, y + 18), new Point(x + 6, y + 11), new Point(x + 11, y + 11) };
-                    Graphics.FillPolygon(Brushes.White, arrow);
-                    Graphics.DrawPolygon(Pens.Black, arrow);
+                    int x = px - area.X, y = py - area.Y, d = o.HotspotSize;
+                    if (o.HotspotEnabled)
+                        using (var hotspot = new SolidBrush(Color.FromArgb(128, o.HotspotColor)))
+                            Graphics.FillEllipse(hotspot, x - d / 2, y - d / 2, d, d);
+                    // Button1Mask or Button3Mask: the ring's time runs from the last frame that saw the button down.
+                    if ((mask & (1 << 8 | 1 << 10)) != 0)
+                    {
+                        clickTime = DateTime.Now;
+                        clickColor = (mask & 1 << 8) != 0 ? o.ClickLeftColor : o.ClickRightColor;
+                    }
+                    if (o.ClickEnabled && (DateTime.Now - clickTime).TotalMilliseconds < o.ClickDuration)
+                        using (var ring = new Pen(clickColor, 3))
+                            Graphics.DrawEllipse(ring, x - d / 2, y - d / 2, d, d);
+                    if (o.CaptureCursor)
+                    {
+                        Point[] arrow = { new Point(x, y), new Point(x, y + 16), new Point(x + 4, y + 12), new Point(x + 8, y + 19), new Point(x + 10, y + 18), new Point(x + 6, y + 11), new Point(x + 11, y + 11) };
+                        Graphics.FillPolygon(Brushes.White, arrow);
+                        Graphics.DrawPolygon(Pens.Black, arrow);
+                    }
                 }
             }
 
