@@ -181,28 +181,71 @@ namespace Zenvitor.Tests
                 VidoeFileMgr.SaveFileInfo(new System.Collections.Generic.List<RecordAVFile>
                     { new RecordAVFile(kept) { CanOperate = true }, new RecordAVFile(gone) { CanOperate = true } });
 
-                using (var form = new Form())
+                InTheList(view =>
                 {
-                    var view = new Zenvitor.ScreenCapture.Controls.RecordViewControl { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    form.Show();
-                    try
-                    {
-                        DeleteFirstRow(view, false);
-                        Assert.True(File.Exists(kept));
-                        Assert.Equal(new[] { gone }, VidoeFileMgr.LoadFileInfo().ConvertAll(f => f.FullPath));
+                    DeleteFirstRow(view, false);
+                    Assert.True(File.Exists(kept));
+                    Assert.Equal(new[] { gone }, VidoeFileMgr.LoadFileInfo().ConvertAll(f => f.FullPath));
 
-                        DeleteFirstRow(view, true);
-                        Assert.False(File.Exists(gone));
-                        Assert.Empty(VidoeFileMgr.LoadFileInfo());
-                    }
-                    finally
-                    {
-                        // The panel answers the recorder's events; this one must not save its list on later recordings.
-                        view.GetType().GetMethod("UnBindRecEvents", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
-                    }
-                }
+                    DeleteFirstRow(view, true);
+                    Assert.False(File.Exists(gone));
+                    Assert.Empty(VidoeFileMgr.LoadFileInfo());
+                });
             });
+        }
+
+        [Fact]
+        public void OpenFolderHandsARecordingsFolderToTheDesktopsOpener()
+        {
+            string opener = Path.Combine(dir, "xdg-open"), opened = Path.Combine(dir, "opened"), path = Environment.GetEnvironmentVariable("PATH");
+            // A stand-in opener first on PATH notes what it is given.
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"" + opened + "\"\n");
+            Process.Start("chmod", "+x \"" + opener + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                KeepingTheList(() =>
+                {
+                    // The listed recording is the file the opener writes to.
+                    File.WriteAllText(opened, "");
+                    VidoeFileMgr.SaveFileInfo(new System.Collections.Generic.List<RecordAVFile> { new RecordAVFile(opened) { CanOperate = true } });
+                    InTheList(view =>
+                    {
+                        var grid = ImageEditorTests.Field<DataGridView>(view, "dgvVideoFiles");
+                        grid.ClearSelection();
+                        grid.Rows[0].Selected = true;
+                        ImageEditorTests.Field<ToolStripItem>(view, "ctxMenuOpenFolder").PerformClick();
+                        Assert.True(Wait(() => File.ReadAllText(opened) != "", 5000));
+                        Assert.Equal(dir, File.ReadAllText(opened).Trim().TrimEnd('/'));
+                    });
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action on the recordings list shown in a window.
+        /// </summary>
+        private static void InTheList(Action<Control> action)
+        {
+            using (var form = new Form())
+            {
+                var view = new Zenvitor.ScreenCapture.Controls.RecordViewControl { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                try
+                {
+                    action(view);
+                }
+                finally
+                {
+                    // The panel answers the recorder's events; this one must not save its list on later recordings.
+                    view.GetType().GetMethod("UnBindRecEvents", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+                }
+            }
         }
 
         /// <summary>

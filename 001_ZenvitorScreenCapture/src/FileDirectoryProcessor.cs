@@ -82,8 +82,10 @@ namespace Zenvitor.ScreenCapture
             }
             catch (Exception ex)
             {
-                // Failures are only logged; callers never see an exception.
-                log.ErrorFormat("Failed to open dir, {0}, {1}, {2}.", dirPath, targetFile, ex.Message);
+                // Without Explorer (as under Mono) the desktop's opener shows the folder, as
+                // FileManager opens a file. Failures are only logged; callers never see an exception.
+                log.InfoFormat("No explorer to open dir, {0}, {1}, {2}.", dirPath, targetFile, ex.Message);
+                FileManager.OpenLocalUrl(dirPath);
             }
         }
 
