@@ -44,6 +44,9 @@ namespace Zenvitor.Tests
             Assert.Equal(3, task.CapturedCount);
             string[] files = Directory.GetFiles(dir);
             Assert.Equal(3, files.Length);
+            // One interval apart: no interval is skipped after the first shot.
+            DateTime[] times = files.Select(File.GetLastWriteTime).OrderBy(t => t).ToArray();
+            Assert.InRange((times[2] - times[0]).TotalSeconds, 1.5, 2.7);
             foreach (string file in files)
             {
                 using (var image = new Bitmap(file))

@@ -202,7 +202,7 @@ namespace Zenvitor.Screenshot
                     finished = StopType == TaskStop.AfterTimes && capturedCount >= RepeatStopCount;
                     if (!finished)
                     {
-                        DateTime next = runStart.AddSeconds((double)Interval * (capturedCount + 1));
+                        DateTime next = runStart.AddSeconds((double)Interval * capturedCount);
                         timer.Change((long)Math.Max(0, (next - DateTime.Now).TotalMilliseconds), Timeout.Infinite);
                     }
                 }
