@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
@@ -60,6 +61,22 @@ namespace Zenvitor.Tests
             Assert.Contains("CapturedCount", changes);
             Assert.Equal(2, changes.Count(p => p == "Status"));
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ACountTypedIntoTheSchedulerIsTheCountOfEachTaskItMakes()
+        {
+            using (var form = new ScheduleForm())
+            {
+                form.Show();
+                // The box's own text box, which typing fills; the second count comes after the first task read the box.
+                var box = ImageEditorTests.Field<TextBox>(ImageEditorTests.Field<NumericUpDown>(form, "numTimes"), "txtView", typeof(UpDownBase));
+                MethodInfo create = typeof(ScheduleForm).GetMethod("CreateNewTask", BindingFlags.Instance | BindingFlags.NonPublic);
+                box.Text = "3";
+                Assert.Equal(3, ((ScheduledTask)create.Invoke(form, null)).RepeatStopCount);
+                box.Text = "2";
+                Assert.Equal(2, ((ScheduledTask)create.Invoke(form, null)).RepeatStopCount);
+            }
         }
 
         [Fact]

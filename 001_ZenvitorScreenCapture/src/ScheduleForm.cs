@@ -669,7 +669,10 @@ namespace Zenvitor.ScreenCapture
                                     : (rbtnStopTime.Checked ? ScheduledTask.TaskStop.AtTime : ScheduledTask.TaskStop.AfterTimes);
             // The count and stop time are stored whatever stop type is chosen. Only the one that
             // matches StopType is shown in the details.
-            scheduledTask.RepeatStopCount = (int)numTimes.Value;
+            // Under Mono a count typed after the box was last read can stay out of Value: the box's
+            // text is the count, kept in its range as the box itself keeps it.
+            decimal typed;
+            scheduledTask.RepeatStopCount = (int)(decimal.TryParse(numTimes.Text, out typed) ? Math.Min(numTimes.Maximum, Math.Max(numTimes.Minimum, typed)) : numTimes.Value);
             scheduledTask.StopTime = dtpStop.Value;
             if (rbtnCustomRegion.Checked)
             {
