@@ -81,8 +81,21 @@ namespace Zenvitor.Tests
         [Fact]
         public void RegionDraggedOnTheAllInOneOverlayGivesItsPixels()
         {
-            using (Bitmap image = Capture(CaptureMode.AllInOne, f => Drag(f, new Point(60, 70), new Point(100, 100), new Point(160, 130))))
+            Color shown = Color.Empty;
+            using (Bitmap image = Capture(CaptureMode.AllInOne, f =>
             {
+                Mouse(f, "OnMouseDown", 60, 70);
+                Mouse(f, "OnMouseMove", 160, 130);
+                // While selecting, the overlay shows the frozen screen.
+                RecordingTests.Pump(300);
+                using (Bitmap screen = ScreenCaptor.CaptureRectangle(new Rectangle(100, 100, 1, 1)))
+                {
+                    shown = screen.GetPixel(0, 0);
+                }
+                Mouse(f, "OnMouseUp", 160, 130);
+            }))
+            {
+                Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), shown.ToArgb());
                 Assert.Equal(new Size(100, 60), image.Size);
                 AssertFill(image, new Point(0, 0), new Point(99, 59));
             }

@@ -268,8 +268,7 @@ namespace Zenvitor.ScreenCapture
         }
 
         /// <summary>
-        /// SourceCopy with nearest-neighbour writes the screenshot pixels unblended and unsmoothed
-        /// under the mask.
+        /// Nearest-neighbour writes the screenshot pixels unsmoothed under the mask.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -277,7 +276,6 @@ namespace Zenvitor.ScreenCapture
             Image img = Surf.OriginalImage;
             if (img != null)
             {
-                e.Graphics.CompositingMode = CompositingMode.SourceCopy;
                 e.Graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
                 e.Graphics.DrawImage(img, this.ClientRectangle);
             }
