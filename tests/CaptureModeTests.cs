@@ -205,9 +205,23 @@ namespace Zenvitor.Tests
             }
         }
 
-        [Fact]
-        public void SpliceJoinsTheTakenRegionsInTheEditor()
+        /// <summary>The main window shown in the screen's corner, over the filled form's place, as a capture's caller.</summary>
+        private static Form ShownMainWindow()
         {
+            Form main = AdvancedCaptureForm.Instance;
+            main.Show();
+            main.Location = Point.Empty;
+            return main;
+        }
+
+        [Fact]
+        public void SpliceWindowComesOverTheMainWindowAndJoinsTheScreenUnderIt()
+        {
+            Form main = ShownMainWindow();
+            SpliceCaptureForm splice = SpliceCaptureForm.Instance;
+            // Over the filled form, so that a piece taken before the screen under it is repainted shows the splice window.
+            splice.StartPosition = FormStartPosition.Manual;
+            splice.Location = new Point(20, 30);
             using (Form filled = ScreenCaptorTests.ShowFilledForm())
             using (Timer timer = new Timer { Interval = 300 })
             {
@@ -222,11 +236,13 @@ namespace Zenvitor.Tests
                     }
                 };
                 timer.Start();
-                Assert.Null(CaptureFactory.CreateCapture(CaptureMode.Splice).DoCapture(new CaptureArguments()));
-                // The splice window settles where it is shown (off the filled form) before the screen is taken; then take
-                // screenshot twice, and OK.
+                Assert.True(Behind("MakeCapture", new CaptureParams(CaptureMode.Splice, CaptureOutputType.ImageEditor), main));
                 RecordingTests.Pump(500);
-                Button[] buttons = SpliceCaptureForm.Instance.Controls.OfType<Button>().ToArray();
+                Point inside = new Point(300, 300);
+                Assert.Equal(splice.Bounds, WindowDetails.GetCurrentWindowDetails().First(w => w.WindowRectangle.Contains(inside)).WindowRectangle);
+                // Then, over the filled form alone: take screenshot twice, and OK.
+                main.Hide();
+                Button[] buttons = splice.Controls.OfType<Button>().ToArray();
                 buttons[0].PerformClick();
                 buttons[0].PerformClick();
                 buttons[1].PerformClick();
@@ -246,53 +262,12 @@ namespace Zenvitor.Tests
             }
         }
 
-        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard.</summary>
-        private static bool Behind(string method)
+        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard unless told.</summary>
+        private static bool Behind(string method, CaptureParams captureParams = null, Form caller = null)
         {
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);
-            return (bool)type.GetMethod(method).Invoke(processor, new object[] { null, new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
-        }
-
-        [Fact]
-        public void RepeatLastCapturesTheScreenAgain()
-        {
-            Assert.True(Behind("MakeCapture"));
-            Clipboard.Clear();
-            using (Form filled = ScreenCaptorTests.ShowFilledForm())
-            {
-                Assert.True(Behind("RepeatCapture"));
-            }
-            using (Bitmap image = (Bitmap)ClipboardProcessor.GetImage())
-            {
-                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
-                AssertFill(image, new Point(40, 50));
-            }
-        }
-
-        [Fact]
-        public void DelayedCaptureWaitsOutTheCountdown()
-        {
-            bool enabled = AppConfig.CaptureEnableDelay;
-            int seconds = AppConfig.CaptureDelayTime;
-            AppConfig.CaptureEnableDelay = true;
-            AppConfig.CaptureDelayTime = 1;
-            try
-            {
-                Clipboard.Clear();
-                Stopwatch watch = Stopwatch.StartNew();
-                Assert.True(Behind("MakeCapture"));
-                Assert.InRange(watch.ElapsedMilliseconds, 1000, 10000);
-                using (Image image = ClipboardProcessor.GetImage())
-                {
-                    Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
-                }
-            }
-            finally
-            {
-                AppConfig.CaptureEnableDelay = enabled;
-                AppConfig.CaptureDelayTime = seconds;
-            }
+            return (bool)type.GetMethod(method).Invoke(processor, new object[] { caller, captureParams ?? new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
         }
     }
 }

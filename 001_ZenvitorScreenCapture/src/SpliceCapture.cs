@@ -14,6 +14,8 @@ namespace Zenvitor.ScreenCapture {
       var form = SpliceCaptureForm.Instance;
       form.Caller = Caller;
       form.Show();
+      // After the capture brings its windows back, the splice window comes over them.
+      form.BeginInvoke(new System.Action(form.BringToFront));
       return null;
     }
   }

@@ -55,6 +55,9 @@ namespace Zenvitor.ScreenCapture
         private void AddPiece()
         {
             Hide();
+            // X takes the window off and the windows under it repaint before the screen is taken.
+            System.Threading.Thread.Sleep(100);
+            Application.DoEvents();
             var capture = new AllInOneCapture();
             using (CaptureSurface surface = capture.DoCapture(new CaptureArguments { IncludeCursor = AppConfig.CaptureIncludeCursor }))
             {
