@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
@@ -268,6 +269,38 @@ namespace Zenvitor.Tests
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);
             return (bool)type.GetMethod(method).Invoke(processor, new object[] { caller, captureParams ?? new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
+        }
+
+        [Fact]
+        public void PinOnTheOverlayShowsTheSelectionOverTheMainWindow()
+        {
+            Form main = ShownMainWindow();
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.OfType<CaptureFormWithEdit>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Drag(form, new Point(60, 70), new Point(100, 100), new Point(160, 130));
+                        ImageEditorTests.Field<QuickEditToolbarButton>(ImageEditorTests.Field<QuickEditOperTool>(form, "operToolbar"), "btnPin").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.True(Behind("MakeCapture", new CaptureParams(CaptureMode.AllInOne, CaptureOutputType.QuickEdit), main));
+            }
+            using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
+            {
+                RecordingTests.Pump(500);
+                Assert.Equal(new Rectangle(60, 70, 100, 60), pin.Bounds);
+                using (Bitmap shown = ScreenCaptor.CaptureRectangle(pin.Bounds))
+                {
+                    AssertFill(shown, new Point(0, 0), new Point(99, 59));
+                }
+            }
+            main.Hide();
         }
     }
 }

@@ -124,23 +124,5 @@ namespace Zenvitor.Tests
             Assert.StartsWith("%PDF", File.ReadAllText(page.FullName));
             page.Delete();
         }
-
-        [Fact]
-        public void PinWindowShowsTheImage()
-        {
-            using (CaptureSurface surface = Captured())
-            {
-                Assert.True(new ScreenPasteDestionation { ImageRect = new Rectangle(400, 300, 100, 60) }.Export(surface));
-            }
-            using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
-            {
-                RecordingTests.Pump(500);
-                Assert.Equal(new Rectangle(400, 300, 100, 60), pin.Bounds);
-                using (Bitmap shown = ScreenCaptor.CaptureRectangle(pin.Bounds))
-                {
-                    AssertFilled(shown);
-                }
-            }
-        }
     }
 }

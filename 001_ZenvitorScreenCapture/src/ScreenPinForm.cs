@@ -27,7 +27,10 @@ namespace Zenvitor.ScreenCapture
             {
                 image = new Bitmap(file);
             }
-            new ScreenPinForm(image, rect.IsEmpty ? new Rectangle(Cursor.Position, image.Size) : rect).Show();
+            ScreenPinForm form = new ScreenPinForm(image, rect.IsEmpty ? new Rectangle(Cursor.Position, image.Size) : rect);
+            form.Show();
+            // Comes over the windows that the capture brings back after its output (TopMost needs a window manager).
+            form.BeginInvoke(new Action(form.BringToFront));
         }
 
         private ScreenPinForm(Image image, Rectangle rect)

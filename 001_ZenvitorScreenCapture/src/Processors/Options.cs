@@ -228,6 +228,11 @@ namespace Zenvitor.ScreenCapture.Processors
                     {
                         captureParams.OutputTypes.Add(CaptureOutputType.ImageEditor);
                     }
+                    if (capture.ResultPinToScreen
+                        && !captureParams.OutputTypes.Contains(CaptureOutputType.PinScreen))
+                    {
+                        captureParams.OutputTypes.Add(CaptureOutputType.PinScreen);
+                    }
                 }
                 catch (Exception e)
                 {
@@ -306,6 +311,11 @@ namespace Zenvitor.ScreenCapture.Processors
                         && !captureParams.OutputTypes.Contains(CaptureOutputType.ImageEditor))
                     {
                         captureParams.OutputTypes.Add(CaptureOutputType.ImageEditor);
+                    }
+                    if (capture.ResultPinToScreen
+                        && !captureParams.OutputTypes.Contains(CaptureOutputType.PinScreen))
+                    {
+                        captureParams.OutputTypes.Add(CaptureOutputType.PinScreen);
                     }
                 }
                 catch (Exception e)
@@ -454,6 +464,9 @@ namespace Zenvitor.ScreenCapture.Processors
                             break;
                         case CaptureOutputType.ImageEditor:
                             OutputToImageEditor(captureSurf);
+                            break;
+                        case CaptureOutputType.PinScreen:
+                            new ScreenPasteDestionation { ImageRect = captureSurf.ResultRectInScreen }.Export(captureSurf);
                             break;
                     }
                 }
