@@ -126,6 +126,38 @@ namespace Zenvitor.Tests
             }
         }
 
+        [Theory]
+        [InlineData(DrawingModes.ExBlur)]
+        [InlineData(DrawingModes.ExPixelate)]
+        [InlineData(DrawingModes.ExHighLighter)]
+        [InlineData(DrawingModes.Eraser)]
+        public void BrushStrokeChangesOnlyTheImageUnderIt(DrawingModes mode)
+        {
+            using (CaptureSurface surface = new CaptureSurface(Checker(120, 120)))
+            {
+                // A line across the stroke, for the eraser to take away.
+                Drag(surface, DrawingModes.Line, new Point(60, 30), new Point(60, 90));
+                using (Bitmap before = Export(surface))
+                {
+                    Drag(surface, mode, new Point(20, 60), new Point(100, 60));
+                    using (Bitmap image = Export(surface))
+                    {
+                        int changed = 0;
+                        for (int y = 56; y <= 64; y++)
+                        {
+                            for (int x = 30; x < 90; x++)
+                            {
+                                changed += Pixel(image, x, y).ToArgb() != before.GetPixel(x, y).ToArgb() ? 1 : 0;
+                            }
+                        }
+                        Assert.True(changed > 20, mode + " changed " + changed);
+                        Assert.Equal(before.GetPixel(60, 20).ToArgb(), Pixel(image, 60, 20).ToArgb());
+                        Assert.Equal(before.GetPixel(60, 100).ToArgb(), Pixel(image, 60, 100).ToArgb());
+                    }
+                }
+            }
+        }
+
         public static IEnumerable<object[]> Effects()
         {
             // Each effect with what it must do to a 40x30 image whose left half is red and right half blue.

@@ -88,7 +88,7 @@ namespace Zenvitor.ScreenCapture.Drawing
             	// ShowScale is a percentage. For example, a DPI-scaled width of 24 at ShowScale
             	// 150 gives a 36-pixel brush.
             	widenPen.Width = DpiProcessor.GetScaledValue(wp, ScaleXY.X) * ShowScale / 100f;
-            	path.Widen(widenPen);
+            	Widen(path, widenPen);
             	// The ApplyRegion setter disposes the previous region, so each redraw replaces it.
             	brushObsFilter.ApplyRegion = new Region(path);
             	Rectangle regionRectangle = Rectangle.Round(brushObsFilter.ApplyRegion.GetBounds(graphics));

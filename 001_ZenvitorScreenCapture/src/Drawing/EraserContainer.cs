@@ -34,7 +34,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 		public override void Draw(Graphics graphics, Bitmap bmp, RenderMode rm) {
 			// Widen runs on a copy so the stored freehand stroke is not changed.
 			using (GraphicsPath destinationPath = new GraphicsPath(freehandPath.PathPoints, freehandPath.PathTypes)) {
-				destinationPath.Widen(widenPen);
+				Widen(destinationPath, widenPen);
 				using (Region clipRegion = new Region(destinationPath)) {
 					if (rm == RenderMode.EXPORT) {
 						// An image without alpha cannot hold transparency, so the fill is made

@@ -37,7 +37,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 		{
 			using (var path = new GraphicsPath(freehandPath.PathPoints, freehandPath.PathTypes))
 			{
-				path.Widen(widenPen);
+				Widen(path, widenPen);
 				using (var r = new Region(path))
 				using(var appliedBrush = new TextureBrush(parent.OriginalImage))
 				{

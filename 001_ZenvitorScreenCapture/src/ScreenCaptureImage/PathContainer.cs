@@ -92,6 +92,35 @@ namespace Zenvitor.ScreenCaptureImage
             }
         }
 
+        /// <summary>
+        /// Makes path the area that the pen's width covers along it, as GraphicsPath.Widen does (libgdiplus lacks
+        /// it): a disc at each point and a band along each segment, all turning one way, so that Winding fills
+        /// where they overlap.
+        /// </summary>
+        protected static void Widen(GraphicsPath path, Pen pen)
+        {
+            PointF[] points = path.PathPoints;
+            float r = pen.Width / 2;
+            path.Reset();
+            path.FillMode = FillMode.Winding;
+            PointF[] disc = new PointF[16];
+            for (int i = 0; i < points.Length; i++)
+            {
+                PointF p = points[i], q = points[Math.Max(i - 1, 0)];
+                for (int k = 0; k < disc.Length; k++)
+                {
+                    disc[k] = new PointF(p.X + r * (float)Math.Cos(k * Math.PI / 8), p.Y - r * (float)Math.Sin(k * Math.PI / 8));
+                }
+                path.AddPolygon(disc);
+                float length = (float)Math.Sqrt((p.X - q.X) * (p.X - q.X) + (p.Y - q.Y) * (p.Y - q.Y));
+                if (length > 0)
+                {
+                    float nx = (q.Y - p.Y) * r / length, ny = (p.X - q.X) * r / length;
+                    path.AddPolygon(new[] { new PointF(q.X + nx, q.Y + ny), new PointF(p.X + nx, p.Y + ny), new PointF(p.X - nx, p.Y - ny), new PointF(q.X - nx, q.Y - ny) });
+                }
+            }
+        }
+
         private void UpdateBounds()
         {
             Rectangle rect = Rectangle.Round(freehandPath.GetBounds());

@@ -79,7 +79,7 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
                     // outline becomes the area the filter tints.
                     using (GraphicsPath clonePath = new GraphicsPath(freehandPath.PathPoints, freehandPath.PathTypes))
                     {
-                        clonePath.Widen(widenPen);
+                        Widen(clonePath, widenPen);
                         brushHighlightFilter.ApplyRegion = new Region(clonePath);
                         Rectangle applyRect = Rectangle.Round(brushHighlightFilter.ApplyRegion.GetBounds(graphics));
                         // Only the part of the stroke inside the clip is processed.
