@@ -302,5 +302,71 @@ namespace Zenvitor.Tests
             }
             main.Hide();
         }
+
+        [Fact]
+        public void RegionAtTheRightEdgeIsAcceptedFromItsPanel()
+        {
+            int right = Screen.PrimaryScreen.Bounds.Right;
+            Rectangle panel = Rectangle.Empty;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.OfType<CaptureFormSelRegion>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Drag(form, new Point(right - 80, 100), new Point(right - 20, 140));
+                        Form settings = ImageEditorTests.Field<Form>(form, "regionSettingForm");
+                        panel = settings.Bounds;
+                        ImageEditorTests.Field<Button>(settings, "btnSetOk").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.Equal(new Rectangle(right - 80, 100, 60, 40), CaptureRegionProcessor.SelectScreenRegion(null));
+            }
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(panel), panel.ToString());
+        }
+
+        [Fact]
+        public void RepeatLastCapturesTheScreenAgain()
+        {
+            Assert.True(Behind("MakeCapture"));
+            Clipboard.Clear();
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                Assert.True(Behind("RepeatCapture"));
+            }
+            using (Bitmap image = (Bitmap)ClipboardProcessor.GetImage())
+            {
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                AssertFill(image, new Point(40, 50));
+            }
+        }
+
+        [Fact]
+        public void DelayedCaptureWaitsOutTheCountdown()
+        {
+            bool enabled = AppConfig.CaptureEnableDelay;
+            int seconds = AppConfig.CaptureDelayTime;
+            AppConfig.CaptureEnableDelay = true;
+            AppConfig.CaptureDelayTime = 1;
+            try
+            {
+                Clipboard.Clear();
+                Stopwatch watch = Stopwatch.StartNew();
+                Assert.True(Behind("MakeCapture"));
+                Assert.InRange(watch.ElapsedMilliseconds, 1000, 10000);
+                using (Image image = ClipboardProcessor.GetImage())
+                {
+                    Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                }
+            }
+            finally
+            {
+                AppConfig.CaptureEnableDelay = enabled;
+                AppConfig.CaptureDelayTime = seconds;
+            }
+        }
     }
 }

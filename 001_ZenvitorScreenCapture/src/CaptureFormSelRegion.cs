@@ -142,6 +142,7 @@ namespace Zenvitor.ScreenCapture
             {
                 top = rect.Top - 3 - regionSettingForm.Height;
             }
+            left = left + regionSettingForm.Width > this.ClientRectangle.Right ? this.ClientRectangle.Right - regionSettingForm.Width : left;
             left = left < this.ClientRectangle.Left ? this.ClientRectangle.Left : left;
 
             Point pt = new Point(left, top);
