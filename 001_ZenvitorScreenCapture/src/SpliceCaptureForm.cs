@@ -56,6 +56,7 @@ namespace Zenvitor.ScreenCapture
         {
             Hide();
             // X takes the window off and the windows under it repaint before the screen is taken.
+            Application.DoEvents();
             System.Threading.Thread.Sleep(100);
             Application.DoEvents();
             var capture = new AllInOneCapture();
