@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.ScreenCapture.Drawing;
 using Zenvitor.ScreenCapture.Processors;
 using Zenvitor.ScreenCaptureImage;
@@ -81,8 +82,21 @@ namespace Zenvitor.Tests
         [Fact]
         public void RegionDraggedOnTheAllInOneOverlayGivesItsPixels()
         {
-            using (Bitmap image = Capture(CaptureMode.AllInOne, f => Drag(f, new Point(60, 70), new Point(100, 100), new Point(160, 130))))
+            Color shown = Color.Empty;
+            using (Bitmap image = Capture(CaptureMode.AllInOne, f =>
             {
+                Mouse(f, "OnMouseDown", 60, 70);
+                Mouse(f, "OnMouseMove", 160, 130);
+                // While selecting, the overlay shows the frozen screen.
+                RecordingTests.Pump(300);
+                using (Bitmap screen = ScreenCaptor.CaptureRectangle(new Rectangle(100, 100, 1, 1)))
+                {
+                    shown = screen.GetPixel(0, 0);
+                }
+                Mouse(f, "OnMouseUp", 160, 130);
+            }))
+            {
+                Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), shown.ToArgb());
                 Assert.Equal(new Size(100, 60), image.Size);
                 AssertFill(image, new Point(0, 0), new Point(99, 59));
             }
@@ -192,9 +206,23 @@ namespace Zenvitor.Tests
             }
         }
 
-        [Fact]
-        public void SpliceJoinsTheTakenRegionsInTheEditor()
+        /// <summary>The main window shown in the screen's corner, over the filled form's place, as a capture's caller.</summary>
+        private static Form ShownMainWindow()
         {
+            Form main = AdvancedCaptureForm.Instance;
+            main.Show();
+            main.Location = Point.Empty;
+            return main;
+        }
+
+        [Fact]
+        public void SpliceWindowComesOverTheMainWindowAndJoinsTheScreenUnderIt()
+        {
+            Form main = ShownMainWindow();
+            SpliceCaptureForm splice = SpliceCaptureForm.Instance;
+            // Over the filled form, so that a piece taken before the screen under it is repainted shows the splice window.
+            splice.StartPosition = FormStartPosition.Manual;
+            splice.Location = new Point(20, 30);
             using (Form filled = ScreenCaptorTests.ShowFilledForm())
             using (Timer timer = new Timer { Interval = 300 })
             {
@@ -209,11 +237,13 @@ namespace Zenvitor.Tests
                     }
                 };
                 timer.Start();
-                Assert.Null(CaptureFactory.CreateCapture(CaptureMode.Splice).DoCapture(new CaptureArguments()));
-                // The splice window settles where it is shown (off the filled form) before the screen is taken; then take
-                // screenshot twice, and OK.
+                Assert.True(Behind("MakeCapture", new CaptureParams(CaptureMode.Splice, CaptureOutputType.ImageEditor), main));
                 RecordingTests.Pump(500);
-                Button[] buttons = SpliceCaptureForm.Instance.Controls.OfType<Button>().ToArray();
+                Point inside = new Point(300, 300);
+                Assert.Equal(splice.Bounds, WindowDetails.GetCurrentWindowDetails().First(w => w.WindowRectangle.Contains(inside)).WindowRectangle);
+                // Then, over the filled form alone: take screenshot twice, and OK.
+                main.Hide();
+                Button[] buttons = splice.Controls.OfType<Button>().ToArray();
                 buttons[0].PerformClick();
                 buttons[0].PerformClick();
                 buttons[1].PerformClick();
@@ -233,12 +263,69 @@ namespace Zenvitor.Tests
             }
         }
 
-        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard.</summary>
-        private static bool Behind(string method)
+        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard unless told.</summary>
+        private static bool Behind(string method, CaptureParams captureParams = null, Form caller = null)
         {
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);
-            return (bool)type.GetMethod(method).Invoke(processor, new object[] { null, new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
+            return (bool)type.GetMethod(method).Invoke(processor, new object[] { caller, captureParams ?? new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
+        }
+
+        [Fact]
+        public void PinOnTheOverlayShowsTheSelectionOverTheMainWindow()
+        {
+            Form main = ShownMainWindow();
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.OfType<CaptureFormWithEdit>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Drag(form, new Point(60, 70), new Point(100, 100), new Point(160, 130));
+                        ImageEditorTests.Field<QuickEditToolbarButton>(ImageEditorTests.Field<QuickEditOperTool>(form, "operToolbar"), "btnPin").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.True(Behind("MakeCapture", new CaptureParams(CaptureMode.AllInOne, CaptureOutputType.QuickEdit), main));
+            }
+            using (Form pin = Application.OpenForms.OfType<ScreenPinForm>().Single())
+            {
+                RecordingTests.Pump(500);
+                Assert.Equal(new Rectangle(60, 70, 100, 60), pin.Bounds);
+                using (Bitmap shown = ScreenCaptor.CaptureRectangle(pin.Bounds))
+                {
+                    AssertFill(shown, new Point(0, 0), new Point(99, 59));
+                }
+            }
+            main.Hide();
+        }
+
+        [Fact]
+        public void RegionAtTheRightEdgeIsAcceptedFromItsPanel()
+        {
+            int right = Screen.PrimaryScreen.Bounds.Right;
+            Rectangle panel = Rectangle.Empty;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.OfType<CaptureFormSelRegion>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Drag(form, new Point(right - 80, 100), new Point(right - 20, 140));
+                        Form settings = ImageEditorTests.Field<Form>(form, "regionSettingForm");
+                        panel = settings.Bounds;
+                        ImageEditorTests.Field<Button>(settings, "btnSetOk").PerformClick();
+                    }
+                };
+                timer.Start();
+                Assert.Equal(new Rectangle(right - 80, 100, 60, 40), CaptureRegionProcessor.SelectScreenRegion(null));
+            }
+            Assert.True(Screen.PrimaryScreen.Bounds.Contains(panel), panel.ToString());
         }
 
         [Fact]
