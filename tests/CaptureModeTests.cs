@@ -59,7 +59,7 @@ namespace Zenvitor.Tests
             }
         }
 
-        private static void AssertFill(Bitmap image, params Point[] points)
+        internal static void AssertFill(Bitmap image, params Point[] points)
         {
             Assert.NotNull(image);
             foreach (Point p in points)
@@ -233,12 +233,12 @@ namespace Zenvitor.Tests
             }
         }
 
-        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard.</summary>
-        private static bool Behind(string method)
+        /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, by default full screen to the clipboard.</summary>
+        internal static bool Behind(string method, CaptureParams captureParams = null)
         {
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);
-            return (bool)type.GetMethod(method).Invoke(processor, new object[] { null, new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
+            return (bool)type.GetMethod(method).Invoke(processor, new object[] { null, captureParams ?? new CaptureParams(CaptureMode.FullScreen, CaptureOutputType.Clipboard) });
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -70,6 +71,44 @@ namespace Zenvitor.Tests
             // The hotkeys shown are the ones registered on the main window.
             Assert.Equal(AppConfig.HotkeyQuickScreenshot1, CaptureProcessor.CurrentCaptureHotkeyStr);
             Assert.Equal(AppConfig.HotkeyRecStartStop, RecordProcessor.CurrentRecordHotkeyStr);
+        }
+
+        /// <summary>The main window shown (another test hides it) on its screenshot panel.</summary>
+        private static AdvancedCaptureForm Shown()
+        {
+            AdvancedCaptureForm.Instance.Show();
+            Application.DoEvents();
+            return AdvancedCaptureForm.Instance;
+        }
+
+        private static ListBox Modes()
+        {
+            return AdvancedCaptureForm.Instance.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single();
+        }
+
+        [Fact]
+        public void ModesOtherThanAllInOneOpenTheirPictureInTheEditor()
+        {
+            AdvancedCaptureForm form = Shown();
+            Modes().SelectedIndex = 0;
+            Assert.Equal(CaptureOutputType.QuickEdit, form.CreateCaptureParams().OutputTypes.Single());
+            Modes().SelectedIndex = 1;
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                Assert.True(CaptureModeTests.Behind("MakeCapture", form.CreateCaptureParams()));
+            }
+            try
+            {
+                using (Bitmap image = (Bitmap)ImageEditorForm.Instance.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                    CaptureModeTests.AssertFill(image, new Point(40, 50));
+                }
+            }
+            finally
+            {
+                ImageEditorForm.Instance.Close();
+            }
         }
 
         [Fact]

@@ -95,11 +95,12 @@ namespace Zenvitor.ScreenCapture
         }
 
         /// <summary>
-        /// The main window's capture settings: the chosen mode, shown in the quick-edit overlay.
+        /// The main window's capture settings: the chosen mode; All-in-one shows its picture in the quick-edit
+        /// overlay, the other modes in the image editor.
         /// </summary>
         public CaptureParams CreateCaptureParams()
         {
-            return new CaptureParams(captureMode, CaptureOutputType.QuickEdit);
+            return new CaptureParams(captureMode, captureMode == CaptureMode.AllInOne ? CaptureOutputType.QuickEdit : CaptureOutputType.ImageEditor);
         }
 
         public void StartOrStopRecord()
