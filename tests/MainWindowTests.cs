@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -108,6 +109,23 @@ namespace Zenvitor.Tests
             finally
             {
                 ImageEditorForm.Instance.Close();
+            }
+        }
+
+        [Fact]
+        public void TheRecordingPanelSwitchesBackToTheScreenshotModes()
+        {
+            AdvancedCaptureForm form = Shown();
+            Panel screenshot = form.Controls.OfType<Panel>().Single();
+            RecordViewControl record = form.Controls.OfType<RecordViewControl>().Single();
+            // The switches are triangles in their lower right half.
+            foreach (Control shift in new Control[] { screenshot.Controls.OfType<CaptureShiftButton>().Single(), record.Controls.Find("tsbtnScreenShot", true)[0] })
+            {
+                bool wasScreenshot = screenshot.Visible;
+                Point p = shift.PointToScreen(new Point(shift.Width - 5, shift.Height - 5));
+                Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+                Assert.True(RecordingTests.Wait(() => screenshot.Visible != wasScreenshot, 2000));
+                Assert.Equal(wasScreenshot, record.Visible);
             }
         }
 

@@ -39,15 +39,6 @@ namespace Zenvitor.ScreenCapture
             Instance.ActivateMe();
         }
 
-        /// <summary>
-        /// Shows the main window on its screenshot panel.
-        /// </summary>
-        public static void ShowForm(enumState state)
-        {
-            Instance.ShowScreenshotPanel(true);
-            Instance.ActivateMe();
-        }
-
         public CaptureParams LastCaptureParams { get; set; }
 
         private static readonly CaptureMode[] captureModes = { CaptureMode.AllInOne, CaptureMode.FullScreen, CaptureMode.Window,

@@ -8,9 +8,4 @@ namespace Zenvitor.ScreenCapture
         X,
         Y
     }
-
-    public enum enumState
-    {
-        sEdit
-    }
 }

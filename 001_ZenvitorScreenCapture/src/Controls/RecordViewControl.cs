@@ -744,7 +744,7 @@ namespace Zenvitor.ScreenCapture.Controls {
         }
 
         private void tsbtnScreenShot_Click(object sender, EventArgs e) {
-            AdvancedCaptureForm.ShowForm(enumState.sEdit);
+            CaptureShiftClick();
         }
 
         private void tsmiAudioNone_Click(object sender, EventArgs e) {
@@ -1460,6 +1460,7 @@ namespace Zenvitor.ScreenCapture.Controls {
         private void OnLanguageChanged() {
             SetStartButtonStyle(this.currentStartButtonStyle);
             tsBtnAudioInput.Text = LangEx.Get("RecordAudioInput");
+            tsbtnScreenShot.SetToolTip(LangEx.Get("CommScreenshot"));
             tsmiRegion.Text = LangEx.Get("CommRegion");
             tsmiFullScreen.Text = LangEx.Get("CommRegionFullScreen");
             tsmiAroundMouse.Text = LangEx.Get("RecordAroundMouse");
@@ -1582,6 +1583,7 @@ namespace Zenvitor.ScreenCapture.Controls {
         private ToolStripMenuItemEx tsmiFileFtp;
         private ToolStripMenuItemEx tsmiFileShowMore;
         private RecordButton tsBtnAudioInput;
+        private CaptureShiftButton tsbtnScreenShot;
         private Label lblSeperator;
         private ContextMenuStrip audioMenuStrip;
         private ToolStripMenuItem toolStripMenuItem2;
@@ -1627,6 +1629,7 @@ namespace Zenvitor.ScreenCapture.Controls {
             this.colDuration = new DataGridViewTextBoxColumn();
             this.colSize = new DataGridViewTextBoxColumn();
             this.tsBtnAudioInput = new RecordButton();
+            this.tsbtnScreenShot = new CaptureShiftButton();
             this.tsBtnRecordDropDown = new RecordButton();
             this.tsBtnStartRecord = new RecordButton();
             this.ibtnVideoEdit = new ImageButton();
@@ -1717,12 +1720,22 @@ namespace Zenvitor.ScreenCapture.Controls {
             this.pnlToolbar.Controls.Add(this.lblSeperator);
             this.pnlToolbar.Controls.Add(this.tsBtnRecordDropDown);
             this.pnlToolbar.Controls.Add(this.tsBtnStartRecord);
+            this.pnlToolbar.Controls.Add(this.tsbtnScreenShot);
             this.pnlToolbar.Dock = DockStyle.Top;
             this.pnlToolbar.Location = new Point(0, 0);
             this.pnlToolbar.Name = "pnlToolbar";
             this.pnlToolbar.Padding = new Padding(30, 0, 0, 0);
             this.pnlToolbar.Size = new Size(980, 63);
             this.pnlToolbar.TabIndex = 10;
+            // 
+            // tsbtnScreenShot
+            // 
+            this.tsbtnScreenShot.IsCaptureState = false;
+            this.tsbtnScreenShot.Location = new Point(0, 0);
+            this.tsbtnScreenShot.Name = "tsbtnScreenShot";
+            this.tsbtnScreenShot.RecordImage = ResMgr.Table.VideoMode;
+            this.tsbtnScreenShot.Size = new Size(30, 63);
+            this.tsbtnScreenShot.Click += new EventHandler(this.tsbtnScreenShot_Click);
             // 
             // lblSeperator
             // 
