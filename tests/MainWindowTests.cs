@@ -58,7 +58,7 @@ namespace Zenvitor.Tests
             Assert.Single(form.Controls.OfType<RecordViewControl>());
             Panel screenshot = form.Controls.OfType<Panel>().Single();
             Assert.Single(screenshot.Controls.OfType<PanelScreenshotMode>());
-            Assert.Equal(3, screenshot.Controls.OfType<QuickLaunchItem>().Count());
+            Assert.Equal(4, screenshot.Controls.OfType<QuickLaunchItem>().Count());
             Assert.Equal(12, screenshot.Controls.OfType<ListBox>().Single().Items.Count);
             // The header links sit inside the window, left of the minimize button.
             foreach (LinkLabel link in form.Controls.OfType<LinkLabel>().Where(l => l.Visible))

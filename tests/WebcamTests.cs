@@ -92,6 +92,8 @@ namespace Zenvitor.Tests
         [Fact]
         public void ASnapshotOfThePreviewOpensInTheEditor()
         {
+            // Saved where a new user's settings put it: the pictures folder.
+            string pictures = AppConfig.OutputAutoSaveDir = FileDirectoryProcessor.DefaultOutputDirectory;
             WebcamCaptureForm.ShowForm(null);
             Form form = Application.OpenForms.OfType<WebcamCaptureForm>().Single();
             try
@@ -102,7 +104,7 @@ namespace Zenvitor.Tests
                 Pump(500);
                 shot.PerformClick();
 
-                Assert.True(Wait(() => ImageEditorForm.Instance.Visible && (ImageEditorForm.Instance.EdittingSurface?.ImageFullName ?? "").StartsWith(dir), 10000));
+                Assert.True(Wait(() => ImageEditorForm.Instance.Visible && (ImageEditorForm.Instance.EdittingSurface?.ImageFullName ?? "").StartsWith(pictures), 10000));
                 // The snapshot is what the preview window shows: the camera's frame zoomed into it.
                 using (var image = (Bitmap)ImageEditorForm.Instance.EdittingSurface.GetImageForExport())
                 {
@@ -110,6 +112,7 @@ namespace Zenvitor.Tests
                     var yellowBar = image.GetPixel(image.Width * 3 / 14, image.Height / 3);
                     Assert.True(yellowBar.R > 200 && yellowBar.G > 200 && yellowBar.B < 60, yellowBar.ToString());
                 }
+                File.Delete(ImageEditorForm.Instance.EdittingSurface.ImageFullName);
             }
             finally
             {

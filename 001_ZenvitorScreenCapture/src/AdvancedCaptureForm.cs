@@ -224,6 +224,7 @@ namespace Zenvitor.ScreenCapture
             AddQuickLaunchItem(ResMgr.Table.ImageEditNormal, ResMgr.Table.ImageEditHover, () => ImageEditorForm.ShowForm());
             AddQuickLaunchItem(ResMgr.Table.WebScreenShotNormal, ResMgr.Table.WebScreenShotHover, () => CaptureProcessor.ScreenCapture(this, new CaptureParams(CaptureMode.Url, CaptureOutputType.ImageEditor)));
             AddQuickLaunchItem(ResMgr.Table.TaskSchedulerNormal, ResMgr.Table.TaskSchedulerHover, () => new ScheduleForm().ShowDialog(this));
+            AddQuickLaunchItem(ResMgr.Table.Camera2, ResMgr.Table.Camera2Hover, () => WebcamCaptureForm.ShowForm(this));
             Controls.Add(screenshotPanel);
         }
 
@@ -297,7 +298,7 @@ namespace Zenvitor.ScreenCapture
             }
             modeList.SelectedIndex = selected;
             captureShiftButton.SetToolTip(LangEx.Get("RecordStartStop"));
-            string[] quickLaunchKeys = { "AdvancedCaptureAdvancedEdit", "ScreenshotModeUrl", "MenuTaskScheduler" };
+            string[] quickLaunchKeys = { "AdvancedCaptureAdvancedEdit", "ScreenshotModeUrl", "MenuTaskScheduler", "RecordWebCamera" };
             for (int i = 0; i < quickLaunchItems.Count; i++)
             {
                 quickLaunchItems[i].ItemText = LangEx.Get(quickLaunchKeys[i]);

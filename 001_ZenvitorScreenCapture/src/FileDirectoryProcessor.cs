@@ -258,7 +258,7 @@ namespace Zenvitor.ScreenCapture
         {
             string picPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
             // The path always ends with a separator, so file names can be appended directly.
-            defaultOutputDirectory = string.Format(@"{0}\Zenvitor\{1}\", picPath, App.CommonName);
+            defaultOutputDirectory = Path.Combine(picPath, "Zenvitor", App.CommonName) + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(defaultOutputDirectory))
             {
