@@ -113,6 +113,28 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void SpecialShapeTakesTheShapeChosenOnTheMainWindow()
+        {
+            AdvancedCaptureForm form = Shown();
+            Modes().SelectedIndex = 8;
+            ToolStrip shapes = form.Controls.OfType<Panel>().Single().Controls.OfType<PanelScreenshotMode>().Single().Controls.OfType<ToolStrip>().Single();
+            Assert.True(shapes.Visible);
+            // Ellipse, triangle, diamond in a 100 x 60 drag: which of a point near the top left and one near the bottom
+            // left is inside the shape.
+            foreach (var shape in new[] { Tuple.Create(1, true, false), Tuple.Create(2, false, true), Tuple.Create(3, false, false) })
+            {
+                shapes.Items[shape.Item1].PerformClick();
+                CaptureArguments args = new CaptureArguments { Shape = form.CreateCaptureParams().SpecialShape };
+                using (Bitmap image = CaptureModeTests.Capture(CaptureMode.SpecialShape, f => CaptureModeTests.Drag(f, new Point(60, 70), new Point(160, 130)), args))
+                {
+                    CaptureModeTests.AssertFill(image, new Point(50, 30));
+                    Assert.Equal(shape.Item2, image.GetPixel(15, 15) == image.GetPixel(50, 30));
+                    Assert.Equal(shape.Item3, image.GetPixel(10, 55) == image.GetPixel(50, 30));
+                }
+            }
+        }
+
+        [Fact]
         public void TheRecordingPanelSwitchesBackToTheScreenshotModes()
         {
             AdvancedCaptureForm form = Shown();

@@ -48,7 +48,12 @@ namespace Zenvitor.ScreenCapture
             "ScreenshotModeScrollWindow", "ScreenshotModeMenu", "ScreenshotModeFixedRegion", "ScreenshotModeFreeHand", "ScreenshotModePolygon",
             "ScreenshotModeSpecialShape", "ScreenshotModeUrl", "ScreenshotModeSplice", "ScreenshotModeRepeateLast" };
 
+        private static readonly SpecialCaptureShape[] specialShapes = { SpecialCaptureShape.RoundedRect, SpecialCaptureShape.Ellipse,
+            SpecialCaptureShape.Triangle, SpecialCaptureShape.Diamond };
+
         private CaptureMode captureMode = CaptureMode.AllInOne;
+        private SpecialCaptureShape specialShape = SpecialCaptureShape.RoundedRect;
+        private ToolStrip shapeBar;
         private Panel screenshotPanel;
         private PanelScreenshotMode modePanel;
         private ListBox modeList;
@@ -86,12 +91,12 @@ namespace Zenvitor.ScreenCapture
         }
 
         /// <summary>
-        /// The main window's capture settings: the chosen mode; All-in-one shows its picture in the quick-edit
-        /// overlay, the other modes in the image editor.
+        /// The main window's capture settings: the chosen mode and shape; All-in-one shows its picture in the
+        /// quick-edit overlay, the other modes in the image editor.
         /// </summary>
         public CaptureParams CreateCaptureParams()
         {
-            return new CaptureParams(captureMode, captureMode == CaptureMode.AllInOne ? CaptureOutputType.QuickEdit : CaptureOutputType.ImageEditor);
+            return new CaptureParams(captureMode, captureMode == CaptureMode.AllInOne ? CaptureOutputType.QuickEdit : CaptureOutputType.ImageEditor) { SpecialShape = specialShape };
         }
 
         public void StartOrStopRecord()
@@ -212,10 +217,26 @@ namespace Zenvitor.ScreenCapture
             {
                 captureMode = captureModes[Math.Max(0, modeList.SelectedIndex)];
                 modePanel.Title = modeList.Text;
+                shapeBar.Visible = captureMode == CaptureMode.SpecialShape;
                 modePanel.Invalidate();
             };
             modePanel = new PanelScreenshotMode { ShowStartButton = true, Image = ResMgr.Table.ShotMode, MouseLeaveBackgroundColor = Color.FromArgb(0x8A, 0xED, 0xFF), MouseOverBackgroundColor = Color.FromArgb(0x6C, 0xDD, 0xF5) };
             modePanel.OnStartButtonClicked += (s, e) => CaptureProcessor.ScreenCapture(this, CreateCaptureParams());
+            shapeBar = new ToolStrip { Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
+            Image[] shapeImages = { ResMgr.Table.RoundTactangle, ResMgr.Table.Ellipse, ResMgr.Table.Triangle, ResMgr.Table.Diamond };
+            for (int i = 0; i < specialShapes.Length; i++)
+            {
+                SpecialCaptureShape shape = specialShapes[i];
+                shapeBar.Items.Add(new ToolStripButton("", shapeImages[i], (s, e) =>
+                {
+                    specialShape = shape;
+                    foreach (ToolStripButton button in shapeBar.Items)
+                    {
+                        button.Checked = button == s;
+                    }
+                }) { Checked = shape == specialShape });
+            }
+            modePanel.Controls.Add(shapeBar);
             captureShiftButton = new CaptureShiftButton { CaptureImage = ResMgr.Table.ShotMode, RecordImage = ResMgr.Table.VideoMode, IsCaptureState = true };
             captureShiftButton.Click += (s, e) => ShowScreenshotPanel(false);
             screenshotPanel.Controls.Add(modeList);
@@ -308,6 +329,11 @@ namespace Zenvitor.ScreenCapture
                 "CaptureHistory", null, "AdvancedCaptureOptions", "MenuUserGuide", "commForum", "MenuFeedback", "CommPurchase", "commUpdates", "commAbout" };
             SetMenuTexts(trayMenu, trayKeys);
             SetMenuTexts(moreMenu, moreKeys);
+            string[] shapeKeys = { "ImageEditorRibbonRoundedRectangle", "ImageEditorRibbonEllipse", "ImageEditorRibbonTriangle", "ImageEditorRibbonDiamond" };
+            for (int i = 0; i < shapeKeys.Length; i++)
+            {
+                shapeBar.Items[i].Text = LangEx.Get(shapeKeys[i]);
+            }
         }
 
         private static void SetMenuTexts(ContextMenuStrip menu, string[] keys)
