@@ -74,10 +74,11 @@ namespace Zenvitor.Tests
             Assert.Equal(AppConfig.HotkeyRecStartStop, RecordProcessor.CurrentRecordHotkeyStr);
         }
 
-        /// <summary>The main window shown (another test hides it) on its screenshot panel.</summary>
+        /// <summary>The main window shown (another test hides it) on its screenshot panel (a recording shows the other).</summary>
         private static AdvancedCaptureForm Shown()
         {
             AdvancedCaptureForm.Instance.Show();
+            AdvancedCaptureForm.Instance.Controls.OfType<RecordViewControl>().Single().CaptureShiftClick();
             Application.DoEvents();
             return AdvancedCaptureForm.Instance;
         }
