@@ -60,7 +60,7 @@ namespace Zenvitor.Tests
             }
         }
 
-        private static void AssertFill(Bitmap image, params Point[] points)
+        internal static void AssertFill(Bitmap image, params Point[] points)
         {
             Assert.NotNull(image);
             foreach (Point p in points)
@@ -264,7 +264,7 @@ namespace Zenvitor.Tests
         }
 
         /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard unless told.</summary>
-        private static bool Behind(string method, CaptureParams captureParams = null, Form caller = null)
+        internal static bool Behind(string method, CaptureParams captureParams = null, Form caller = null)
         {
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);

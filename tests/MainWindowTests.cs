@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -56,7 +58,7 @@ namespace Zenvitor.Tests
             Assert.Single(form.Controls.OfType<RecordViewControl>());
             Panel screenshot = form.Controls.OfType<Panel>().Single();
             Assert.Single(screenshot.Controls.OfType<PanelScreenshotMode>());
-            Assert.Equal(3, screenshot.Controls.OfType<QuickLaunchItem>().Count());
+            Assert.Equal(4, screenshot.Controls.OfType<QuickLaunchItem>().Count());
             Assert.Equal(12, screenshot.Controls.OfType<ListBox>().Single().Items.Count);
             // The header links sit inside the window, left of the minimize button.
             foreach (LinkLabel link in form.Controls.OfType<LinkLabel>().Where(l => l.Visible))
@@ -70,6 +72,84 @@ namespace Zenvitor.Tests
             // The hotkeys shown are the ones registered on the main window.
             Assert.Equal(AppConfig.HotkeyQuickScreenshot1, CaptureProcessor.CurrentCaptureHotkeyStr);
             Assert.Equal(AppConfig.HotkeyRecStartStop, RecordProcessor.CurrentRecordHotkeyStr);
+        }
+
+        /// <summary>The main window shown (another test hides it) on its screenshot panel (a recording shows the other).</summary>
+        private static AdvancedCaptureForm Shown()
+        {
+            AdvancedCaptureForm.Instance.Show();
+            AdvancedCaptureForm.Instance.Controls.OfType<RecordViewControl>().Single().CaptureShiftClick();
+            Application.DoEvents();
+            return AdvancedCaptureForm.Instance;
+        }
+
+        private static ListBox Modes()
+        {
+            return AdvancedCaptureForm.Instance.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single();
+        }
+
+        [Fact]
+        public void ModesOtherThanAllInOneOpenTheirPictureInTheEditor()
+        {
+            AdvancedCaptureForm form = Shown();
+            Modes().SelectedIndex = 0;
+            Assert.Equal(CaptureOutputType.QuickEdit, form.CreateCaptureParams().OutputTypes.Single());
+            Modes().SelectedIndex = 1;
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                Assert.True(CaptureModeTests.Behind("MakeCapture", form.CreateCaptureParams()));
+            }
+            try
+            {
+                using (Bitmap image = (Bitmap)ImageEditorForm.Instance.EdittingSurface.GetImageForExport())
+                {
+                    Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
+                    CaptureModeTests.AssertFill(image, new Point(40, 50));
+                }
+            }
+            finally
+            {
+                ImageEditorForm.Instance.Close();
+            }
+        }
+
+        [Fact]
+        public void SpecialShapeTakesTheShapeChosenOnTheMainWindow()
+        {
+            AdvancedCaptureForm form = Shown();
+            Modes().SelectedIndex = 8;
+            ToolStrip shapes = form.Controls.OfType<Panel>().Single().Controls.OfType<PanelScreenshotMode>().Single().Controls.OfType<ToolStrip>().Single();
+            Assert.True(shapes.Visible);
+            // Ellipse, triangle, diamond in a 100 x 60 drag: which of a point near the top left and one near the bottom
+            // left is inside the shape.
+            foreach (var shape in new[] { Tuple.Create(1, true, false), Tuple.Create(2, false, true), Tuple.Create(3, false, false) })
+            {
+                shapes.Items[shape.Item1].PerformClick();
+                CaptureArguments args = new CaptureArguments { Shape = form.CreateCaptureParams().SpecialShape };
+                using (Bitmap image = CaptureModeTests.Capture(CaptureMode.SpecialShape, f => CaptureModeTests.Drag(f, new Point(60, 70), new Point(160, 130)), args))
+                {
+                    CaptureModeTests.AssertFill(image, new Point(50, 30));
+                    Assert.Equal(shape.Item2, image.GetPixel(15, 15) == image.GetPixel(50, 30));
+                    Assert.Equal(shape.Item3, image.GetPixel(10, 55) == image.GetPixel(50, 30));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheRecordingPanelSwitchesBackToTheScreenshotModes()
+        {
+            AdvancedCaptureForm form = Shown();
+            Panel screenshot = form.Controls.OfType<Panel>().Single();
+            RecordViewControl record = form.Controls.OfType<RecordViewControl>().Single();
+            // The switches are triangles in their lower right half.
+            foreach (Control shift in new Control[] { screenshot.Controls.OfType<CaptureShiftButton>().Single(), record.Controls.Find("tsbtnScreenShot", true)[0] })
+            {
+                bool wasScreenshot = screenshot.Visible;
+                Point p = shift.PointToScreen(new Point(shift.Width - 5, shift.Height - 5));
+                Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+                Assert.True(RecordingTests.Wait(() => screenshot.Visible != wasScreenshot, 2000));
+                Assert.Equal(wasScreenshot, record.Visible);
+            }
         }
 
         [Fact]
