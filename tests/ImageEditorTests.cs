@@ -394,5 +394,36 @@ namespace Zenvitor.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void TextSurvivesATabSwitchAndIsSaved()
+        {
+            string first = NewPng(Color.White, 200, 80), second = NewPng(Color.White, 50, 50);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                ImageEditorForm.OpenFile(first);
+                var surface = form.EdittingSurface;
+                Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
+                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
+                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
+                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
+                surface.Controls.OfType<TextBoxBase>().Single().SelectedText = "Hi Zen";
+                ImageEditorForm.OpenFile(second);
+                Field<ImageTabControl>(form, "tabImages").SelectedIndex = 0;
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Save);
+                using (Bitmap saved = new Bitmap(first))
+                {
+                    Assert.Contains(Enumerable.Range(0, 200 * 80), i => saved.GetPixel(i % 200, i / 200).G < 128);
+                }
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(first);
+                File.Delete(second);
+            }
+        }
     }
 }

@@ -297,9 +297,11 @@ namespace Zenvitor.ScreenCapture.Drawing
         }
         private void InitializeTextBox()
         {
-            // The binding keeps txtBox.Text and Text in step. The box starts hidden until editing
-            // begins.
+            // The binding writes Text into the box, also each time the box comes into another parent (a
+            // tab switch); typing goes back into Text at once, so that write keeps what was typed. The
+            // box starts hidden until editing begins.
             this.txtBox.DataBindings.Add("Text", this, "Text", false);
+            this.txtBox.TextChanged += (sender, e) => Text = txtBox.Text;
             this.txtBox.Visible = false;
             this.txtBox.ForeColor = GetFieldValueAsColor(FieldType.LINE_COLOR);
             this.txtBox.Cursor = CustomCursors.Text;
