@@ -425,5 +425,34 @@ namespace Zenvitor.Tests
                 File.Delete(second);
             }
         }
+
+        [Fact]
+        public void FontSizeFromTheFontPanelAppliesToTheNextAndTheSelectedText()
+        {
+            string path = NewPng(Color.White, 300, 200);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                ImageEditorForm.OpenFile(path);
+                var surface = form.EdittingSurface;
+                ComboBox sizes = Field<RoundDropDownList>(Field<RibbonPanelFontNew>(form, "panelFont"), "cboSize").ComboBox;
+                Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
+                sizes.SelectedItem = "40";
+                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
+                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
+                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
+                TextBoxBase box = surface.Controls.OfType<TextBoxBase>().Single();
+                Assert.Equal(40f, box.Font.Size);
+                sizes.SelectedItem = "24";
+                Assert.Equal(24f, box.Font.Size);
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
     }
 }

@@ -41,11 +41,11 @@ namespace Zenvitor.ScreenCapture.Drawing
             // The fields are registered before Initialize, which reads the alignment field through
             // UpdateTextAlignment.
             AddField(GetType(), FieldType.FILL_COLOR, Color.Transparent, false);
-            AddField(GetType(), FieldType.FONT_ITALIC, false, false);
-            AddField(GetType(), FieldType.FONT_BOLD, false, false);
-            AddField(GetType(), FieldType.FONT_UNDERLINE, false, false);
-            AddField(GetType(), FieldType.FONT_FAMILY, FontFamily.GenericSansSerif.Name, false);
-            AddField(GetType(), FieldType.FONT_SIZE, 18f, false);
+            AddField(GetType(), FieldType.FONT_ITALIC, false, true);
+            AddField(GetType(), FieldType.FONT_BOLD, false, true);
+            AddField(GetType(), FieldType.FONT_UNDERLINE, false, true);
+            AddField(GetType(), FieldType.FONT_FAMILY, FontFamily.GenericSansSerif.Name, true);
+            AddField(GetType(), FieldType.FONT_SIZE, 18f, true);
             AddField(GetType(), FieldType.TEXT_HORIZONTAL_ALIGNMENT, HAlignment.LEFT, false);
             // The text box must exist before Initialize binds and configures it.
             txtBox = new TransparentTextBox();
