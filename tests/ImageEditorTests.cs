@@ -454,5 +454,33 @@ namespace Zenvitor.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void HighlightAfterPixelateHighlights()
+        {
+            string path = NewPng(Color.White, 120, 60);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                var surface = form.EdittingSurface;
+                Point origin = surface.ImageRectangle.Location;
+                foreach (var tool in new[] { Tuple.Create("tsEffBtnPixelize", 10), Tuple.Create("tsEffBtnHightLight", 70) })
+                {
+                    Field<ToolStripButton>(form, tool.Item1).PerformClick();
+                    ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + tool.Item2, origin.Y + 10), new Point(origin.X + tool.Item2 + 40, origin.Y + 50));
+                }
+                using (Bitmap image = (Bitmap)surface.GetImageForExport())
+                {
+                    Assert.True(image.GetPixel(90, 30).B < 128, image.GetPixel(90, 30).ToString());
+                }
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
     }
 }

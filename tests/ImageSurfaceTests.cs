@@ -43,7 +43,7 @@ namespace Zenvitor.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
-        private static void Drag(Surface surface, DrawingModes mode, Point from, Point to)
+        internal static void Drag(Surface surface, DrawingModes mode, Point from, Point to)
         {
             surface.DrawingMode = mode;
             Mouse(surface, "OnMouseDown", from.X, from.Y);

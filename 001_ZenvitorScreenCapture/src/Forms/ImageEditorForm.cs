@@ -531,15 +531,11 @@ namespace Zenvitor.ScreenCapture {
         }
 
         /// <summary>
-        /// The drawing mode is set before the filter type. The empty property name passed to
-        /// PropertyChangedEventArgs means that all properties changed, so every listener refreshes.
+        /// Each filter tool has its own drawing mode, which gives the filter kind; the kind is no
+        /// shared field, so a highlight drawn after a pixelate still highlights.
         /// </summary>
         private void tsEffBtnPixelize_Click(object sender, EventArgs e) {
-            edittingSurface.DrawingMode = DrawingModes.Filter;
-            Field fPrepared = new Field(FieldType.PREPARED_FILTER_OBFUSCATE);
-            fPrepared.Value = FilterContainer.PreparedFilter.PIXELIZE;
-            edittingSurface.FieldAggregator.SetFieldValue(fPrepared.FieldType, fPrepared.Value);
-            edittingSurface.FieldAggregator.OwnPropertyChanged(fPrepared, new PropertyChangedEventArgs(""));
+            edittingSurface.DrawingMode = DrawingModes.Pixelate;
         }
 
         private void tsEffBtnHightLight_Click(object sender, EventArgs e) {
@@ -571,11 +567,7 @@ namespace Zenvitor.ScreenCapture {
         }
 
         private void menuMoreEffBlur_Click(object sender, EventArgs e) {
-            edittingSurface.DrawingMode = DrawingModes.Filter;
-            Field fPrepared = new Field(FieldType.PREPARED_FILTER_OBFUSCATE);
-            fPrepared.Value = FilterContainer.PreparedFilter.BLUR;
-            edittingSurface.FieldAggregator.SetFieldValue(fPrepared.FieldType, fPrepared.Value);
-            edittingSurface.FieldAggregator.OwnPropertyChanged(fPrepared, new PropertyChangedEventArgs(""));
+            edittingSurface.DrawingMode = DrawingModes.Blur;
         }
 
         private void menuMoreEffTornEdge_Click(object sender, EventArgs e) {

@@ -285,7 +285,8 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
         public FilterContainer(Surface parent, PreparedFilter preparedFilter) : base(parent)
         {
             CanRotate = false;
-            AddField(GetType(), FieldType.PREPARED_FILTER_OBFUSCATE, preparedFilter, true);
+            // The kind comes from the tool that draws the element, so it stays out of the shared fields.
+            AddField(GetType(), FieldType.PREPARED_FILTER_OBFUSCATE, preparedFilter, false);
             AddField(GetType(), FieldType.BLUR_RADIUS, 6, true);
             AddField(GetType(), FieldType.PIXEL_SIZE, 8, true);
             AddField(GetType(), FieldType.HIGHLIGHT_COLOR, Color.Yellow, true);
