@@ -55,7 +55,10 @@ namespace Zenvitor.Tests
             });
         }
 
-        private static string NewPng(Color color, int width, int height)
+        /// <summary>
+        /// A PNG of one colour, with the mark (if any) filled with the brush.
+        /// </summary>
+        private static string NewPng(Color color, int width, int height, Brush brush = null, Rectangle mark = default(Rectangle))
         {
             string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
             using (Bitmap bitmap = new Bitmap(width, height))
@@ -63,6 +66,10 @@ namespace Zenvitor.Tests
                 using (Graphics g = Graphics.FromImage(bitmap))
                 {
                     g.Clear(color);
+                    if (brush != null)
+                    {
+                        g.FillRectangle(brush, mark);
+                    }
                 }
                 bitmap.Save(path, ImageFormat.Png);
             }
@@ -265,15 +272,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void ImagePanelRotatesFlipsAndResizes()
         {
-            string path = NewPng(Color.White, 40, 20);
-            using (Bitmap marked = new Bitmap(path))
-            {
-                using (Graphics g = Graphics.FromImage(marked))
-                {
-                    g.FillRectangle(Brushes.Red, 0, 0, 5, 5);
-                }
-                marked.Save(path, ImageFormat.Png);
-            }
+            string path = NewPng(Color.White, 40, 20, Brushes.Red, new Rectangle(0, 0, 5, 5));
             ImageEditorForm.OpenFile(path);
             ImageEditorForm form = ImageEditorForm.Instance;
             try
@@ -473,6 +472,37 @@ namespace Zenvitor.Tests
                 using (Bitmap image = (Bitmap)surface.GetImageForExport())
                 {
                     Assert.True(image.GetPixel(90, 30).B < 128, image.GetPixel(90, 30).ToString());
+                }
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void StepNumberAndBlurDrawFromTheToolBar()
+        {
+            string path = NewPng(Color.White, 120, 60, Brushes.Black, new Rectangle(90, 0, 30, 60));
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                var surface = form.EdittingSurface;
+                Point origin = surface.ImageRectangle.Location;
+                Field<ToolStripButton>(form, "tsDrawBtnStep").PerformClick();
+                Assert.True(Field<RibbonPanelStepNew>(form, "panelStep").Visible);
+                ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + 30, origin.Y + 30), new Point(origin.X + 30, origin.Y + 30));
+                Field<ToolStripButton>(form, "tsEffBtnBlur").PerformClick();
+                ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + 70, origin.Y + 10), new Point(origin.X + 110, origin.Y + 50));
+                using (Bitmap image = (Bitmap)surface.GetImageForExport())
+                {
+                    Assert.NotEqual(Color.White.ToArgb(), image.GetPixel(30, 30).ToArgb());
+                    Color edge = image.GetPixel(89, 30);
+                    Assert.True(edge.R < 250 && edge.R == edge.G, edge.ToString());
                 }
             }
             finally

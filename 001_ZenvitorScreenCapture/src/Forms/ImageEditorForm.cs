@@ -59,6 +59,8 @@ namespace Zenvitor.ScreenCapture {
         private System.Windows.Forms.ToolStripMenuItem menuMoreOperHR;
         private System.Windows.Forms.ToolStripMenuItem menuMoreEffVR;
         private System.Windows.Forms.ToolStripButton tsDrawBtnCurve;
+        private System.Windows.Forms.ToolStripButton tsDrawBtnStep;
+        private System.Windows.Forms.ToolStripButton tsEffBtnBlur;
         private System.Windows.Forms.ToolStripMenuItem menuFileOpen;
         private System.Windows.Forms.ToolStripMenuItem menuFileSave;
         private System.Windows.Forms.ToolStripMenuItem menuMoreEffBlur;
@@ -530,6 +532,10 @@ namespace Zenvitor.ScreenCapture {
             edittingSurface.DrawingMode = DrawingModes.Text;
         }
 
+        private void tsDrawBtnStep_Click(object sender, EventArgs e) {
+            edittingSurface.DrawingMode = DrawingModes.Step;
+        }
+
         /// <summary>
         /// Each filter tool has its own drawing mode, which gives the filter kind; the kind is no
         /// shared field, so a highlight drawn after a pixelate still highlights.
@@ -901,6 +907,8 @@ namespace Zenvitor.ScreenCapture {
             this.tsDrawBtnEllipse = new System.Windows.Forms.ToolStripButton();
             this.tsDrawBtnText = new System.Windows.Forms.ToolStripButton();
             this.tsDrawBtnCurve = new System.Windows.Forms.ToolStripButton();
+            this.tsDrawBtnStep = new System.Windows.Forms.ToolStripButton();
+            this.tsEffBtnBlur = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsEffBtnPixelize = new System.Windows.Forms.ToolStripButton();
             this.tsEffBtnHightLight = new System.Windows.Forms.ToolStripButton();
@@ -984,8 +992,10 @@ namespace Zenvitor.ScreenCapture {
                 this.tsDrawBtnEllipse,
                 this.tsDrawBtnText,
                 this.tsDrawBtnCurve,
+                this.tsDrawBtnStep,
                 this.toolStripSeparator2,
                 this.tsEffBtnPixelize,
+                this.tsEffBtnBlur,
                 this.tsEffBtnHightLight,
                 this.toolStripSeparator1,
                 this.tsOperBtnCut,
@@ -1076,6 +1086,15 @@ namespace Zenvitor.ScreenCapture {
             this.tsDrawBtnCurve.Text = "toolStripButton1";
             this.tsDrawBtnCurve.Click += new System.EventHandler(this.tsDrawBtnCurve_Click);
             // 
+            // tsDrawBtnStep
+            // 
+            this.tsDrawBtnStep.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsDrawBtnStep.Image = ResMgr.Table.QuickEditToolbarSeriesNormal;
+            this.tsDrawBtnStep.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsDrawBtnStep.Name = "tsDrawBtnStep";
+            this.tsDrawBtnStep.Size = new System.Drawing.Size(52, 52);
+            this.tsDrawBtnStep.Click += new System.EventHandler(this.tsDrawBtnStep_Click);
+            // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
@@ -1091,6 +1110,15 @@ namespace Zenvitor.ScreenCapture {
             this.tsEffBtnPixelize.Size = new System.Drawing.Size(52, 52);
             this.tsEffBtnPixelize.Text = "像素化";
             this.tsEffBtnPixelize.Click += new System.EventHandler(this.tsEffBtnPixelize_Click);
+            // 
+            // tsEffBtnBlur
+            // 
+            this.tsEffBtnBlur.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsEffBtnBlur.Image = ResMgr.Table.QuickEditToolbarBlurNormal;
+            this.tsEffBtnBlur.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsEffBtnBlur.Name = "tsEffBtnBlur";
+            this.tsEffBtnBlur.Size = new System.Drawing.Size(52, 52);
+            this.tsEffBtnBlur.Click += new System.EventHandler(this.menuMoreEffBlur_Click);
             // 
             // tsEffBtnHightLight
             // 
