@@ -512,5 +512,24 @@ namespace Zenvitor.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void EditorSpeaksEnglishWithItsTitle()
+        {
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                Assert.Equal(App.Name, form.Text);
+                var items = new[] { "menuEditorMain", "toolStripDrawing", "toolStripProperties" }.SelectMany(strip => Field<ToolStrip>(form, strip).Items.Cast<ToolStripItem>())
+                    .Where(item => item.Available).ToList();
+                items.AddRange(items.OfType<ToolStripDropDownItem>().SelectMany(item => item.DropDownItems.Cast<ToolStripItem>()).ToList());
+                Assert.All(items, item => Assert.DoesNotMatch("[\\u4e00-\\u9fff]|toolStrip", item.Text + item.ToolTipText));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

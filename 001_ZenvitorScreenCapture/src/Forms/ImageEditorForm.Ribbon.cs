@@ -37,6 +37,13 @@ namespace Zenvitor.ScreenCapture {
             ribbon.AddTab(tab);
             ribbon.OnEditingSurfaceChanged(null, null);
             Controls.Add(ribbon);
+            // The ribbon carries these commands, so the older duplicates are not shown; the vertical
+            // alignment has no text element that takes it.
+            foreach (ToolStripItem item in new ToolStripItem[] { menuFile, menuMoreEffects, menuMoreOper, tsOperBtnRotate, tsOperBtnMagnify,
+                    tsOperBtnRotateMinify, tsPropLabelFillColor, tsPropLabelLineColor, tsPropSplitBtnLineWidth, tsPropSplitBtnArrowHead,
+                    tsPropLabelLineFont, tsPropCBLineFont, tsPropLabelSize, tsPropCBSize, tsPropBtnBold, tsPropBtnItalic, tsPropBtnUnderline, tsPropDDBtnVAlign }) {
+                item.Visible = false;
+            }
             // The panels' own Visible compares with what is shown, so it takes effect once the window is.
             Shown += (sender, e) => UpdateRibbonPanels();
         }

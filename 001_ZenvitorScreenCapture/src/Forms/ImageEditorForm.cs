@@ -400,6 +400,8 @@ namespace Zenvitor.ScreenCapture {
             InitializeComponent();
             InitializeTabs();
             InitializeRibbon();
+            OnLanguageChanged();
+            LanguageProcessor.LanguageChanged += OnLanguageChanged;
             foreach (Control control in new Control[] { menuEditorMain, toolStripDrawing, toolStripProperties, statusStripBottom, tabImages, panelImg }) {
                 control.BringToFront();
             }
@@ -890,7 +892,38 @@ namespace Zenvitor.ScreenCapture {
             return false;
         }
 
+        /// <summary>
+        /// The title names the program; the older menu and tool bars speak the chosen language.
+        /// </summary>
+        private void OnLanguageChanged() {
+            Text = App.Name;
+            menuEdit.Text = LangEx.Get("ButtonEdit");
+            menuEditCancel.Text = LangEx.Get("editorUndo");
+            menuEditRedo.Text = LangEx.Get("ImageEditorMenuRedo");
+            menuEditCopy.Text = LangEx.Get("ImageEditorMenuCopy");
+            menuEditCut.Text = LangEx.Get("ImageEditorMenuCut");
+            menuEditPaste.Text = LangEx.Get("ImageEditorMenuPaste");
+            menuEditDelete.Text = LangEx.Get("ImageEditorMenuDelete");
+            menuEditDepulate.Text = LangEx.Get("ImageEditorMenuDuplicate");
+            tsDrawBtnSelect.Text = LangEx.Get("ImageEditorRibbonSelect");
+            tsDrawBtnLine.Text = LangEx.Get("editorLine");
+            tsDrawBtnArrow.Text = LangEx.Get("editorArrow");
+            tsDrawBtnRectangle.Text = LangEx.Get("editorRectangle");
+            tsDrawBtnEllipse.Text = LangEx.Get("editorEllipse");
+            tsDrawBtnText.Text = LangEx.Get("editorText");
+            tsDrawBtnCurve.Text = LangEx.Get("ImageEditorRibbonCurve");
+            tsDrawBtnStep.Text = LangEx.Get("ImageEditorRibbonStep");
+            tsEffBtnPixelize.Text = LangEx.Get("ImageEditorRibbonPixelate");
+            tsEffBtnBlur.Text = LangEx.Get("ImageEditorRibbonSmoothBlur");
+            tsEffBtnHightLight.Text = LangEx.Get("editorHighLight");
+            tsOperBtnCut.Text = LangEx.Get("ImageEditorRibbonCrop");
+            tsMenuHALeft.Text = LangEx.Get("Left");
+            tsMenuHACenter.Text = LangEx.Get("Center");
+            tsMenuHARight.Text = LangEx.Get("Right");
+        }
+
         protected override void Dispose(bool disposing) {
+            LanguageProcessor.LanguageChanged -= OnLanguageChanged;
             if (disposing && (components != null)) {
                 components.Dispose();
             }
@@ -1212,13 +1245,13 @@ namespace Zenvitor.ScreenCapture {
             // 
             this.staLabelImgSize.Name = "staLabelImgSize";
             this.staLabelImgSize.Size = new System.Drawing.Size(102, 17);
-            this.staLabelImgSize.Text = "staLabelImgSize";
+            this.staLabelImgSize.Text = "";
             // 
             // staLabelCursorPos
             // 
             this.staLabelCursorPos.Name = "staLabelCursorPos";
             this.staLabelCursorPos.Size = new System.Drawing.Size(116, 17);
-            this.staLabelCursorPos.Text = "staLabelCursorPos";
+            this.staLabelCursorPos.Text = "";
             // 
             // menuEditorMain
             // 
