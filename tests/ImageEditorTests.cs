@@ -56,7 +56,10 @@ namespace Zenvitor.Tests
             });
         }
 
-        private static string NewPng(Color color, int width, int height)
+        /// <summary>
+        /// A PNG of one colour, with the mark (if any) filled with the brush.
+        /// </summary>
+        private static string NewPng(Color color, int width, int height, Brush brush = null, Rectangle mark = default(Rectangle))
         {
             string path = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N") + ".png");
             using (Bitmap bitmap = new Bitmap(width, height))
@@ -64,6 +67,10 @@ namespace Zenvitor.Tests
                 using (Graphics g = Graphics.FromImage(bitmap))
                 {
                     g.Clear(color);
+                    if (brush != null)
+                    {
+                        g.FillRectangle(brush, mark);
+                    }
                 }
                 bitmap.Save(path, ImageFormat.Png);
             }
@@ -266,15 +273,7 @@ namespace Zenvitor.Tests
         [Fact]
         public void ImagePanelRotatesFlipsAndResizes()
         {
-            string path = NewPng(Color.White, 40, 20);
-            using (Bitmap marked = new Bitmap(path))
-            {
-                using (Graphics g = Graphics.FromImage(marked))
-                {
-                    g.FillRectangle(Brushes.Red, 0, 0, 5, 5);
-                }
-                marked.Save(path, ImageFormat.Png);
-            }
+            string path = NewPng(Color.White, 40, 20, Brushes.Red, new Rectangle(0, 0, 5, 5));
             ImageEditorForm.OpenFile(path);
             ImageEditorForm form = ImageEditorForm.Instance;
             try
@@ -412,6 +411,144 @@ namespace Zenvitor.Tests
                 form.EdittingSurface.Modified = false;
                 form.Close();
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void TextSurvivesATabSwitchAndIsSaved()
+        {
+            string first = NewPng(Color.White, 200, 80), second = NewPng(Color.White, 50, 50);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                ImageEditorForm.OpenFile(first);
+                var surface = form.EdittingSurface;
+                Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
+                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
+                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
+                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
+                surface.Controls.OfType<TextBoxBase>().Single().SelectedText = "Hi Zen";
+                ImageEditorForm.OpenFile(second);
+                Field<ImageTabControl>(form, "tabImages").SelectedIndex = 0;
+                Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Save);
+                using (Bitmap saved = new Bitmap(first))
+                {
+                    Assert.Contains(Enumerable.Range(0, 200 * 80), i => saved.GetPixel(i % 200, i / 200).G < 128);
+                }
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(first);
+                File.Delete(second);
+            }
+        }
+
+        [Fact]
+        public void FontSizeFromTheFontPanelAppliesToTheNextAndTheSelectedText()
+        {
+            string path = NewPng(Color.White, 300, 200);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                ImageEditorForm.OpenFile(path);
+                var surface = form.EdittingSurface;
+                ComboBox sizes = Field<RoundDropDownList>(Field<RibbonPanelFontNew>(form, "panelFont"), "cboSize").ComboBox;
+                Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
+                sizes.SelectedItem = "40";
+                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
+                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
+                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
+                TextBoxBase box = surface.Controls.OfType<TextBoxBase>().Single();
+                Assert.Equal(40f, box.Font.Size);
+                sizes.SelectedItem = "24";
+                Assert.Equal(24f, box.Font.Size);
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void HighlightAfterPixelateHighlights()
+        {
+            string path = NewPng(Color.White, 120, 60);
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                var surface = form.EdittingSurface;
+                Point origin = surface.ImageRectangle.Location;
+                foreach (var tool in new[] { Tuple.Create("tsEffBtnPixelize", 10), Tuple.Create("tsEffBtnHightLight", 70) })
+                {
+                    Field<ToolStripButton>(form, tool.Item1).PerformClick();
+                    ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + tool.Item2, origin.Y + 10), new Point(origin.X + tool.Item2 + 40, origin.Y + 50));
+                }
+                using (Bitmap image = (Bitmap)surface.GetImageForExport())
+                {
+                    Assert.True(image.GetPixel(90, 30).B < 128, image.GetPixel(90, 30).ToString());
+                }
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void StepNumberAndBlurDrawFromTheToolBar()
+        {
+            string path = NewPng(Color.White, 120, 60, Brushes.Black, new Rectangle(90, 0, 30, 60));
+            ImageEditorForm.OpenFile(path);
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                var surface = form.EdittingSurface;
+                Point origin = surface.ImageRectangle.Location;
+                Field<ToolStripButton>(form, "tsDrawBtnStep").PerformClick();
+                Assert.True(Field<RibbonPanelStepNew>(form, "panelStep").Visible);
+                ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + 30, origin.Y + 30), new Point(origin.X + 30, origin.Y + 30));
+                Field<ToolStripButton>(form, "tsEffBtnBlur").PerformClick();
+                ImageSurfaceTests.Drag(surface, surface.DrawingMode, new Point(origin.X + 70, origin.Y + 10), new Point(origin.X + 110, origin.Y + 50));
+                using (Bitmap image = (Bitmap)surface.GetImageForExport())
+                {
+                    Assert.NotEqual(Color.White.ToArgb(), image.GetPixel(30, 30).ToArgb());
+                    Color edge = image.GetPixel(89, 30);
+                    Assert.True(edge.R < 250 && edge.R == edge.G, edge.ToString());
+                }
+            }
+            finally
+            {
+                form.EdittingSurface.Modified = false;
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void EditorSpeaksEnglishWithItsTitle()
+        {
+            ImageEditorForm form = ImageEditorForm.Instance;
+            try
+            {
+                ImageEditorForm.ShowForm();
+                Assert.Equal(App.Name, form.Text);
+                var items = new[] { "menuEditorMain", "toolStripDrawing", "toolStripProperties" }.SelectMany(strip => Field<ToolStrip>(form, strip).Items.Cast<ToolStripItem>())
+                    .Where(item => item.Available).ToList();
+                items.AddRange(items.OfType<ToolStripDropDownItem>().SelectMany(item => item.DropDownItems.Cast<ToolStripItem>()).ToList());
+                Assert.All(items, item => Assert.DoesNotMatch("[\\u4e00-\\u9fff]|toolStrip", item.Text + item.ToolTipText));
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }

@@ -41,11 +41,11 @@ namespace Zenvitor.ScreenCapture.Drawing
             // The fields are registered before Initialize, which reads the alignment field through
             // UpdateTextAlignment.
             AddField(GetType(), FieldType.FILL_COLOR, Color.Transparent, false);
-            AddField(GetType(), FieldType.FONT_ITALIC, false, false);
-            AddField(GetType(), FieldType.FONT_BOLD, false, false);
-            AddField(GetType(), FieldType.FONT_UNDERLINE, false, false);
-            AddField(GetType(), FieldType.FONT_FAMILY, FontFamily.GenericSansSerif.Name, false);
-            AddField(GetType(), FieldType.FONT_SIZE, 18f, false);
+            AddField(GetType(), FieldType.FONT_ITALIC, false, true);
+            AddField(GetType(), FieldType.FONT_BOLD, false, true);
+            AddField(GetType(), FieldType.FONT_UNDERLINE, false, true);
+            AddField(GetType(), FieldType.FONT_FAMILY, FontFamily.GenericSansSerif.Name, true);
+            AddField(GetType(), FieldType.FONT_SIZE, 18f, true);
             AddField(GetType(), FieldType.TEXT_HORIZONTAL_ALIGNMENT, HAlignment.LEFT, false);
             // The text box must exist before Initialize binds and configures it.
             txtBox = new TransparentTextBox();
@@ -297,9 +297,11 @@ namespace Zenvitor.ScreenCapture.Drawing
         }
         private void InitializeTextBox()
         {
-            // The binding keeps txtBox.Text and Text in step. The box starts hidden until editing
-            // begins.
+            // The binding writes Text into the box, also each time the box comes into another parent (a
+            // tab switch); typing goes back into Text at once, so that write keeps what was typed. The
+            // box starts hidden until editing begins.
             this.txtBox.DataBindings.Add("Text", this, "Text", false);
+            this.txtBox.TextChanged += (sender, e) => Text = txtBox.Text;
             this.txtBox.Visible = false;
             this.txtBox.ForeColor = GetFieldValueAsColor(FieldType.LINE_COLOR);
             this.txtBox.Cursor = CustomCursors.Text;

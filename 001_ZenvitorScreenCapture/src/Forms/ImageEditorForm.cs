@@ -59,6 +59,8 @@ namespace Zenvitor.ScreenCapture {
         private System.Windows.Forms.ToolStripMenuItem menuMoreOperHR;
         private System.Windows.Forms.ToolStripMenuItem menuMoreEffVR;
         private System.Windows.Forms.ToolStripButton tsDrawBtnCurve;
+        private System.Windows.Forms.ToolStripButton tsDrawBtnStep;
+        private System.Windows.Forms.ToolStripButton tsEffBtnBlur;
         private System.Windows.Forms.ToolStripMenuItem menuFileOpen;
         private System.Windows.Forms.ToolStripMenuItem menuFileSave;
         private System.Windows.Forms.ToolStripMenuItem menuMoreEffBlur;
@@ -398,6 +400,8 @@ namespace Zenvitor.ScreenCapture {
             InitializeComponent();
             InitializeTabs();
             InitializeRibbon();
+            OnLanguageChanged();
+            LanguageProcessor.LanguageChanged += OnLanguageChanged;
             foreach (Control control in new Control[] { menuEditorMain, toolStripDrawing, toolStripProperties, statusStripBottom, tabImages, panelImg }) {
                 control.BringToFront();
             }
@@ -530,16 +534,16 @@ namespace Zenvitor.ScreenCapture {
             edittingSurface.DrawingMode = DrawingModes.Text;
         }
 
+        private void tsDrawBtnStep_Click(object sender, EventArgs e) {
+            edittingSurface.DrawingMode = DrawingModes.Step;
+        }
+
         /// <summary>
-        /// The drawing mode is set before the filter type. The empty property name passed to
-        /// PropertyChangedEventArgs means that all properties changed, so every listener refreshes.
+        /// Each filter tool has its own drawing mode, which gives the filter kind; the kind is no
+        /// shared field, so a highlight drawn after a pixelate still highlights.
         /// </summary>
         private void tsEffBtnPixelize_Click(object sender, EventArgs e) {
-            edittingSurface.DrawingMode = DrawingModes.Filter;
-            Field fPrepared = new Field(FieldType.PREPARED_FILTER_OBFUSCATE);
-            fPrepared.Value = FilterContainer.PreparedFilter.PIXELIZE;
-            edittingSurface.FieldAggregator.SetFieldValue(fPrepared.FieldType, fPrepared.Value);
-            edittingSurface.FieldAggregator.OwnPropertyChanged(fPrepared, new PropertyChangedEventArgs(""));
+            edittingSurface.DrawingMode = DrawingModes.Pixelate;
         }
 
         private void tsEffBtnHightLight_Click(object sender, EventArgs e) {
@@ -571,11 +575,7 @@ namespace Zenvitor.ScreenCapture {
         }
 
         private void menuMoreEffBlur_Click(object sender, EventArgs e) {
-            edittingSurface.DrawingMode = DrawingModes.Filter;
-            Field fPrepared = new Field(FieldType.PREPARED_FILTER_OBFUSCATE);
-            fPrepared.Value = FilterContainer.PreparedFilter.BLUR;
-            edittingSurface.FieldAggregator.SetFieldValue(fPrepared.FieldType, fPrepared.Value);
-            edittingSurface.FieldAggregator.OwnPropertyChanged(fPrepared, new PropertyChangedEventArgs(""));
+            edittingSurface.DrawingMode = DrawingModes.Blur;
         }
 
         private void menuMoreEffTornEdge_Click(object sender, EventArgs e) {
@@ -892,7 +892,38 @@ namespace Zenvitor.ScreenCapture {
             return false;
         }
 
+        /// <summary>
+        /// The title names the program; the older menu and tool bars speak the chosen language.
+        /// </summary>
+        private void OnLanguageChanged() {
+            Text = App.Name;
+            menuEdit.Text = LangEx.Get("ButtonEdit");
+            menuEditCancel.Text = LangEx.Get("editorUndo");
+            menuEditRedo.Text = LangEx.Get("ImageEditorMenuRedo");
+            menuEditCopy.Text = LangEx.Get("ImageEditorMenuCopy");
+            menuEditCut.Text = LangEx.Get("ImageEditorMenuCut");
+            menuEditPaste.Text = LangEx.Get("ImageEditorMenuPaste");
+            menuEditDelete.Text = LangEx.Get("ImageEditorMenuDelete");
+            menuEditDepulate.Text = LangEx.Get("ImageEditorMenuDuplicate");
+            tsDrawBtnSelect.Text = LangEx.Get("ImageEditorRibbonSelect");
+            tsDrawBtnLine.Text = LangEx.Get("editorLine");
+            tsDrawBtnArrow.Text = LangEx.Get("editorArrow");
+            tsDrawBtnRectangle.Text = LangEx.Get("editorRectangle");
+            tsDrawBtnEllipse.Text = LangEx.Get("editorEllipse");
+            tsDrawBtnText.Text = LangEx.Get("editorText");
+            tsDrawBtnCurve.Text = LangEx.Get("ImageEditorRibbonCurve");
+            tsDrawBtnStep.Text = LangEx.Get("ImageEditorRibbonStep");
+            tsEffBtnPixelize.Text = LangEx.Get("ImageEditorRibbonPixelate");
+            tsEffBtnBlur.Text = LangEx.Get("ImageEditorRibbonSmoothBlur");
+            tsEffBtnHightLight.Text = LangEx.Get("editorHighLight");
+            tsOperBtnCut.Text = LangEx.Get("ImageEditorRibbonCrop");
+            tsMenuHALeft.Text = LangEx.Get("Left");
+            tsMenuHACenter.Text = LangEx.Get("Center");
+            tsMenuHARight.Text = LangEx.Get("Right");
+        }
+
         protected override void Dispose(bool disposing) {
+            LanguageProcessor.LanguageChanged -= OnLanguageChanged;
             if (disposing && (components != null)) {
                 components.Dispose();
             }
@@ -909,6 +940,8 @@ namespace Zenvitor.ScreenCapture {
             this.tsDrawBtnEllipse = new System.Windows.Forms.ToolStripButton();
             this.tsDrawBtnText = new System.Windows.Forms.ToolStripButton();
             this.tsDrawBtnCurve = new System.Windows.Forms.ToolStripButton();
+            this.tsDrawBtnStep = new System.Windows.Forms.ToolStripButton();
+            this.tsEffBtnBlur = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsEffBtnPixelize = new System.Windows.Forms.ToolStripButton();
             this.tsEffBtnHightLight = new System.Windows.Forms.ToolStripButton();
@@ -992,8 +1025,10 @@ namespace Zenvitor.ScreenCapture {
                 this.tsDrawBtnEllipse,
                 this.tsDrawBtnText,
                 this.tsDrawBtnCurve,
+                this.tsDrawBtnStep,
                 this.toolStripSeparator2,
                 this.tsEffBtnPixelize,
+                this.tsEffBtnBlur,
                 this.tsEffBtnHightLight,
                 this.toolStripSeparator1,
                 this.tsOperBtnCut,
@@ -1084,6 +1119,15 @@ namespace Zenvitor.ScreenCapture {
             this.tsDrawBtnCurve.Text = "toolStripButton1";
             this.tsDrawBtnCurve.Click += new System.EventHandler(this.tsDrawBtnCurve_Click);
             // 
+            // tsDrawBtnStep
+            // 
+            this.tsDrawBtnStep.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsDrawBtnStep.Image = ResMgr.Table.QuickEditToolbarSeriesNormal;
+            this.tsDrawBtnStep.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsDrawBtnStep.Name = "tsDrawBtnStep";
+            this.tsDrawBtnStep.Size = new System.Drawing.Size(52, 52);
+            this.tsDrawBtnStep.Click += new System.EventHandler(this.tsDrawBtnStep_Click);
+            // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
@@ -1099,6 +1143,15 @@ namespace Zenvitor.ScreenCapture {
             this.tsEffBtnPixelize.Size = new System.Drawing.Size(52, 52);
             this.tsEffBtnPixelize.Text = "像素化";
             this.tsEffBtnPixelize.Click += new System.EventHandler(this.tsEffBtnPixelize_Click);
+            // 
+            // tsEffBtnBlur
+            // 
+            this.tsEffBtnBlur.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsEffBtnBlur.Image = ResMgr.Table.QuickEditToolbarBlurNormal;
+            this.tsEffBtnBlur.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsEffBtnBlur.Name = "tsEffBtnBlur";
+            this.tsEffBtnBlur.Size = new System.Drawing.Size(52, 52);
+            this.tsEffBtnBlur.Click += new System.EventHandler(this.menuMoreEffBlur_Click);
             // 
             // tsEffBtnHightLight
             // 
@@ -1192,13 +1245,13 @@ namespace Zenvitor.ScreenCapture {
             // 
             this.staLabelImgSize.Name = "staLabelImgSize";
             this.staLabelImgSize.Size = new System.Drawing.Size(102, 17);
-            this.staLabelImgSize.Text = "staLabelImgSize";
+            this.staLabelImgSize.Text = "";
             // 
             // staLabelCursorPos
             // 
             this.staLabelCursorPos.Name = "staLabelCursorPos";
             this.staLabelCursorPos.Size = new System.Drawing.Size(116, 17);
-            this.staLabelCursorPos.Text = "staLabelCursorPos";
+            this.staLabelCursorPos.Text = "";
             // 
             // menuEditorMain
             // 
