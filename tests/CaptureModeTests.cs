@@ -234,7 +234,7 @@ namespace Zenvitor.Tests
         }
 
         /// <summary>The capture behind the trial gate of CaptureProcessor.ScreenCapture, full screen to the clipboard.</summary>
-        private static bool Behind(string method)
+        internal static bool Behind(string method)
         {
             Type type = typeof(CaptureProcessor).GetNestedType("AdvCaptureProcessor", BindingFlags.NonPublic);
             object processor = type.GetProperty("Instance").GetValue(null);

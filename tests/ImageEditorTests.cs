@@ -27,7 +27,7 @@ namespace Zenvitor.Tests
         /// <summary>
         /// Once a window that matches is up, acts on it as the user would (fills it in and clicks its button).
         /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        internal static void WhenShown(Func<Form, bool> match, Action<Form> act)
         {
             EventHandler idle = null;
             idle = (s, e) =>

@@ -90,6 +90,28 @@ namespace Zenvitor.Tests
             form.Hide();
         }
 
+        private static ToolStripItem HelpMenuItem(int index)
+        {
+            return ImageEditorTests.Field<ContextMenuStrip>(AdvancedCaptureForm.Instance, "moreMenu").Items[index];
+        }
+
+        [Fact]
+        public void CaptureHistoryListsTheCaptureAndCloseClosesIt()
+        {
+            HistoryProcessor.ClearAll();
+            Assert.True(CaptureModeTests.Behind("MakeCapture"));
+            int listed = -1;
+            ImageEditorTests.WhenShown(f => f is HistoryForm, f =>
+            {
+                listed = f.Controls.OfType<PictureBox>().Count();
+                ImageEditorTests.Field<Button>(f, "btnClose").PerformClick();
+            });
+            // Returns once the window is closed.
+            HelpMenuItem(4).PerformClick();
+            Assert.Equal(1, listed);
+            Assert.Empty(Application.OpenForms.OfType<HistoryForm>());
+        }
+
         [Fact]
         public void SwitchingLanguageRelabelsTheMainWindow()
         {

@@ -284,7 +284,7 @@ namespace Zenvitor.ScreenCapture
             moreMenu.Items.Add(new ToolStripMenuItem("", ResMgr.Table.MenuColorPickerNormal, (s, e) => PickColor()));
             moreMenu.Items.Add(new ToolStripMenuItem("", ResMgr.Table.MenuColorPaletteNormal, (s, e) => ColorPaletteForm.ShowForm(this)));
             moreMenu.Items.Add(new ToolStripMenuItem("", ResMgr.Table.MenuWhiteBoardNormal, (s, e) => WhiteBoard()));
-            moreMenu.Items.Add(new ToolStripMenuItem("", null, (s, e) => new HistoryForm().Show(this)));
+            moreMenu.Items.Add(new ToolStripMenuItem("", null, (s, e) => new HistoryForm().ShowDialog(this)));
             moreMenu.Items.Add(new ToolStripSeparator());
             moreMenu.Items.Add(new ToolStripMenuItem("", ResMgr.Table.MenuOptionsNormal, (s, e) => SettingForm.ShowForm(this)));
             moreMenu.Items.Add(new ToolStripMenuItem("", ResMgr.Table.MenuUserGuideNormal, (s, e) => FileManager.OpenWebUrl(Urls.UserGuide)));

@@ -468,6 +468,12 @@ namespace Zenvitor.ScreenCapture.Processors
                         OutputToAutoFile(captureSurf);
                     }
                 }
+
+                // 保留截图历史
+                if (AppConfig.CaptureKeepHistory)
+                {
+                    HistoryProcessor.Save(captureSurf);
+                }
             }
 
             /// <summary>
