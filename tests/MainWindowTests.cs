@@ -36,6 +36,7 @@ namespace Zenvitor.Tests
             Call("PreInitializeForms");
             ScheduleTaskProcessor.Initialize();
             HistoryProcessor.AutoClear();
+            Updater.initAutoUpdate();
             AdvancedCaptureForm.Instance.Show();
             Application.DoEvents();
         }
@@ -110,6 +111,29 @@ namespace Zenvitor.Tests
             HelpMenuItem(4).PerformClick();
             Assert.Equal(1, listed);
             Assert.Empty(Application.OpenForms.OfType<HistoryForm>());
+        }
+
+        [Fact]
+        public void CheckForUpdatesWithoutAnAppcastSaysThisIsTheLatestVersion()
+        {
+            string said = null;
+            // Mono's MessageBox raises no Idle while it is up, so a timer looks for it.
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(MessageBox));
+                    if (box != null)
+                    {
+                        said = ImageEditorTests.Field<string>(box, "msgbox_text");
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                HelpMenuItem(11).PerformClick();
+                Assert.True(RecordingTests.Wait(() => said != null, 10000));
+            }
+            Assert.Equal(Zenvitor.ScreenCaptureLanguage.Lang.updateLatestVersion, said);
         }
 
         [Fact]

@@ -93,6 +93,7 @@ namespace Zenvitor.ScreenCapture
             PreInitializeForms();
             ScheduleTaskProcessor.Initialize();
             HistoryProcessor.AutoClear();
+            Updater.initAutoUpdate();
 
             Application.Run(AdvancedCaptureForm.Instance);
             // Settings are saved before the recorder, schedule tasks and CommNative are torn down;
