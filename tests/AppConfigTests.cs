@@ -58,5 +58,21 @@ namespace Zenvitor.Tests
                 AppConfig.LoadConfig();
             }
         }
+
+        [Fact]
+        public void StartWithTheSystemWritesTheRunEntryThatTheNextStartReads()
+        {
+            try
+            {
+                Assert.True(AutoRunProcessor.SetAutoRun(true));
+                AppConfig.LoadConfig();
+                Assert.True(AppConfig.AppAutoRunWhenWindowsStart);
+            }
+            finally
+            {
+                AutoRunProcessor.SetAutoRun(false);
+                AppConfig.LoadConfig();
+            }
+        }
     }
 }

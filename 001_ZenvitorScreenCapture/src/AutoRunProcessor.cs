@@ -40,9 +40,9 @@ namespace Zenvitor.ScreenCapture
         {
             try
             {
-                // If the Run key cannot be opened, the null result makes the next call throw,
-                // which is logged and reported as false.
-                var reg = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+                // The Run key is created when it does not exist yet; a failure is logged and
+                // reported as false.
+                var reg = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
                 reg.SetValue("IxroRio",
                     Application.ExecutablePath + " /autoStart");
                 return true;
