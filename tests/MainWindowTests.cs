@@ -1,7 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.CommUtilities.Native;
@@ -89,6 +91,32 @@ namespace Zenvitor.Tests
             RecordingTests.Wait(() => form.Visible, 2000);
             Assert.True(form.Visible);
             form.Hide();
+        }
+
+        [Fact]
+        public void ASecondCopyExitsWhileTheFirstRuns()
+        {
+            string exe = "\"" + typeof(Program).Assembly.Location + "\"";
+            using (Process first = Process.Start("mono", exe))
+            using (Process second = new Process { StartInfo = new ProcessStartInfo("mono", exe) })
+            {
+                try
+                {
+                    Thread.Sleep(3000);
+                    second.Start();
+                    Assert.True(second.WaitForExit(20000));
+                    Assert.Equal(1, second.ExitCode);
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    foreach (Process copy in new[] { first, second }.Where(p => !p.HasExited))
+                    {
+                        copy.Kill();
+                        copy.WaitForExit();
+                    }
+                }
+            }
         }
 
         private static ToolStripItem HelpMenuItem(int index)

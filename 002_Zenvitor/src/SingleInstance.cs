@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 
@@ -12,6 +13,7 @@ public class SingleInstance
 {
     
 	private static Mutex _Mutex = null;
+	private static FileStream lockFile = null;
 	public static Mutex Mutex {
 		get { return _Mutex; }
 		set { _Mutex = value; }
@@ -25,9 +27,14 @@ public class SingleInstance
             // program get different mutexes. result is false when the mutex already exists or
             // creation fails.
             Mutex = new Mutex (true, Assembly.GetEntryAssembly().FullName,  out result);
+            // Mono shares no named mutex between processes, so a lock on a file of the same name in
+            // the user's application data folder holds it between them; the lock ends with the process.
+            lockFile = new FileStream(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Assembly.GetEntryAssembly().FullName), FileMode.OpenOrCreate);
+            lockFile.Lock(0, 1);
         }
         catch (Exception ex)
         {
+            result = false;
         }
         return result;
     }
