@@ -29,7 +29,7 @@ namespace Zenvitor.Tests
 
                 var menu = new ToolStripMenuItem();
                 LanguageProcessor.LoadUILangItems(menu);
-                Assert.Equal(new[] { "English", "Deutsch" }, menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Equal(new[] { "简体中文", "English", "Deutsch" }, menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
                 LanguageProcessor.LanguageChanged += onChanged;
                 LanguageProcessor.ChangeLanguage("German");

@@ -167,23 +167,18 @@ namespace Zenvitor.Tests
         [Fact]
         public void SwitchingLanguageRelabelsTheMainWindow()
         {
-            string dir = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Lang");
-            string german = Path.Combine(dir, "German.ini");
-            File.WriteAllLines(german, new[] { "[Info]", "LanguageName=German", "DisplayName=Deutsch", "Code=de", "[Strings]",
-                "CommHelp=Hilfe", "ScreenshotModeFullScreen=Vollbild", "ImageEditorRibbonExit=Beenden" });
             AdvancedCaptureForm form = AdvancedCaptureForm.Instance;
             try
             {
-                Lang.Init(dir);
-                LanguageProcessor.ChangeLanguage("German");
-                Assert.Equal("Hilfe", form.Controls.OfType<LinkLabel>().Single(l => l.Name == "lnkHelp").Text);
-                Assert.Equal("Vollbild", form.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single().Items[1]);
-                Assert.Equal("Beenden", form.MainNotifyIcon.ContextMenuStrip.Items[4].Text);
+                Lang.Init(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Lang"));
+                LanguageProcessor.ChangeLanguage("ChineseSimplified");
+                Assert.Equal("帮助", form.Controls.OfType<LinkLabel>().Single(l => l.Name == "lnkHelp").Text);
+                Assert.Equal("全屏", form.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single().Items[1]);
+                Assert.Equal("退出", form.MainNotifyIcon.ContextMenuStrip.Items[4].Text);
             }
             finally
             {
                 LanguageProcessor.ChangeLanguage("English");
-                File.Delete(german);
             }
         }
     }
