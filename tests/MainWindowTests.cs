@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.CommUtilities.Native;
@@ -38,6 +39,7 @@ namespace Zenvitor.Tests
             Call("PreInitializeForms");
             ScheduleTaskProcessor.Initialize();
             HistoryProcessor.AutoClear();
+            Updater.initAutoUpdate();
             AdvancedCaptureForm.Instance.Show();
             Application.DoEvents();
         }
@@ -171,25 +173,91 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void ASecondCopyExitsWhileTheFirstRuns()
+        {
+            string exe = "\"" + typeof(Program).Assembly.Location + "\"";
+            using (Process first = Process.Start("mono", exe))
+            using (Process second = new Process { StartInfo = new ProcessStartInfo("mono", exe) })
+            {
+                try
+                {
+                    Thread.Sleep(3000);
+                    second.Start();
+                    Assert.True(second.WaitForExit(20000));
+                    Assert.Equal(1, second.ExitCode);
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    foreach (Process copy in new[] { first, second }.Where(p => !p.HasExited))
+                    {
+                        copy.Kill();
+                        copy.WaitForExit();
+                    }
+                }
+            }
+        }
+
+        private static ToolStripItem HelpMenuItem(int index)
+        {
+            return ImageEditorTests.Field<ContextMenuStrip>(AdvancedCaptureForm.Instance, "moreMenu").Items[index];
+        }
+
+        [Fact]
+        public void CaptureHistoryListsTheCaptureAndCloseClosesIt()
+        {
+            HistoryProcessor.ClearAll();
+            Assert.True(CaptureModeTests.Behind("MakeCapture"));
+            int listed = -1;
+            ImageEditorTests.WhenShown(f => f is HistoryForm, f =>
+            {
+                listed = f.Controls.OfType<PictureBox>().Count();
+                ImageEditorTests.Field<Button>(f, "btnClose").PerformClick();
+            });
+            // Returns once the window is closed.
+            HelpMenuItem(4).PerformClick();
+            Assert.Equal(1, listed);
+            Assert.Empty(Application.OpenForms.OfType<HistoryForm>());
+        }
+
+        [Fact]
+        public void CheckForUpdatesWithoutAnAppcastSaysThisIsTheLatestVersion()
+        {
+            string said = null;
+            // Mono's MessageBox raises no Idle while it is up, so a timer looks for it.
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(MessageBox));
+                    if (box != null)
+                    {
+                        said = ImageEditorTests.Field<string>(box, "msgbox_text");
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                HelpMenuItem(11).PerformClick();
+                Assert.True(RecordingTests.Wait(() => said != null, 10000));
+            }
+            Assert.Equal(Zenvitor.ScreenCaptureLanguage.Lang.updateLatestVersion, said);
+        }
+
+        [Fact]
         public void SwitchingLanguageRelabelsTheMainWindow()
         {
-            string dir = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Lang");
-            string german = Path.Combine(dir, "German.ini");
-            File.WriteAllLines(german, new[] { "[Info]", "LanguageName=German", "DisplayName=Deutsch", "Code=de", "[Strings]",
-                "CommHelp=Hilfe", "ScreenshotModeFullScreen=Vollbild", "ImageEditorRibbonExit=Beenden" });
             AdvancedCaptureForm form = AdvancedCaptureForm.Instance;
             try
             {
-                Lang.Init(dir);
-                LanguageProcessor.ChangeLanguage("German");
-                Assert.Equal("Hilfe", form.Controls.OfType<LinkLabel>().Single(l => l.Name == "lnkHelp").Text);
-                Assert.Equal("Vollbild", form.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single().Items[1]);
-                Assert.Equal("Beenden", form.MainNotifyIcon.ContextMenuStrip.Items[4].Text);
+                Lang.Init(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "Lang"));
+                LanguageProcessor.ChangeLanguage("ChineseSimplified");
+                Assert.Equal("帮助", form.Controls.OfType<LinkLabel>().Single(l => l.Name == "lnkHelp").Text);
+                Assert.Equal("全屏", form.Controls.OfType<Panel>().Single().Controls.OfType<ListBox>().Single().Items[1]);
+                Assert.Equal("退出", form.MainNotifyIcon.ContextMenuStrip.Items[4].Text);
             }
             finally
             {
                 LanguageProcessor.ChangeLanguage("English");
-                File.Delete(german);
             }
         }
     }
