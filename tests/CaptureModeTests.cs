@@ -82,23 +82,20 @@ namespace Zenvitor.Tests
         [Fact]
         public void RegionDraggedOnTheAllInOneOverlayGivesItsPixels()
         {
-            Color shown = Color.Empty;
+            Bitmap shown = null;
             using (Bitmap image = Capture(CaptureMode.AllInOne, f =>
             {
-                Mouse(f, "OnMouseDown", 60, 70);
-                Mouse(f, "OnMouseMove", 160, 130);
-                // While selecting, the overlay shows the frozen screen.
+                Mouse(f, "OnMouseDown", 20, 30);
+                Mouse(f, "OnMouseMove", 220, 190);
+                // While selecting, the overlay shows the frozen screen where it was, the filled form's corners included.
                 RecordingTests.Pump(300);
-                using (Bitmap screen = ScreenCaptor.CaptureRectangle(new Rectangle(100, 100, 1, 1)))
-                {
-                    shown = screen.GetPixel(0, 0);
-                }
-                Mouse(f, "OnMouseUp", 160, 130);
+                shown = ScreenCaptor.CaptureRectangle(new Rectangle(40, 50, 160, 120));
+                Mouse(f, "OnMouseUp", 220, 190);
             }))
             {
-                Assert.Equal(ScreenCaptorTests.Fill.ToArgb(), shown.ToArgb());
-                Assert.Equal(new Size(100, 60), image.Size);
-                AssertFill(image, new Point(0, 0), new Point(99, 59));
+                AssertFill(shown, new Point(0, 0), new Point(159, 119));
+                Assert.Equal(new Size(200, 160), image.Size);
+                AssertFill(image, new Point(20, 20), new Point(179, 139));
             }
         }
 

@@ -93,6 +93,18 @@ namespace Zenvitor.ScreenCapture
             Controls.Add(surf);
         }
 
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                // WS_EX_DLGMODALFRAME, which Mono adds for ShowIcon off and frames even a borderless form with, so
+                // the client area fell 3 px short of the screen on each side.
+                cp.ExStyle &= ~0x1;
+                return cp;
+            }
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
