@@ -301,10 +301,11 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
-        public void RegionAtTheRightEdgeIsAcceptedFromItsPanel()
+        public void RegionAtTheRightEdgeIsShownOnItsPanelAndTakesATypedSize()
         {
             int right = Screen.PrimaryScreen.Bounds.Right;
             Rectangle panel = Rectangle.Empty;
+            Size shown = Size.Empty;
             using (Timer timer = new Timer { Interval = 300 })
             {
                 timer.Tick += (s, e) =>
@@ -316,13 +317,17 @@ namespace Zenvitor.Tests
                         Drag(form, new Point(right - 80, 100), new Point(right - 20, 140));
                         Form settings = ImageEditorTests.Field<Form>(form, "regionSettingForm");
                         panel = settings.Bounds;
+                        NumericUpDown height = ImageEditorTests.Field<NumericUpDown>(settings, "numHeight");
+                        shown = new Size((int)ImageEditorTests.Field<NumericUpDown>(settings, "numWidth").Value, (int)height.Value);
+                        height.Value = 50;
                         ImageEditorTests.Field<Button>(settings, "btnSetOk").PerformClick();
                     }
                 };
                 timer.Start();
-                Assert.Equal(new Rectangle(right - 80, 100, 60, 40), CaptureRegionProcessor.SelectScreenRegion(null));
+                Assert.Equal(new Rectangle(right - 80, 100, 60, 50), CaptureRegionProcessor.SelectScreenRegion(null));
             }
             Assert.True(Screen.PrimaryScreen.Bounds.Contains(panel), panel.ToString());
+            Assert.Equal(new Size(60, 40), shown);
         }
 
         [Fact]

@@ -87,6 +87,10 @@ namespace Zenvitor.ScreenCapture
             base.OnLoad(e);
             // Texts are set before layout, because label widths come from PreferredWidth.
             this.OnLanguageChanged();
+            // Mono maps the window already when ShowInTaskbar recreates it in InitializeComponent, so the first
+            // Show raises no VisibleChanged and the boxes would keep their design value 1.
+            this.UpdateSizeValue();
+            this.UpdateSelectedPresetSize();
         }
 
         /// <summary>
