@@ -414,6 +414,17 @@ namespace Zenvitor.Tests
             }
         }
 
+        /// <summary>
+        /// A click of the text tool near the image's top left: the box of the new text.
+        /// </summary>
+        private static TextBoxBase NewText(ScreenCapture.Drawing.EditSurface surface)
+        {
+            Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
+            Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
+            Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
+            return surface.Controls.OfType<TextBoxBase>().Single();
+        }
+
         [Fact]
         public void TextSurvivesATabSwitchAndIsSaved()
         {
@@ -425,10 +436,7 @@ namespace Zenvitor.Tests
                 ImageEditorForm.OpenFile(first);
                 var surface = form.EdittingSurface;
                 Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
-                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
-                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
-                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
-                surface.Controls.OfType<TextBoxBase>().Single().SelectedText = "Hi Zen";
+                NewText(surface).SelectedText = "Hi Zen";
                 ImageEditorForm.OpenFile(second);
                 Field<ImageTabControl>(form, "tabImages").SelectedIndex = 0;
                 Field<RibbonNew>(form, "ribbon").OperHandler(EditorOperation.Save);
@@ -458,10 +466,7 @@ namespace Zenvitor.Tests
                 ComboBox sizes = Field<RoundDropDownList>(Field<RibbonPanelFontNew>(form, "panelFont"), "cboSize").ComboBox;
                 Field<ToolStripButton>(form, "tsDrawBtnText").PerformClick();
                 sizes.SelectedItem = "40";
-                Point at = new Point(surface.ImageRectangle.X + 20, surface.ImageRectangle.Y + 20);
-                Mouse(surface, "OnMouseDown", MouseButtons.Left, at);
-                Mouse(surface, "OnMouseUp", MouseButtons.Left, at);
-                TextBoxBase box = surface.Controls.OfType<TextBoxBase>().Single();
+                TextBoxBase box = NewText(surface);
                 Assert.Equal(40f, box.Font.Size);
                 sizes.SelectedItem = "24";
                 Assert.Equal(24f, box.Font.Size);
