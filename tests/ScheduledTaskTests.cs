@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.ScreenCapture.Controls;
 using Zenvitor.Screenshot;
 using Zenvitor.WinAPI;
 
@@ -76,6 +77,35 @@ namespace Zenvitor.Tests
                 Assert.Equal(3, ((ScheduledTask)create.Invoke(form, null)).RepeatStopCount);
                 box.Text = "2";
                 Assert.Equal(2, ((ScheduledTask)create.Invoke(form, null)).RepeatStopCount);
+            }
+        }
+
+        [Fact]
+        public void ATaskChangingAfterTheSchedulerWindowClosedLeavesTheProgramRunning()
+        {
+            var task = new ScheduledTask { Name = "closed window", StartTime = DateTime.Now.AddHours(1) };
+            Assert.True(ScheduleTaskProcessor.AddTask(task));
+            try
+            {
+                // The main window's Task scheduler item, its window closed once it is up.
+                ImageEditorTests.WhenShown(f => f is ScheduleForm, f => f.Close());
+                QuickLaunchItem item = ImageEditorTests.Field<List<QuickLaunchItem>>(AdvancedCaptureForm.Instance, "quickLaunchItems")[2];
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { EventArgs.Empty });
+                // A status change on another thread, as the task's timer makes it.
+                Exception error = null;
+                var thread = new System.Threading.Thread(() =>
+                {
+                    try { task.Stop(ScheduledTask.TaskStopReason.Manual); }
+                    catch (Exception e) { error = e; }
+                });
+                thread.Start();
+                thread.Join();
+                Assert.Null(error);
+                Assert.Equal(ScheduledTask.TaskStatus.Stopped, task.Status);
+            }
+            finally
+            {
+                ScheduleTaskProcessor.RemoveTask(task.Name);
             }
         }
 

@@ -249,7 +249,14 @@ namespace Zenvitor.ScreenCapture
             screenshotPanel.Controls.Add(captureShiftButton);
             AddQuickLaunchItem(ResMgr.Table.ImageEditNormal, ResMgr.Table.ImageEditHover, () => ImageEditorForm.ShowForm());
             AddQuickLaunchItem(ResMgr.Table.WebScreenShotNormal, ResMgr.Table.WebScreenShotHover, () => CaptureProcessor.ScreenCapture(this, new CaptureParams(CaptureMode.Url, CaptureOutputType.ImageEditor)));
-            AddQuickLaunchItem(ResMgr.Table.TaskSchedulerNormal, ResMgr.Table.TaskSchedulerHover, () => new ScheduleForm().ShowDialog(this));
+            AddQuickLaunchItem(ResMgr.Table.TaskSchedulerNormal, ResMgr.Table.TaskSchedulerHover, () =>
+            {
+                // Disposed once closed, so the tasks that go on running no longer update its list.
+                using (ScheduleForm form = new ScheduleForm())
+                {
+                    form.ShowDialog(this);
+                }
+            });
             AddQuickLaunchItem(ResMgr.Table.Camera2, ResMgr.Table.Camera2Hover, () => WebcamCaptureForm.ShowForm(this));
             Controls.Add(screenshotPanel);
         }
