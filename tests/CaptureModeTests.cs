@@ -331,18 +331,67 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
-        public void RepeatLastCapturesTheScreenAgain()
+        public void RepeatLastTakesTheLastAreaOfTheScreenAsItIsNowWithoutAskingAgain()
         {
-            Assert.True(Behind("MakeCapture"));
-            Clipboard.Clear();
-            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            Size size = new Size(AppConfig.CaptureFixedRectWidth, AppConfig.CaptureFixedRectHeight);
+            var fixedRegion = new CaptureParams(CaptureMode.FixedRectangle, CaptureOutputType.Clipboard);
+            Form asked = null;
+            using (Timer timer = new Timer { Interval = 300 })
             {
-                Assert.True(Behind("RepeatCapture"));
+                // The first capture is placed at (40, 50); any overlay that shows at the repeat is recorded and cancelled.
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f is CaptureForm && f.Visible);
+                    if (form != null && timer.Tag == null)
+                    {
+                        timer.Tag = form;
+                        Mouse(form, "OnMouseMove", 40 + size.Width, 50 + size.Height);
+                        Mouse(form, "OnMouseClick", 40 + size.Width, 50 + size.Height);
+                    }
+                    else if (form != null && form != timer.Tag)
+                    {
+                        asked = form;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                Assert.True(Behind("MakeCapture", fixedRegion));
+                Clipboard.Clear();
+                using (Form filled = ScreenCaptorTests.ShowFilledForm())
+                {
+                    Assert.True(Behind("RepeatCapture", fixedRegion));
+                }
+            }
+            Assert.Null(asked);
+            using (Bitmap image = (Bitmap)ClipboardProcessor.GetImage())
+            {
+                Assert.Equal(size, image.Size);
+                AssertFill(image, new Point(0, 0));
+            }
+        }
+
+        [Fact]
+        public void CaptureFromTheMainWindowShowsThePictureOfTheWindowUnderIt()
+        {
+            // A window that draws its picture itself, over a white background.
+            using (Form painted = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None, BackColor = Color.White, ShowInTaskbar = false,
+                StartPosition = FormStartPosition.Manual, Location = new Point(40, 50), Size = new Size(160, 120)
+            })
+            {
+                painted.Paint += (s, e) => e.Graphics.Clear(ScreenCaptorTests.Fill);
+                painted.Show();
+                Form main = ShownMainWindow();
+                main.BringToFront();
+                RecordingTests.Pump(500);
+                Clipboard.Clear();
+                Assert.True(Behind("MakeCapture", null, main));
+                main.Hide();
             }
             using (Bitmap image = (Bitmap)ClipboardProcessor.GetImage())
             {
-                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, image.Size);
-                AssertFill(image, new Point(40, 50));
+                AssertFill(image, new Point(40, 50), new Point(199, 169));
             }
         }
 

@@ -99,8 +99,10 @@ namespace Zenvitor.ScreenCapture
             states.Add(new FormState(ImageEditorForm.Instance, ImageEditorForm.Instance.Visible, ImageEditorForm.Instance.WindowState, ImageEditorForm.Instance.Top));
             HideFormFast(AdvancedCaptureForm.Instance);
             HideFormFast(ImageEditorForm.Instance);
-            // Gives the windows time to disappear before the screen is captured.
+            // X takes the windows off and the windows under them repaint before the screen is captured.
+            Application.DoEvents();
             Thread.Sleep(100);
+            Application.DoEvents();
         }
         
         // restore form state and z-order in windows

@@ -303,9 +303,9 @@ namespace Zenvitor.ScreenCapture.Processors
                 Drawing.CaptureSurface cs = null;
                 try
                 {
-                    // The capture object and the arguments both come from the last MakeCapture
-                    // call. The mode is not looked up again.
-                    cs = capture.DoCapture(args);
+                    // The capture object comes from the last MakeCapture call and repeats with the
+                    // area and the arguments its DoCapture kept. The mode is not looked up again.
+                    cs = capture.RepeateCapture();
 
                     if (capture.ResultToEditor
                         && !captureParams.OutputTypes.Contains(CaptureOutputType.ImageEditor))
