@@ -87,6 +87,7 @@ namespace Zenvitor.ScreenCapture
                 return returnImage;
             }
             
+            returnImage.Image.Dispose();
             return new CaptureSurface(newImage);
         }
     }
