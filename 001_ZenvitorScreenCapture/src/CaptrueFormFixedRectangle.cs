@@ -88,9 +88,10 @@ namespace Zenvitor.ScreenCapture
             {
                 ShowFixedRegionSetting();
                 // Moves the system cursor back to the click point after the dialog, so the cursor
-                // is in the same place as the frame. The overlay covers all screens, so client and
-                // screen coordinates are treated as the same.
-                User32.SetCursorPos(e.Location.X, e.Location.Y);
+                // is in the same place as the frame. The click point is converted from client to
+                // screen coordinates first.
+                Point screenPos = PointToScreen(e.Location);
+                User32.SetCursorPos(screenPos.X, screenPos.Y);
             }
         }
         
