@@ -115,7 +115,7 @@ namespace Zenvitor.ScreenCapture.Capture
                 height += matchedPixels[i];//记住matchedPixels里存储的是重复的行数。
 
             int y = 0;
-            Bitmap bmp = new Bitmap(targetWindow.ClientRectangle.Width, height);
+            Bitmap bmp = new Bitmap(partImages[0].Width, height);
             using (Graphics Graphic = Graphics.FromImage(bmp))
             {
                 for (int i = 0; i < partImages.Count; i++)
@@ -139,7 +139,7 @@ namespace Zenvitor.ScreenCapture.Capture
                         {
                             Graphic.DrawImage(partImages[i],
                                 new Rectangle(0, y, bmp.Width, partHeight + usedBottomPadding),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - partHeight,
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - partHeight,
                                     partImages[i].Width, partHeight + usedBottomPadding), GraphicsUnit.Pixel);
                             y += partHeight + usedBottomPadding;
                         }
@@ -152,7 +152,7 @@ namespace Zenvitor.ScreenCapture.Capture
                         {
                             Graphic.DrawImage(partImages[i],
                                 new Rectangle(0, y, bmp.Width, partHeight),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - partHeight,
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - partHeight,
                                     partImages[i].Width, partHeight), GraphicsUnit.Pixel);
                             y += partHeight;
                         }
