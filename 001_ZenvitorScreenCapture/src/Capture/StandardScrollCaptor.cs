@@ -273,7 +273,7 @@ namespace Zenvitor.ScreenCapture.Capture
                             // back to the height computed above.
                             g.DrawImage(partImages[i],
                                 new Rectangle(0, top, bmp.Width, drawWidth + usedBottomPadding), //modified for gif animated last line capture 
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - drawWidth, partImages[i].Width, drawWidth + usedBottomPadding),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - drawWidth, partImages[i].Width, drawWidth + usedBottomPadding),
                                 GraphicsUnit.Pixel);
                             top += drawWidth + usedBottomPadding;
                         }
@@ -285,7 +285,7 @@ namespace Zenvitor.ScreenCapture.Capture
                         {
                             g.DrawImage(partImages[i],
                                 new Rectangle(0, top, bmp.Width, drawHeight),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - drawHeight, partImages[i].Width, drawHeight),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - drawHeight, partImages[i].Width, drawHeight),
                                 GraphicsUnit.Pixel);
                             top += drawHeight;
                         }
