@@ -316,6 +316,14 @@ namespace Zenvitor.ScreenCapture
         /// </summary>
         private void UpdateRegion()
         {
+            if (this.selectedPath != null)
+            {
+                this.selectedPath.Dispose();
+            }
+            if (this.SelectedRegion != null)
+            {
+                this.SelectedRegion.Dispose();
+            }
             if(this.selectedPoints.Count < 2)
             {
                 this.selectedPath = null;
