@@ -82,7 +82,7 @@ namespace Zenvitor.ScreenCapture
                 if (!settingFormShowed)
                 {
                     regionSettingForm.Show(this);
-                    settingFormShowed = false;
+                    settingFormShowed = true;
                 }
                 else
                 {
@@ -134,11 +134,11 @@ namespace Zenvitor.ScreenCapture
             int left = rect.Left + rect.Width / 2 - regionSettingForm.Width / 2;
             int top = rect.Top + 3;
 
-            if (rect.Bottom + 3 + regionSettingForm.Height < this.Bottom)
+            if (rect.Bottom + 3 + regionSettingForm.Height < this.ClientRectangle.Bottom)
             {
                 top = rect.Bottom + 3;
             }
-            else if (rect.Top - 3 - regionSettingForm.Height > Top)
+            else if (rect.Top - 3 - regionSettingForm.Height > this.ClientRectangle.Top)
             {
                 top = rect.Top - 3 - regionSettingForm.Height;
             }
