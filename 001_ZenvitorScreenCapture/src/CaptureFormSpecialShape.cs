@@ -187,6 +187,8 @@ namespace Zenvitor.ScreenCapture
 		private void UpdateSelectedRegion()
 		{
 			var guiRect = GuiRectangle.GetGuiRectangle(selectedRect.Left, selectedRect.Top, selectedRect.Width, selectedRect.Height);
+			var oldShapePath = selectedShapePath;
+			var oldRegion = this.SelectedRegion;
 			switch (this.CaptureShape)
 			{
 				case SpecialCaptureShape.RoundedRect:
@@ -209,6 +211,11 @@ namespace Zenvitor.ScreenCapture
 			// Null when the path is null, which happens for zero width or height. Paint then skips
 			// the fill.
 			this.SelectedRegion = selectedShapePath != null ? new Region(selectedShapePath) : null;
+
+			if (oldShapePath != null)
+				oldShapePath.Dispose();
+			if (oldRegion != null)
+				oldRegion.Dispose();
 		}
 
 		private static System.Drawing.Drawing2D.GraphicsPath GetRoundRectangleFromRectangle(Rectangle rect)
@@ -336,6 +343,26 @@ namespace Zenvitor.ScreenCapture
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if (regionBrush != null)
+				{
+					regionBrush.Dispose();
+					regionBrush = null;
+				}
+				if (regionBorderPen != null)
+				{
+					regionBorderPen.Dispose();
+					regionBorderPen = null;
+				}
+				if (selectedRectBorderPen != null)
+				{
+					selectedRectBorderPen.Dispose();
+					selectedRectBorderPen = null;
+				}
+				if (selectedShapePath != null)
+				{
+					selectedShapePath.Dispose();
+					selectedShapePath = null;
 				}
 			}
 			base.Dispose(disposing);
