@@ -514,7 +514,7 @@ namespace Zenvitor.ScreenCapture
 			{
 				if (dest.Export(Surf))
 				{
-					DialogResult = System.Windows.Forms.DialogResult.Cancel;
+					DialogResult = System.Windows.Forms.DialogResult.OK;
 				}
 			}
 		}
