@@ -141,10 +141,10 @@ namespace Zenvitor.ScreenCapture
                         {
                             using (Graphics brush = Graphics.FromImage(capturedImage))
                             {
-                                // The cursor is drawn at its screen coordinates, not offset by
+                                // The cursor is drawn at its screen coordinates offset by
                                 // rect.X and rect.Y, so for a rectangle not at the origin the
-                                // drawn spot differs from the screen spot.
-                                brush.DrawIcon(cursorIcon, new Rectangle(cursorLocation, cursorIcon.Size));
+                                // drawn spot matches the screen spot.
+                                brush.DrawIcon(cursorIcon, new Rectangle(cursorLocation.X - rect.X, cursorLocation.Y - rect.Y, cursorIcon.Width, cursorIcon.Height));
                             }
                         }
                         else
