@@ -113,9 +113,9 @@ namespace Zenvitor.ScreenCapture
                 totalHeight += matchedPixels[i];
             }
             int focusPixel = 0;
-            // Width comes from the client rectangle, and each part is drawn to that width. A part
+            // Width comes from the first part, and each part is drawn to that width. A part
             // of another width is scaled horizontally.
-            Bitmap fullImage = new Bitmap(targetWindow.ClientRectangle.Width, totalHeight);
+            Bitmap fullImage = new Bitmap(partImages[0].Width, totalHeight);
             using (Graphics graphics = Graphics.FromImage(fullImage))
             {
                 for (int i = 0; i < partImages.Count; i++)
@@ -139,7 +139,7 @@ namespace Zenvitor.ScreenCapture
                         {
                             graphics.DrawImage(partImages[i], new Rectangle(0, focusPixel, fullImage.Width,
                                 lastHeight),
-                                new Rectangle(0, partImages[i].Height - 1 - lastHeight, partImages[i].Width,
+                                new Rectangle(0, partImages[i].Height - lastHeight, partImages[i].Width,
                                 lastHeight), GraphicsUnit.Pixel);
                             focusPixel += lastHeight;
                         }
@@ -153,7 +153,7 @@ namespace Zenvitor.ScreenCapture
                             // band.
                             graphics.DrawImage(partImages[i], new Rectangle(0, focusPixel, fullImage.Width,
                                 divV),
-                                new Rectangle(0, partImages[i].Height - 1 - this.usedBottomPadding -divV, partImages[i].Width,
+                                new Rectangle(0, partImages[i].Height - this.usedBottomPadding -divV, partImages[i].Width,
                                 divV), GraphicsUnit.Pixel);
                             focusPixel += divV;
                         }
@@ -229,6 +229,7 @@ namespace Zenvitor.ScreenCapture
                         // this capture is not added.
                         if (diff == 0 && allMatched)
                         {
+                            imgPart.Dispose();
                             break;
                         }
 
