@@ -69,9 +69,9 @@ namespace Zenvitor.ScreenCapture
                     // Skips entries with no key or no value, e.g. ":x" or "avi:".
                     if (idxColon > 0 && idxColon < keyValue.Length - 1)
                     {
-                        // A repeated format makes Add throw, so the catch logs it and keeps only
-                        // the pairs parsed before it.
-                        newConfigs.Add(keyValue.Substring(0, idxColon), keyValue.Substring(idxColon + 1));
+                        // A repeated format keeps the codec of its first pair; later pairs still load.
+                        if (!newConfigs.ContainsKey(keyValue.Substring(0, idxColon)))
+                            newConfigs.Add(keyValue.Substring(0, idxColon), keyValue.Substring(idxColon + 1));
                     }
                 }
             }
