@@ -63,6 +63,8 @@ namespace Zenvitor.ScreenCapture
             {
                 // ShowDialog blocks until the dialog closes, so the instance is cleared only then.
                 // It is also cleared if construction or showing throws.
+                if (instance != null)
+                    instance.Dispose();
                 instance = null;
             }
         }
@@ -96,6 +98,8 @@ namespace Zenvitor.ScreenCapture
             }
             finally
             {
+                if (instance != null)
+                    instance.Dispose();
                 instance = null;
             }
         }
