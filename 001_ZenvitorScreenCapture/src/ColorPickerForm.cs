@@ -46,8 +46,10 @@ namespace Zenvitor.ScreenCapture
                 // it; it is disposed only after the dialog returns.
                 using (CaptureSurface surf = CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
                 {
-                    instance = new ColorPickerForm(surf);
-                    instance.ShowDialog();
+                    using (instance = new ColorPickerForm(surf))
+                    {
+                        instance.ShowDialog();
+                    }
                 }
             }
             finally
@@ -73,13 +75,15 @@ namespace Zenvitor.ScreenCapture
                 Application.DoEvents();
                 using (CaptureSurface surf = CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
                 {
-                    instance = new ColorPickerForm(surf);
-                    // The colour is written back only on OK; cancelling leaves the caller's value
-                    // unchanged.
-                    if (instance.ShowDialog() == DialogResult.OK)
+                    using (instance = new ColorPickerForm(surf))
                     {
-                        color = instance.PickedColor;
-                        return true;
+                        // The colour is written back only on OK; cancelling leaves the caller's value
+                        // unchanged.
+                        if (instance.ShowDialog() == DialogResult.OK)
+                        {
+                            color = instance.PickedColor;
+                            return true;
+                        }
                     }
                 }
             }
@@ -184,6 +188,11 @@ namespace Zenvitor.ScreenCapture
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && pipette != null)
+            {
+                pipette.Dispose();
+                pipette = null;
             }
             base.Dispose(disposing);
         }
