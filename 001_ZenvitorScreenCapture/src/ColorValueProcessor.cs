@@ -157,7 +157,7 @@ namespace Zenvitor.ScreenCapture
 
         public static string ColorToRgb(Color color)
         {
-            return string.Format("R:{0} G:{1} B:{2}", color.R, color.G, color.B);
+            return string.Format("{0},{1},{2}", color.R, color.G, color.B);
         }
 
         public static bool RgbToColor(string strRgb, out Color color)
