@@ -13,8 +13,8 @@ namespace Zenvitor.ScreenCapture
 
         public static void SafeInvokeCallback(this Control form, Action callback)
         {
-            // Exceptions from the callback, whether run inline or through Invoke, are silently
-            // swallowed.
+            // Exceptions from the callback, whether run inline or through Invoke, are logged
+            // and swallowed.
             try
             {
                 if (form.InvokeRequired)
@@ -27,7 +27,10 @@ namespace Zenvitor.ScreenCapture
                     callback();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                log.Error("SafeInvokeCallback failed", ex);
+            }
         }
 
         public static void SafeBeginInvokeCallback(this Control form, Action callback)
@@ -45,7 +48,10 @@ namespace Zenvitor.ScreenCapture
                     callback();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                log.Error("SafeBeginInvokeCallback failed", ex);
+            }
         }
 
         public static bool MouseInMe(this Control ctrl)
