@@ -28,6 +28,11 @@ namespace Zenvitor.ScreenCapture.Controls {
 
         #region 公共方法
         public void StartWave() {
+            if(this.waveDataTimer == null) {
+                this.waveDataTimer = new System.Windows.Forms.Timer(this.components);
+                this.waveDataTimer.Interval = 250;
+                this.waveDataTimer.Tick += new EventHandler(this.waveDataTimer_Tick);
+            }
             this.waveDataTimer.Start();
         }
 
