@@ -76,6 +76,7 @@ namespace Zenvitor.ScreenCapture.Controls
                     {
                         UpdateForeBackRect();
                     }
+                    this.Invalidate();
                 }
             }
         }
@@ -156,6 +157,8 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             base.OnMouseLeave(e);
             mouseIsOn = false;
+            MouseOnFore = false;
+            MouseOnBack = false;
             this.Invalidate();
         }
 
@@ -436,6 +439,10 @@ namespace Zenvitor.ScreenCapture.Controls
             if (btnImage != null)
             {
                 g.DrawImage(btnImage, imageRect);
+                if (!this.Enabled)
+                {
+                    btnImage.Dispose();
+                }
             }
 
             // The dotted outline only appears in the designer, so an otherwise empty button stays
@@ -607,7 +614,7 @@ namespace Zenvitor.ScreenCapture.Controls
             Graphics g = e.Graphics;
             g.DrawRectangle(borderPen, 0, 0, this.Width - 1, this.Height - 1);
             this.rects[0] = new RectangleF(this.Width - 1 - DpiProcessor.GetScaledValue(13, ScaleXY.X), 1, DpiProcessor.GetScaledValue(13, ScaleXY.X) - 1, this.Height / 2 - 1);
-            this.rects[1] = new RectangleF(this.Width - 1 - DpiProcessor.GetScaledValue(13, ScaleXY.X), this.Height / 2 - 1, DpiProcessor.GetScaledValue(13, ScaleXY.X) - 1, this.Height / 2 - 1);
+            this.rects[1] = new RectangleF(this.Width - 1 - DpiProcessor.GetScaledValue(13, ScaleXY.X), this.Height / 2, DpiProcessor.GetScaledValue(13, ScaleXY.X) - 1, this.Height / 2 - 1);
             g.FillRectangles(backBrush, rects);
             Image upImage = this.NormalImageUp;
             if (upImage != null)
