@@ -80,7 +80,7 @@ namespace Zenvitor.ScreenCapture.Controls
             path.AddLine(new PointF(this.ClientRectangle.Left - 1 + this.ClientRectangle.Width, this.ClientRectangle.Top + 3), new PointF(this.ClientRectangle.Left - 1 + this.ClientRectangle.Width, this.ClientRectangle.Top + this.ClientRectangle.Height - 4));
             path.AddArc(new RectangleF(this.ClientRectangle.Left - 7 + this.ClientRectangle.Width, this.ClientRectangle.Top + this.ClientRectangle.Height - 7, 6, 6), 0, 90);
             path.AddLine(new PointF(this.ClientRectangle.Left - 4 + this.ClientRectangle.Width, this.ClientRectangle.Top + this.ClientRectangle.Height - 1), new PointF(this.ClientRectangle.Left + 3, this.ClientRectangle.Top + this.ClientRectangle.Height - 1));
-            path.AddArc(new RectangleF(this.ClientRectangle.Left, this.ClientRectangle.Top + this.ClientRectangle.Height - 1, 6, 6), 90, 180);
+            path.AddArc(new RectangleF(this.ClientRectangle.Left, this.ClientRectangle.Top + this.ClientRectangle.Height - 7, 6, 6), 90, 90);
             path.AddLine(new PointF(this.ClientRectangle.Left, this.ClientRectangle.Top + this.ClientRectangle.Height - 4), new PointF(this.ClientRectangle.Left, this.ClientRectangle.Top + 3));
            
         }
