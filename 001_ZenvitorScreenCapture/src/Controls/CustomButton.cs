@@ -41,10 +41,13 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             using (Graphics co = this.CreateGraphics())
             {
-                StringFormat sf = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
-                // Measuring within the current Width means a caption longer than that reports at
-                // most that width, which then gets the margins added.
-                Size sint = co.MeasureString(this.Text, this.Font, this.Width, sf).ToSize();
+                Size sint;
+                using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
+                {
+                    // Measuring within the current Width means a caption longer than that reports at
+                    // most that width, which then gets the margins added.
+                    sint = co.MeasureString(this.Text, this.Font, this.Width, sf).ToSize();
+                }
                 // Text width plus a scaled 12 px margin on each side, never less than a scaled 122
                 // px. For example, 150 px of text gives 174, and 80 px gives 122.
                 int txtw = sint.Width + DpiProcessor.GetScaledValue(12, ScaleXY.X) * 2;
@@ -185,7 +188,8 @@ namespace Zenvitor.ScreenCapture.Controls
             }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             // 画背景
-            Brush br = new SolidBrush(color);
+            using (Brush br = new SolidBrush(color))
+            {
             // Four corner circles plus two crossing rectangles make one rounded rectangle. The
             // right and bottom circles are pulled in by one pixel so they sit inside the last
             // pixel column and row.
@@ -198,6 +202,7 @@ namespace Zenvitor.ScreenCapture.Controls
             // corner squares.
             g.FillRectangle(br, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
             g.FillRectangle(br, new RectangleF(ROUND_RADIUS, 0, this.Width - (ROUND_RADIUS * 2), this.Height));
+            }
             if (IsCancel)
             {
                 DrawBorders(g);
@@ -208,7 +213,8 @@ namespace Zenvitor.ScreenCapture.Controls
         {
             SmoothingMode mode = graphics.SmoothingMode;
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            Pen pen = new Pen(Color.FromArgb(170, 170, 170), 1.5f);
+            using (Pen pen = new Pen(Color.FromArgb(170, 170, 170), 1.5f))
+            {
             // The arcs trace the same corner circles as the fill, and the straight lines join them
             // along the edges at 0 and Width-1, and at 0 and Height-1.
             graphics.DrawArc(pen, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 180, 90);
@@ -219,6 +225,7 @@ namespace Zenvitor.ScreenCapture.Controls
             graphics.DrawLine(pen, ROUND_RADIUS, this.Height - 1, this.Width - ROUND_RADIUS, this.Height - 1);
             graphics.DrawLine(pen, 0, ROUND_RADIUS, 0, this.Height - ROUND_RADIUS);
             graphics.DrawLine(pen, this.Width - 1, ROUND_RADIUS, this.Width - 1, this.Height - ROUND_RADIUS);
+            }
             graphics.SmoothingMode = mode;
         }
 
@@ -333,7 +340,9 @@ namespace Zenvitor.ScreenCapture.Controls
                 while (sizeF.Width > maxWidth)
                 {
                     fontSize = fontSize - 1;
+                    Font oldFont = this.Font;
                     this.Font = new Font(this.Font.FontFamily.Name, fontSize, FontStyle.Bold, GraphicsUnit.Pixel, 134);
+                    oldFont.Dispose();
                     sizeF = co.MeasureString(this.Text, this.Font);
                 }
                 // The button only grows, never shrinks. When the caption is wider it takes the
