@@ -81,8 +81,9 @@ namespace Zenvitor.ScreenCapture.Controls {
         protected override void OnDrawItem(DrawItemEventArgs e) {
             base.OnDrawItem(e);
 
-            // The brush is built once from ForeColor at the first draw and reused after that.
-            if(this.brush == null) {
+            // The brush is built from ForeColor at the first draw and rebuilt when ForeColor changes.
+            if(this.brush == null || ((SolidBrush)this.brush).Color != this.ForeColor) {
+                this.brush?.Dispose();
                 this.brush = new SolidBrush(this.ForeColor);
             }
 
@@ -149,7 +150,8 @@ namespace Zenvitor.ScreenCapture.Controls {
         }
 
         private void DrawText(Graphics graphics) {
-            if(this.brush == null) {
+            if(this.brush == null || ((SolidBrush)this.brush).Color != this.ForeColor) {
+                this.brush?.Dispose();
                 this.brush = new SolidBrush(this.ForeColor);
             }
 
@@ -170,6 +172,10 @@ namespace Zenvitor.ScreenCapture.Controls {
         protected override void Dispose(bool disposing) {
             if(disposing && this.components != null) {
                 this.components.Dispose();
+            }
+            if(disposing && this.brush != null) {
+                this.brush.Dispose();
+                this.brush = null;
             }
             base.Dispose(disposing);
         }
