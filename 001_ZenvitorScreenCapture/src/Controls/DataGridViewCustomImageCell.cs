@@ -10,6 +10,8 @@ namespace Zenvitor.ScreenCapture.Controls {
     public class DataGridViewCustomImageCell : DataGridViewImageCell {
         protected bool mouseInRow = false;
 
+        private DataGridView attachedGrid;
+
         protected bool MouseInRow {
             get {
                 return this.mouseInRow;
@@ -51,21 +53,34 @@ namespace Zenvitor.ScreenCapture.Controls {
         protected override void OnDataGridViewChanged() {
             base.OnDataGridViewChanged();
 
+            if(this.attachedGrid != null) {
+                this.attachedGrid.Scroll -= this.Grid_Scroll;
+                this.attachedGrid.MouseMove -= this.Grid_MouseMove;
+                this.attachedGrid.MouseLeave -= this.Grid_MouseLeave;
+            }
+            this.attachedGrid = this.DataGridView;
+
             if(this.DataGridView != null) {
                 // Each cell subscribes to the grid itself, so row hover is seen even while the
                 // pointer is over other cells of the same row.
-                this.DataGridView.Scroll += (object sender, ScrollEventArgs e) => {
-                    this.Invalidate();
-                };
+                this.DataGridView.Scroll += this.Grid_Scroll;
 
-                this.DataGridView.MouseMove += (object sender, MouseEventArgs e) => {
-                    this.OnDataGridViewMouseMove(e.Location);
-                };
+                this.DataGridView.MouseMove += this.Grid_MouseMove;
 
-                this.DataGridView.MouseLeave += (object a, EventArgs b) => {
-                    this.MouseInRow = false;
-                };
+                this.DataGridView.MouseLeave += this.Grid_MouseLeave;
             }
+        }
+
+        private void Grid_Scroll(object sender, ScrollEventArgs e) {
+            this.Invalidate();
+        }
+
+        private void Grid_MouseMove(object sender, MouseEventArgs e) {
+            this.OnDataGridViewMouseMove(e.Location);
+        }
+
+        private void Grid_MouseLeave(object a, EventArgs b) {
+            this.MouseInRow = false;
         }
 
         protected virtual void OnMouseInRowChanged() {
