@@ -14,7 +14,7 @@ namespace Zenvitor.ScreenCapture.Controls {
             set {
                 // Templates are checked against DataGridViewImageButtonCell and rejected with an
                 // exception when the check fails. Null passes through.
-                if(value != null && !value.GetType().IsAssignableFrom(typeof(DataGridViewImageButtonCell))) {
+                if(value != null && !typeof(DataGridViewImageButtonCell).IsAssignableFrom(value.GetType())) {
                     throw new Exception("DataGridViewImageButtonColumn must bind DataGridViewImageButtonCell");
                 }
                 base.CellTemplate = value;
