@@ -51,6 +51,7 @@ namespace Zenvitor.ScreenCapture.Controls {
 
                 this.UpdateRecCloudCell(ibtnCell);
 
+                ibtnCell.ImageButtonClick -= this.OnRecCloudImageButtonClick;
                 ibtnCell.ImageButtonClick += this.OnRecCloudImageButtonClick;
             }
         }
