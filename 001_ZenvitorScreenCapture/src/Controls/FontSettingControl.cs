@@ -209,7 +209,7 @@ namespace Zenvitor.ScreenCapture.Controls
         private void LoadFontFamilies()
         {
             cboFontFamilyName.Items.Clear();
-            InstalledFontCollection collec = new InstalledFontCollection();
+            using (InstalledFontCollection collec = new InstalledFontCollection())
             foreach (FontFamily family in collec.Families)
             {
                 cboFontFamilyName.Items.Add(family.Name);
