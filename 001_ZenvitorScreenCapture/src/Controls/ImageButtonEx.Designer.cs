@@ -197,7 +197,7 @@ namespace Zenvitor.ScreenCapture.Controls
 
         private Image ChangeImageColor(Color changeColor)
         {
-            Bitmap bitImage = new Bitmap(NormalBackgroundImage);
+            Bitmap bitImage = NormalBackgroundImage != null ? new Bitmap(NormalBackgroundImage) : new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
             if (null != bitImage)
             {
                 using (Graphics g = Graphics.FromImage(bitImage))
@@ -240,7 +240,8 @@ namespace Zenvitor.ScreenCapture.Controls
             if (image != null)
             {
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                Brush brush = new SolidBrush(curColor);
+                using (Brush brush = new SolidBrush(curColor))
+                {
                 graphics.FillEllipse(brush, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
                 graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
                 graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
@@ -250,6 +251,7 @@ namespace Zenvitor.ScreenCapture.Controls
                 graphics.FillRectangle(brush, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
                 //draw middle rect
                 graphics.FillRectangle(brush, new RectangleF(ROUND_RADIUS, 0, this.Width - ROUND_RADIUS*2, this.Height));
+                }
             }
         }
 
@@ -274,7 +276,7 @@ namespace Zenvitor.ScreenCapture.Controls
                     int x = internalPadding;
                     if (Icon != null)
                     {
-                        x += Icon.Width;
+                        x += DpiProcessor.GetScaledSize(Icon.Size).Width;
                         x += internalPadding;
                     }
                     int w = ClientRectangle.Width - x;
@@ -295,7 +297,7 @@ namespace Zenvitor.ScreenCapture.Controls
             int width = internalPadding;
             if (Icon != null)
             {
-                width += Icon.Width;
+                width += DpiProcessor.GetScaledSize(Icon.Size).Width;
                 width += internalPadding;
             }
             using (Graphics graphics = CreateGraphics())
@@ -317,10 +319,12 @@ namespace Zenvitor.ScreenCapture.Controls
                 Font = new Font(Font.FontFamily.Name, fontSize, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 
                 var textSize = graphics.MeasureString(Text, Font);
-                while (textSize.Width > maxWidth)
+                while (textSize.Width > maxWidth && fontSize > 1)
                 {
                     --fontSize;
+                    Font oldFont = Font;
                     Font = new Font(Font.FontFamily.Name, (float)fontSize, FontStyle.Bold, GraphicsUnit.Pixel, 134);
+                    oldFont.Dispose();
                     textSize = graphics.MeasureString(Text, Font);
                 }
                 Width = textSize.Width > Width ? (int)textSize.Width + DpiProcessor.GetScaledValue(10, ScaleXY.X) : Width;
