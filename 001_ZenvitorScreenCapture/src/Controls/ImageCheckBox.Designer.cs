@@ -24,6 +24,7 @@ namespace Zenvitor.ScreenCapture.Controls
         private bool _checked;
         private bool checkOnClick = true;
         private int textMaxWidth = 1000;
+        private int extraHeight;
         private IContainer components;
         #endregion
 
@@ -49,6 +50,8 @@ namespace Zenvitor.ScreenCapture.Controls
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             UpdateStyles();
+            DisabledCheckedImage = checkedImage == null ? null : ImageOperator.ApplyEffect(checkedImage, new GrayscaleEffect());
+            DisabledUncheckedImage = unckeckedImage == null ? null : ImageOperator.ApplyEffect(unckeckedImage, new GrayscaleEffect());
            
             
         }
@@ -96,6 +99,8 @@ namespace Zenvitor.ScreenCapture.Controls
                 if (checkedImage != value)
                 {
                     checkedImage = value;
+                    if (DisabledCheckedImage != null)
+                        DisabledCheckedImage.Dispose();
                     DisabledCheckedImage = value == null ? null : ImageOperator.ApplyEffect(value, new GrayscaleEffect());
                     Invalidate();
                 }
@@ -111,6 +116,8 @@ namespace Zenvitor.ScreenCapture.Controls
                 if (unckeckedImage != value)
                 {
                     unckeckedImage = value;
+                    if (DisabledUncheckedImage != null)
+                        DisabledUncheckedImage.Dispose();
                     DisabledUncheckedImage = value == null ? null : ImageOperator.ApplyEffect(value, new GrayscaleEffect());
                     Invalidate();
                 }
@@ -218,7 +225,9 @@ namespace Zenvitor.ScreenCapture.Controls
                 var textSize = graphics.MeasureString(DescText, Font);
                 var mod = Math.Ceiling(textSize.Width / TextMaxWidth);
 
-                Height += (int)(textSize.Height * (mod - 1));
+                var newExtra = (int)(textSize.Height * (mod - 1));
+                Height += newExtra - extraHeight;
+                extraHeight = newExtra;
             }
         }
 
@@ -243,6 +252,13 @@ namespace Zenvitor.ScreenCapture.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (DisabledCheckedImage != null)
+                    DisabledCheckedImage.Dispose();
+                if (DisabledUncheckedImage != null)
+                    DisabledUncheckedImage.Dispose();
             }
             base.Dispose(disposing);
         }
