@@ -76,6 +76,8 @@ namespace Zenvitor.ScreenCapture.Controls
                 if (this.image != value)
                 {
                     this.image = value;
+                    disabledImage?.Dispose();
+                    Invalidate();
                     if (image != null)
                     {
                         // The grayscale copy is built once per image change rather than on every
@@ -173,6 +175,11 @@ namespace Zenvitor.ScreenCapture.Controls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                disabledImage?.Dispose();
+                disabledImage = null;
             }
             base.Dispose(disposing);
         }
