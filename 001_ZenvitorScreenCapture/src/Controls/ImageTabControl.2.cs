@@ -17,7 +17,7 @@ namespace Zenvitor.ScreenCapture.Controls
         /// narrower than 80 px or wider than 240 px.
         /// </summary>
         private readonly int TAB_WIDTH_MIN = DpiProcessor.GetScaledValue(80, ScaleXY.X);
-        private readonly int TAB_WIDTH_MAX = DpiProcessor.GetScaledValue(240, ScaleXY.Y); // 修改需慎重，resource里的背景图片与此相关
+        private readonly int TAB_WIDTH_MAX = DpiProcessor.GetScaledValue(240, ScaleXY.X); // 修改需慎重，resource里的背景图片与此相关
         private readonly int TAB_HEIGHT = DpiProcessor.GetScaledValue(34, ScaleXY.Y);
 
         internal IntPtr UpDownButtonHandle { get { return FindUpDownButton(); } }
