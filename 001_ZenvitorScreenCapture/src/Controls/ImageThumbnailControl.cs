@@ -85,6 +85,7 @@ namespace Zenvitor.ScreenCapture.Controls
         /// </summary>
         void UpdateThumbnail()
         {
+            Image oldThumbnail = thumbnailImage;
             thumbnailImage = null;
 
             if (originalImage != null)
@@ -97,6 +98,11 @@ namespace Zenvitor.ScreenCapture.Controls
             }
 
             picThumbnail.Image = thumbnailImage;
+
+            if (oldThumbnail != null)
+            {
+                oldThumbnail.Dispose();
+            }
         }
 
         void UpdateImageInfo()
