@@ -187,6 +187,7 @@ namespace Zenvitor.ScreenCapture.Controls
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing) {
+				Lang.OnLanguageChanged -= OnLanguageChanged;
 				if (components != null) {
 					components.Dispose();
 				}
