@@ -100,40 +100,58 @@ namespace Zenvitor.ScreenCapture.Controls
 
             if (image != null)
             {
-                image = ImageEffect.Zoom(image, image.Size);
+                Image zoomedImage = ImageEffect.Zoom(image, image.Size);
                 // Anchored to the top-right corner, so a 120 px wide image on a 400 px panel
                 // starts at x = 280.
-                g.DrawImage(image, new Point(this.Width - image.Width, 0));
+                g.DrawImage(zoomedImage, new Point(this.Width - zoomedImage.Width, 0));
+                if (zoomedImage != image)
+                {
+                    zoomedImage.Dispose();
+                }
             }            
-            g.DrawString(title, titleFont, new SolidBrush(titleColor), titlePoint);
-            g.DrawString(hotkeyTips, hotkeyFont, new SolidBrush(hotkeyColor), hotkeyPoint);
+            using (SolidBrush titleBrush = new SolidBrush(titleColor))
+            using (SolidBrush hotkeyBrush = new SolidBrush(hotkeyColor))
+            {
+                g.DrawString(title, titleFont, titleBrush, titlePoint);
+                g.DrawString(hotkeyTips, hotkeyFont, hotkeyBrush, hotkeyPoint);
+            }
+            titleFont.Dispose();
+            hotkeyFont.Dispose();
 
             if (showStartButton)
             {
-                Image arrowImage = AS.Resources.arrow_icon;
-                arrowImage = ImageEffect.Zoom(arrowImage, arrowImage.Size);
+                Image arrowSource = AS.Resources.arrow_icon;
+                Image arrowImage = ImageEffect.Zoom(arrowSource, arrowSource.Size);
                 // The arrow's right edge lines up with the end of the hint text, 10 px below it.
                 // The start button sits 10 px right of the arrow and 10 px lower.
                 Point arrowPoint = new Point(hotkeyPoint.X + hotkeySize.Width - arrowImage.Width, hotkeyPoint.Y + hotkeySize.Height + 10);
                 g.DrawImage(arrowImage, arrowPoint);
                 Point startButtonPoint = new Point(arrowPoint.X + arrowImage.Width + 10, arrowPoint.Y + 10);
-                startButtonImage = ImageEffect.Zoom(startButtonImage, startButtonImage.Size);
-                g.DrawImage(startButtonImage, startButtonPoint);
+                arrowImage.Dispose();
+                arrowSource.Dispose();
+                Image startButtonZoomed = ImageEffect.Zoom(startButtonImage, startButtonImage.Size);
+                g.DrawImage(startButtonZoomed, startButtonPoint);
                 // The hit area is fixed on the first paint with the button shown and is never
                 // recomputed, so later size or text changes do not move it. Until then it is empty
                 // and contains no point, so the mouse handlers change nothing.
                 if (startButtonRect == Rectangle.Empty)
                 {
-                    startButtonRect = new Rectangle(startButtonPoint, startButtonImage.Size);
+                    startButtonRect = new Rectangle(startButtonPoint, startButtonZoomed.Size);
+                }
+                if (startButtonZoomed != startButtonImage)
+                {
+                    startButtonZoomed.Dispose();
                 }
             }
 
             if (mouseEntered)
             {
-                Image bookmarkImage = AS.Resources.icon_hand;
-                bookmarkImage = ImageEffect.Zoom(bookmarkImage, bookmarkImage.Size);
+                Image bookmarkSource = AS.Resources.icon_hand;
+                Image bookmarkImage = ImageEffect.Zoom(bookmarkSource, bookmarkSource.Size);
                 // The hand is drawn 5 px left of the title and centred on the title's height.
                 g.DrawImage(bookmarkImage, new Point(titlePoint.X - bookmarkImage.Width - 5, titlePoint.Y + (titleSize.Height - bookmarkImage.Height) / 2));
+                bookmarkImage.Dispose();
+                bookmarkSource.Dispose();
             }
 
         }
