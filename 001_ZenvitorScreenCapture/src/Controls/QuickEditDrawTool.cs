@@ -323,6 +323,7 @@ namespace Zenvitor.ScreenCapture.Controls {
 				btnItalic.Checked = Surf.DirectlyGetFieldValueAsBool(FieldType.FONT_ITALIC);
 			}
 			string str = Surf.DirectlyGetFieldValueAsInt(FieldType.FONT_SIZE).ToString();
+			cboFontSize.SelectedIndex = -1;
 			for (int i = 0; i < cboFontSize.Items.Count; i++) {
 				if (cboFontSize.Items[i].ToString() == str) {
 					cboFontSize.SelectedIndex = i;
