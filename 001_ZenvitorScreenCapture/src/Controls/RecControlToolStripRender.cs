@@ -80,6 +80,10 @@ namespace Zenvitor.ScreenCapture.Controls
                     e.Graphics.DrawImage(img,
                         new Rectangle(leftSpace, e.Item.Height / 2 - img.Height / 2, img.Width, img.Height)
                         );
+                    if (!e.Item.Enabled && img != e.Image)
+                    {
+                        img.Dispose();
+                    }
                 }
             }
             else
