@@ -100,7 +100,10 @@ namespace Zenvitor.ScreenCapture.Controls
         void DrawCheckedOperButtonBkg(Graphics graphics, ToolStripButton btn)
         {
             // The image is stretched over the whole button, from the item's origin at (0, 0).
-            graphics.DrawImage(Resources.record_recctrlv_operbtn_bkg, 0, 0, btn.Width, btn.Height);
+            using (Image bkg = Resources.record_recctrlv_operbtn_bkg)
+            {
+                graphics.DrawImage(bkg, 0, 0, btn.Width, btn.Height);
+            }
         }
 
         private class RecCtrlEditToolStripColors : ProfessionalColorTable
