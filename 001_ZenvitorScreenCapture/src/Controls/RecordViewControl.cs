@@ -1073,7 +1073,12 @@ namespace Zenvitor.ScreenCapture.Controls {
         }
 
         private void PlayItem(int index) {
-            var file = GetLastSelectedFile();
+            RecordAVFile file = null;
+            lock (fileListMutexObj) {
+                if (index >= 0 && index < videoFileList.Count) {
+                    file = videoFileList[index];
+                }
+            }
             if (file == null || !file.CanOperate)
             {
                 return;
