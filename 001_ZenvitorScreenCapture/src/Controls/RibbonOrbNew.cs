@@ -59,7 +59,7 @@ namespace Zenvitor.ScreenCapture.Controls
 
             // Same hover rule for the share items. The pointer is tested against pnlShare's
             // bounds, whichever control raised the event.
-            foreach (var ctrl in new Control[] { pnlSubSaveAs, itiFacebook, itiTwitter, ititGooglePlus, itiPinterest, itiEmail, itiSinaWeibo,itiDouban,itiQZone,itiQQ,itiLinkedIn })
+            foreach (var ctrl in new Control[] { pnlShare, itiFacebook, itiTwitter, ititGooglePlus, itiPinterest, itiEmail, itiSinaWeibo,itiDouban,itiQZone,itiQQ,itiLinkedIn })
             {
                 ctrl.MouseLeave += (o, e) => { UpdateShareDropDownVisiable(); };
             }
@@ -237,8 +237,8 @@ namespace Zenvitor.ScreenCapture.Controls
         
         /// <summary>
         /// Each column is as wide as its widest item and as tall as its items stacked. The control
-        /// takes the sum of the two widths and the taller of the two heights. MinimumSize is set to
-        /// the same value so the host cannot shrink it.
+        /// takes the sum of the two widths and the taller of the two heights; the capture column
+        /// counts its title too. MinimumSize is set to the same value so the host cannot shrink it.
         /// </summary>
         private void UpdateLayout()
         {
@@ -265,10 +265,11 @@ namespace Zenvitor.ScreenCapture.Controls
             pnlLeft.Width = leftPanelWidth;
 
             int rightPanelWidth = 0;
-            int rightHeight = 0;
+            int rightHeight = lblTitle.Height;
             foreach (var ctrl in new ImageTextItem[]{
                 ribOrbRtCaptureRepeat,
                 ribOrbRtCaptureAllinone,
+                ribOrbRtCaptureFullscreen,
                 ribOrbRtCaptureWin,
                 ribOrbRtCaptureMenu,
                 ribOrbRtCaptureFixect,
