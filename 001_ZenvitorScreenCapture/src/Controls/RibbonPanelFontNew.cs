@@ -255,10 +255,12 @@ namespace Zenvitor.ScreenCapture.Controls
             this.cboStyle.ComboBox.Items.Clear();
             // The list holds the families installed when the panel is built and is not refreshed
             // later.
-            InstalledFontCollection collection = new InstalledFontCollection();
-            foreach (FontFamily family in collection.Families)
+            using (InstalledFontCollection collection = new InstalledFontCollection())
             {
-                this.cboStyle.ComboBox.Items.Add(family.Name);
+                foreach (FontFamily family in collection.Families)
+                {
+                    this.cboStyle.ComboBox.Items.Add(family.Name);
+                }
             }
         }
 
