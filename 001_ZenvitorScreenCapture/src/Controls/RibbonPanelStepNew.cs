@@ -94,7 +94,13 @@ namespace Zenvitor.ScreenCapture.Controls
             LoadLetters();
 
             //绑定类变量，实现编辑器之间的stepcontainer的类变量共享,目前这块只适合单线程
-            StepContainer.CurIndexChaned += (s, r) => { UpdateCurIndex(); };
+            StepContainer.CurIndexChaned += StepContainer_CurIndexChaned;
+            this.Disposed += (s, e) => { StepContainer.CurIndexChaned -= StepContainer_CurIndexChaned; };
+        }
+
+        private void StepContainer_CurIndexChaned(object s, object r)
+        {
+            UpdateCurIndex();
         }
 
         #endregion
@@ -206,10 +212,10 @@ namespace Zenvitor.ScreenCapture.Controls
             this.CreateDropDownItems(this.btnShape, vals, this.StepShape, imagedirs, formatter);
             this.ItemClick -= btnShape_DropDownItemClicked;
 
-            // Rebuilding the items resets the shape to circle (value 0). OnLanguageChanged calls
-            // this method too, so a language change also drops the chosen shape.
-            this.StepShape = vals[0];
-            this.btnShape.SetImage(imagedirs[0], imagedirs[0], imagedirs[0]);
+            // Rebuilding the items keeps the current shape. OnLanguageChanged calls this method
+            // too, so a language change keeps the chosen shape.
+            int shapeIdx = this.StepShape == 1 ? 1 : 0;
+            this.btnShape.SetImage(imagedirs[shapeIdx], imagedirs[shapeIdx], imagedirs[shapeIdx]);
         }
 
         private void CreateIndexItems()
