@@ -214,6 +214,7 @@ namespace Zenvitor.ScreenCapture.Controls
             this.CreateDropDownItems(this.btnWidth, values.ToArray(), this.LineWidth, null, formatter);
             // The custom item is not created by CreateDropDownItems, so its Click is wired
             // directly. It goes through the same handler, which detects it by reference.
+            this.customLineWidthItem.Click -= new EventHandler(this.btnWidth_DropDownItemClicked);
             this.customLineWidthItem.Click += new EventHandler(this.btnWidth_DropDownItemClicked);
             // Inserting at Count appends, so "Custom" always follows the numeric widths.
             this.btnWidth.DropDownMenu.Items.Insert(this.btnWidth.DropDownMenu.Items.Count, this.customLineWidthItem);
