@@ -39,23 +39,25 @@ namespace Zenvitor.ScreenCapture.Controls
 
         private void btnAutoSaveFolder_Click( object sender, EventArgs e )
         {
-            FolderBrowserDialog fd = new FolderBrowserDialog( );
-            fd.Description = LangEx.Get( "OptionsChooseOutputFolder" );
-            fd.ShowNewFolderButton = true;
-            fd.RootFolder = Environment.SpecialFolder.Desktop;
+            using ( FolderBrowserDialog fd = new FolderBrowserDialog( ) )
+            {
+                fd.Description = LangEx.Get( "OptionsChooseOutputFolder" );
+                fd.ShowNewFolderButton = true;
+                fd.RootFolder = Environment.SpecialFolder.Desktop;
 
-            // Preselect the current folder only when it still exists on disk; otherwise the dialog
-            // starts at the desktop root.
-            if ( Directory.Exists( AppConfig.OutputAutoSaveDir ) )
-            {
-                fd.SelectedPath = AppConfig.OutputAutoSaveDir;
-            }
-            if ( fd.ShowDialog( ) == DialogResult.OK )
-            {
-                // The new path only reaches the text box here; it is written to AppConfig later,
-                // by SaveConfigs.
-                if ( !string.IsNullOrEmpty( fd.SelectedPath ) )
-                    txtOutputFolder.Text = fd.SelectedPath;
+                // Preselect the current folder only when it still exists on disk; otherwise the dialog
+                // starts at the desktop root.
+                if ( Directory.Exists( AppConfig.OutputAutoSaveDir ) )
+                {
+                    fd.SelectedPath = AppConfig.OutputAutoSaveDir;
+                }
+                if ( fd.ShowDialog( ) == DialogResult.OK )
+                {
+                    // The new path only reaches the text box here; it is written to AppConfig later,
+                    // by SaveConfigs.
+                    if ( !string.IsNullOrEmpty( fd.SelectedPath ) )
+                        txtOutputFolder.Text = fd.SelectedPath;
+                }
             }
         }
 
