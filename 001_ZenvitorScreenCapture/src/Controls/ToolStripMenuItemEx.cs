@@ -99,6 +99,11 @@ namespace Zenvitor.ScreenCapture.Controls
                 // high gives top = (24 - 14) / 2 = 5.
                 Rectangle rect = new Rectangle(leftPadding, (e.Item.Height - size.Height) / 2, size.Width, size.Height);
                 e.Graphics.DrawImage(image, rect);
+                if (!e.Item.Enabled)
+                {
+                    // The grayscale copy is made per paint, so it is released after drawing.
+                    image.Dispose();
+                }
             }
         }
 
@@ -338,11 +343,17 @@ namespace Zenvitor.ScreenCapture.Controls
             // The base drawing runs first and is then covered completely by the fill below.
             base.OnPaint(e);
             var graphis = e.Graphics;
-            graphis.FillRectangle(new SolidBrush(backColor), 0, 0, this.Width, this.Height );
+            using (var backBrush = new SolidBrush(backColor))
+            {
+                graphis.FillRectangle(backBrush, 0, 0, this.Width, this.Height );
+            }
             SizeF size = graphis.MeasureString(this.Text, this.Font);
             // Text is centred from its measured size plus 1 pixel. For example, a width of 200 and
             // text width of 80 give x = 120 / 2 + 1 = 61.
-            graphis.DrawString(this.Text, this.Font, new SolidBrush(ForeColor), (int)(((float)this.Width - size.Width) / 2f + 1f), (int)(((float)this.Height - size.Height) / 2f + 1f));
+            using (var foreBrush = new SolidBrush(ForeColor))
+            {
+                graphis.DrawString(this.Text, this.Font, foreBrush, (int)(((float)this.Width - size.Width) / 2f + 1f), (int)(((float)this.Height - size.Height) / 2f + 1f));
+            }
         }
     }
 } 
