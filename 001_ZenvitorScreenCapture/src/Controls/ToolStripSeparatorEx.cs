@@ -32,7 +32,10 @@ namespace Zenvitor.ScreenCapture.Controls
             graphics.FillRectangle(Brushes.White, 0, 0, this.Width, this.Height);
             // A 1.8-wide pale line across the middle, inset 20 pixels on each side. For example, a
             // width of 100 draws it from 20 to 80.
-            graphics.DrawLine(new Pen(Color.FromArgb(239, 243, 250), 1.8f), 20, this.Height / 2, this.Width - 20, this.Height / 2);
+            using (Pen pen = new Pen(Color.FromArgb(239, 243, 250), 1.8f))
+            {
+                graphics.DrawLine(pen, 20, this.Height / 2, this.Width - 20, this.Height / 2);
+            }
         }
         /// <summary>
         /// 类似于 C++ 的析构函数
