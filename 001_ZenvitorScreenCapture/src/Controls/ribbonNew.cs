@@ -45,7 +45,7 @@ namespace Zenvitor.ScreenCapture.Controls
                 if (headerHeight != value)
                 {
                     headerHeight = value;
-                    this.Invalidate();
+                    UpdateLayout();
                 }
             }
         }
@@ -226,6 +226,11 @@ namespace Zenvitor.ScreenCapture.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                LanguageProcessor.LanguageChanged -= OnLanguageChanged;
+                borderPen.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
