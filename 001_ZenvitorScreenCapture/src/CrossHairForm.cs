@@ -26,10 +26,12 @@ namespace Zenvitor.ScreenCapture
                     Application.DoEvents();
                     using (var surface = Zenvitor.ScreenCapture.CaptureHandler.CaptureFullScreen(AppConfig.CaptureIncludeCursor))
                     {
-                        instance = new CrossHairForm(surface);
-                        // ShowDialog blocks until the overlay closes, so the surface is disposed
-                        // only after painting stops.
-                        instance.ShowDialog();
+                        using (instance = new CrossHairForm(surface))
+                        {
+                            // ShowDialog blocks until the overlay closes, so the surface is disposed
+                            // only after painting stops.
+                            instance.ShowDialog();
+                        }
                     }
                 }
                 finally
