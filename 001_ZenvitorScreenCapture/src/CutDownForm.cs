@@ -22,6 +22,12 @@ namespace Zenvitor.ScreenCapture
 			InitializeComponent();
 			strFormat.Alignment = StringAlignment.Center;
 			strFormat.LineAlignment = StringAlignment.Center;
+			Disposed += (s, e) =>
+			{
+				bigNumberFont.Dispose();
+				bigNumberBrush.Dispose();
+				strFormat.Dispose();
+			};
 		}
 
 		public CutDownForm(int delayMilliseconds)
