@@ -141,7 +141,7 @@ namespace Zenvitor.ScreenCapture
                             // The last part supplies its step plus the bottom padding band that
                             // the earlier parts left out.
                             graphics.DrawImage(partImages[i], new Rectangle(0, focusPixel, fullImage.Width, lastHeight + this.usedBottomPadding), 
-                                new Rectangle(0, partImages[i].Height - 1 - this.usedBottomPadding - lastHeight, 
+                                new Rectangle(0, partImages[i].Height - this.usedBottomPadding - lastHeight, 
                                 partImages[i].Width, lastHeight + this.usedBottomPadding), GraphicsUnit.Pixel);
                             focusPixel += lastHeight + this.usedBottomPadding;
                         }
@@ -152,7 +152,7 @@ namespace Zenvitor.ScreenCapture
                         if (divV > 0)
                         {
                             graphics.DrawImage(partImages[i], new Rectangle(0, focusPixel, fullImage.Width, divV), 
-                                new Rectangle(0, partImages[i].Height - 1 - this.usedBottomPadding - divV, 
+                                new Rectangle(0, partImages[i].Height - this.usedBottomPadding - divV, 
                                 partImages[i].Width, divV), GraphicsUnit.Pixel);
                             focusPixel += divV;
                         }
@@ -224,6 +224,7 @@ namespace Zenvitor.ScreenCapture
                         if (diff == 0 && allMatched)
                         {
                             log.Debug("diff zero and all matched.");
+                            imgPart.Dispose();
                             break;
                         }
                     }
