@@ -107,6 +107,16 @@ namespace Zenvitor.ScreenCapture.Drawing
                 }
                 dotPen.DashOffset = -dashPos;
             };
+            if (OwnerForm != null)
+            {
+                OwnerForm.Disposed += delegate
+                {
+                    timer.Dispose();
+                    dotPen.Dispose();
+                    borderPen.Dispose();
+                    halfBorderPen.Dispose();
+                };
+            }
         }
     }
 }
