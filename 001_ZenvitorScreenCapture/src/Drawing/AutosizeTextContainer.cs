@@ -90,6 +90,7 @@ namespace Zenvitor.ScreenCapture.Drawing
         {
             // The fields and the text window are not serialized, so the window's font and colour
             // and the event handlers have to be set up again after deserializing.
+            txtBox = new TextInputWindow();
             Initialize();
         }
 
