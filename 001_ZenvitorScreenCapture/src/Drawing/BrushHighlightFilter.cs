@@ -59,9 +59,9 @@ namespace Zenvitor.ScreenCapture.Drawing
             // drawn back into the same rectangle.
             using (IFastBitmap fastBitmap = FastBitmap.CreateCloneOf(applyBitmap, rect))
             {
-                // Each pixel is tested at its position offset by the region's top-left. With
-                // bounds at (50,20), pixel (3,4) is tested at (53,24).
-                Point topLeft = Point.Round(ApplyRegion.GetBounds(graphics).Location);
+                // Each pixel is tested at its position offset by the rectangle's top-left. With
+                // the rectangle at (50,20), pixel (3,4) is tested at (53,24).
+                Point topLeft = rect.Location;
 
                 byte[] color = new byte[4];
                 for (int y = fastBitmap.Top; y < fastBitmap.Bottom; ++y)
