@@ -24,10 +24,8 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
 
         private bool fontInvalidated = true;
         private bool makeUndoable = false;
-        [NonSerialized]
-        private readonly int hPadding = 4;
-        [NonSerialized]
-        private readonly int vPadding = 6;
+        private const int hPadding = 4;
+        private const int vPadding = 6;
         private string text = "";
 
         [NonSerialized]
@@ -118,6 +116,12 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
                 {
                     txtBox.Dispose();
                     txtBox = null;
+                }
+
+                if (txtboxImage != null)
+                {
+                    txtboxImage.Dispose();
+                    txtboxImage = null;
                 }
             }
 
@@ -374,12 +378,17 @@ namespace Zenvitor.ScreenCapture.Drawing.Containers
                     txtboxImage.Dispose();
                 }
                 txtboxImage = null;
+                return;
             }
 
             // A new bitmap is needed whenever the box has been resized, because the copy is made
             // at the box's current size.
             if (txtboxImage == null || txtboxImage.Size != txtBox.Size)
             {
+                if (txtboxImage != null)
+                {
+                    txtboxImage.Dispose();
+                }
                 txtboxImage = new Bitmap(txtBox.Width, txtBox.Height);
             }
 
