@@ -135,7 +135,13 @@ namespace Zenvitor.ScreenCapture.Drawing
 
                     // If any step throws, this property stays null. Callers must allow for a
                     // missing cursor.
-                    return new Cursor(Zenvitor.WinAPI.User32.CreateIconIndirect(ref tmp));
+                    var hIcon = Zenvitor.WinAPI.User32.CreateIconIndirect(ref tmp);
+
+                    Zenvitor.WinAPI.GDI32.DeleteObject(tmp.hbmMask);
+
+                    Zenvitor.WinAPI.GDI32.DeleteObject(tmp.hbmColor);
+
+                    return new Cursor(hIcon);
                 }
             }
             catch (Exception ex)
