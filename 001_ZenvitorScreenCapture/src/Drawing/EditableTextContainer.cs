@@ -65,15 +65,15 @@ namespace Zenvitor.ScreenCapture.Drawing
         }
         public override void ChangeText(string newText, bool allowUndoable)
         {
-            // The old text is read before base.ChangeText runs, and the memento is made only after
-            // it, when the text really differs.
+            // The old text is read and the memento is made before base.ChangeText runs, only when
+            // the text really differs.
             string text = this.Text;
-            base.ChangeText(newText, allowUndoable);
             if (text != newText && textChangeUndoable && allowUndoable)
             {
                 textChangeUndoable = false;
                 parent.MakeUndoable(new TextChangeMemento(this), false);
             }
+            base.ChangeText(newText, allowUndoable);
         }
         #region 重绘
 
@@ -310,8 +310,8 @@ namespace Zenvitor.ScreenCapture.Drawing
         private void InitializeSize()
         {
             // 最小范围
-            int expectedWidth = font == null ? 0 : font.Height * 8;
-            int expectedHeight = font == null ? 0 : font.Height * 2;
+            int expectedWidth = font == null ? 0 : (int)(font.Height * 8 * ShowScale / 100);
+            int expectedHeight = font == null ? 0 : (int)(font.Height * 2 * ShowScale / 100);
             int newWidth = (Width > expectedWidth) ? Width : expectedWidth;
             int newHeight = (Height > expectedHeight) ? Height : expectedHeight;
             if (parent != null)
@@ -325,8 +325,8 @@ namespace Zenvitor.ScreenCapture.Drawing
                     newHeight = parent.CanvasRectangle.Bottom - Top;
                 }
             }
-            Width = (int)(newWidth * ShowScale / 100);
-            Height = (int)(newHeight * ShowScale / 100);
+            Width = newWidth;
+            Height = newHeight;
             UpdateTextBoxBounds();
         }
 
