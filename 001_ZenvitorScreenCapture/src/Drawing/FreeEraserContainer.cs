@@ -70,7 +70,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 			}
 			if(e.Field.FieldType == FieldType.LINE_THICKNESS)
 			{
-				widenPen = new Pen(Color.White, GetFieldValueAsFloat(FieldType.LINE_THICKNESS));
+				widenPen = new Pen(Color.White, DpiProcessor.GetScaledValue(GetFieldValueAsFloat(FieldType.LINE_THICKNESS), ScaleXY.X));
 				widenPen.DashCap = DashCap.Round;
 			}
 		}
