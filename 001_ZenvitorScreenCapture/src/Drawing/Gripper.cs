@@ -109,7 +109,7 @@ namespace Zenvitor.ScreenCapture.Drawing
 
 		public bool IsLeft
 		{
-			get { return Pos == POSITION_TOP_LEFT || pos > POSITION_BOTTOM_LEFT; }
+			get { return Pos == POSITION_TOP_LEFT || pos >= POSITION_BOTTOM_LEFT; }
 		}
 
 		public bool IsCorner
