@@ -87,15 +87,16 @@ namespace Zenvitor.ScreenCapture.Drawing
 			strFormat.Alignment = StrAlign;
 			// Font size follows the output scale; for example, 12 at ratio 0.5 becomes 6 in the
 			// same unit.
-			Font strFont = new Font(Font.FontFamily, Font.Size * ratio, Font.Unit);
-
-			graphics.DrawString(
-				Text,
-				strFont,
-				Brushes.Black,
-				rect,
-				strFormat
-			);
+			using (Font strFont = new Font(Font.FontFamily, Font.Size * ratio, Font.Unit))
+			{
+				graphics.DrawString(
+					Text,
+					strFont,
+					Brushes.Black,
+					rect,
+					strFormat
+				);
+			}
 		}
 	}
 }
