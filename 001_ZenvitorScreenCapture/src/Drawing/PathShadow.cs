@@ -23,6 +23,7 @@ namespace Zenvitor.ScreenCapture.Drawing
             // Moves the path so the inflated bounds start at the origin, which makes the scale
             // below grow it around that corner.
             transformtoMain.Translate(-bounds.X, -bounds.Y);
+            using (transformtoMain)
             using (GraphicsPath graphicsPath3 = new GraphicsPath(borderPath.PathPoints, borderPath.PathTypes))
             {
                 graphicsPath3.Transform(transformtoMain);
@@ -47,7 +48,7 @@ namespace Zenvitor.ScreenCapture.Drawing
                         {
                             // Alpha falls logarithmically. With shadowWidth 10: step 1 gives 255,
                             // step 5 gives about 76, step 10 gives 0.
-                            int alpha = (int)((1-Math.Log10(num)/Math.Log10(shadowWidth))*255);
+                            int alpha = shadowWidth == 1 ? 255 : (int)((1-Math.Log10(num)/Math.Log10(shadowWidth))*255);
                             pen.Color = Color.FromArgb(alpha, baseColor);
                             // Shifts back to the path's real position for drawing, then undoes the
                             // shift so each step starts from the caller's transform.
