@@ -351,6 +351,7 @@ namespace Zenvitor.ScreenCapture.Drawing
             MouseDownBtnClose = false;
             if (!Editing)
             {
+                isMouseDown = false;
                 return;
             }
             elements.Status = EditStatus.IDLE;
@@ -439,9 +440,9 @@ namespace Zenvitor.ScreenCapture.Drawing
                 int moveY = curMousePos.Y - mouseStartPos.Y;
                 if (mouseDownElement.Selected)
                 {
-                    if (isSurfaceMoveMadeUndoable && moveX != 0 && moveY != 0)
+                    if (!isSurfaceMoveMadeUndoable && (moveX != 0 || moveY != 0))
                     {
-                        isSurfaceMoveMadeUndoable = false;
+                        isSurfaceMoveMadeUndoable = true;
                         selectedElements.MakeBoundsChangeUndoable(false);
                     }
                     selectedElements.MoveBy(moveX, moveY);
