@@ -53,11 +53,13 @@ namespace Zenvitor.ScreenCapture.Drawing
 
 		private static ImageSizeInfo GetSizeInfoFromClipboard()
 		{
-			Image image = ClipboardProcessor.GetImage();
-			// A clipboard image with no area is treated as absent.
-			if (image != null && image.Width > 0 && image.Height > 0)
+			using (Image image = ClipboardProcessor.GetImage())
 			{
-				return new ImageSizeInfo(image.Width, image.Height, LangEx.Get("NewImageSettingClipboard"));
+				// A clipboard image with no area is treated as absent.
+				if (image != null && image.Width > 0 && image.Height > 0)
+				{
+					return new ImageSizeInfo(image.Width, image.Height, LangEx.Get("NewImageSettingClipboard"));
+				}
 			}
 			return null;
 		}
