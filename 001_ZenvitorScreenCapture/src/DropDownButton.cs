@@ -98,6 +98,10 @@ namespace Zenvitor.ScreenCapture
 			if (image != null)
 			{
 				graphics.DrawImage(image, rectangleF);
+				if (!base.Enabled && DisableImage == null)
+				{
+					image.Dispose();
+				}
 			}
 			// The text starts 4 scaled px after the icon, plus SpaceLeft.
 			RectangleF layoutRectangle = new RectangleF(rectangleF.Right + DpiProcessor.GetScaledValue(4, ScaleXY.X) + SpaceLeft, 0f, base.Width - rectangleF.Right - DpiProcessor.GetScaledValue(4, ScaleXY.X), base.Height);
@@ -112,6 +116,10 @@ namespace Zenvitor.ScreenCapture
 				if (image2 != null)
 				{
 					graphics.DrawImage(image2, rect);
+					if (!base.Enabled)
+					{
+						image2.Dispose();
+					}
 				}
 			}
 			if (base.DesignMode)
