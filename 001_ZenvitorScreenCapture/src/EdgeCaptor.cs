@@ -136,7 +136,7 @@ namespace Zenvitor.ScreenCapture
 				num += matchedPixels[i];
 			}
 			int num2 = 0;
-			Bitmap bitmap = new Bitmap(targetWindow.ClientRectangle.Width, num);
+			Bitmap bitmap = new Bitmap(partImages[0].Width, num);
 			using (Graphics graphics = Graphics.FromImage(bitmap))
 			{
 				for (int j = 0; j < partImages.Count; j++)
@@ -154,7 +154,7 @@ namespace Zenvitor.ScreenCapture
 						int num4 = matchedPixels[j - 1];
 						if (num4 > 0)
 						{
-							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num4 + usedBottomPadding), new Rectangle(0, partImages[j].Height - 1 - usedBottomPadding - num4, partImages[j].Width, num4 + usedBottomPadding), GraphicsUnit.Pixel);
+							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num4 + usedBottomPadding), new Rectangle(0, partImages[j].Height - usedBottomPadding - num4, partImages[j].Width, num4 + usedBottomPadding), GraphicsUnit.Pixel);
 							num2 += num4 + usedBottomPadding;
 						}
 					}
@@ -164,7 +164,7 @@ namespace Zenvitor.ScreenCapture
 						if (num5 > 0)
 						{
 							// Takes the newly revealed rows just above the part's bottom padding.
-							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num5), new Rectangle(0, partImages[j].Height - 1 - usedBottomPadding - num5, partImages[j].Width, num5), GraphicsUnit.Pixel);
+							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num5), new Rectangle(0, partImages[j].Height - usedBottomPadding - num5, partImages[j].Width, num5), GraphicsUnit.Pixel);
 							num2 += num5;
 						}
 					}
@@ -228,6 +228,7 @@ namespace Zenvitor.ScreenCapture
 						if (num3 == 0 && allMatched)
 						{
 							log.Debug("diff zero and all matched.");
+							bitmap.Dispose();
 							break;
 						}
 					}
