@@ -220,10 +220,10 @@ namespace Zenvitor.ScreenCapture
                             || driveInfo.DriveType == DriveType.Removable) // 可移动盘
                         {
                             string driveName = driveInfo.RootDirectory.FullName;    // 典型盘名，"C:\"之类的字符串
-                            // Only the first character is compared, and the comparison is
-                            // case-sensitive: "c:\x" does not match "C:\". Paths starting with
-                            // "\\" never match.
-                            if (!string.IsNullOrEmpty(driveName) && driveName[0] == path[0])
+                            // The root's first two characters ("C:", or "/" under Mono) are compared,
+                            // ignoring case: "c:\x" matches "C:\", "Cats\x" does not.
+                            if (!string.IsNullOrEmpty(driveName)
+                                && path.StartsWith(driveName.Substring(0, Math.Min(2, driveName.Length)), StringComparison.OrdinalIgnoreCase))
                                 return true;                            
                         }
                     }
