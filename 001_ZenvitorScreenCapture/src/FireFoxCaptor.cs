@@ -118,7 +118,7 @@ namespace Zenvitor.ScreenCapture
             int height = partImages[0].Height;
             for (int i = 0; i < matchedPixels.Count; ++i) height += matchedPixels[i];
             int draw_y = 0;
-            Bitmap fullImage = new Bitmap(targetWindow.ClientRectangle.Width, height);
+            Bitmap fullImage = new Bitmap(partImages[0].Width, height);
             using (Graphics g = Graphics.FromImage(fullImage))
             {
                 for (int i = 0; i < partImages.Count; ++i)
@@ -140,8 +140,8 @@ namespace Zenvitor.ScreenCapture
                         if (diff > 0)
                         {
                             g.DrawImage(partImages[i],
-                                new Rectangle(0, draw_y, fullImage.Width, diff + usedBottomPadding),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - diff, partImages[i].Width, diff + usedBottomPadding),
+                                new Rectangle(0, draw_y, partImages[i].Width, diff + usedBottomPadding),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - diff, partImages[i].Width, diff + usedBottomPadding),
                                 GraphicsUnit.Pixel);
                             draw_y += diff + usedBottomPadding;
                         }
@@ -152,8 +152,8 @@ namespace Zenvitor.ScreenCapture
                         if (diff > 0)
                         {
                             g.DrawImage(partImages[i],
-                                new Rectangle(0, draw_y, fullImage.Width, diff),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - diff, partImages[i].Width, diff),
+                                new Rectangle(0, draw_y, partImages[i].Width, diff),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - diff, partImages[i].Width, diff),
                                 GraphicsUnit.Pixel);
                             draw_y += diff;
                         }
@@ -219,10 +219,11 @@ namespace Zenvitor.ScreenCapture
                         bool allMatched = false;
                         diff = GetImageDiff(partImages[partImages.Count - 1], bmp, ref allMatched);
                         // An identical frame after scrolling is taken as the end of the page. That
-                        // frame is not disposed here, unlike the other exits.
+                        // frame is disposed here, like at the other exits.
                         if (diff == 0 && allMatched) 
                         {
                             log.Debug("diff zero and all matched.");
+                            bmp.Dispose();
                             break;
                         }
                     }
