@@ -77,7 +77,7 @@ namespace Zenvitor.ScreenCapture
                 Font16 = new Font(SystemFonts.CaptionFont.FontFamily, LargeFontSize, FontStyle.Regular, GraphicsUnit.Point);
                 Font16Bold = new Font(SystemFonts.CaptionFont.FontFamily, LargeFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font18 = new Font(SystemFonts.CaptionFont.FontFamily, LargerFontSize, FontStyle.Regular, GraphicsUnit.Point);
-                Font20Bold = new Font(SystemFonts.CaptionFont.FontFamily, LargestFontSize, FontStyle.Regular, GraphicsUnit.Point);
+                Font20Bold = new Font(SystemFonts.CaptionFont.FontFamily, LargestFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font22Bold = new Font(SystemFonts.CaptionFont.FontFamily, XLargeFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font22 = new Font(SystemFonts.CaptionFont.FontFamily, XLargeFontSize, FontStyle.Regular, GraphicsUnit.Point);
                 Font24 = new Font(SystemFonts.CaptionFont.FontFamily, XLargerFontSize, FontStyle.Regular, GraphicsUnit.Point);
@@ -104,7 +104,7 @@ namespace Zenvitor.ScreenCapture
                 Font16 = new Font(FontFamily.GenericSansSerif, LargeFontSize, FontStyle.Regular, GraphicsUnit.Point);
                 Font16Bold = new Font(FontFamily.GenericSansSerif, LargeFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font18 = new Font(FontFamily.GenericSansSerif, LargerFontSize, FontStyle.Regular, GraphicsUnit.Point);
-                Font20Bold = new Font(FontFamily.GenericSansSerif, LargestFontSize, FontStyle.Regular, GraphicsUnit.Point);
+                Font20Bold = new Font(FontFamily.GenericSansSerif, LargestFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font22Bold = new Font(FontFamily.GenericSansSerif, XLargeFontSize, FontStyle.Bold, GraphicsUnit.Point);
                 Font22 = new Font(FontFamily.GenericSansSerif, XLargeFontSize, FontStyle.Regular, GraphicsUnit.Point);
                 Font24 = new Font(FontFamily.GenericSansSerif, XLargerFontSize, FontStyle.Regular, GraphicsUnit.Point);
