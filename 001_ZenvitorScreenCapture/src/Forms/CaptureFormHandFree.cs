@@ -73,6 +73,7 @@ namespace Zenvitor.ScreenCapture.Forms
                         }
                     }
                 }
+                mouseIsDown = false;
             }
             else if (e.Button == MouseButtons.Right)
             {
@@ -134,7 +135,10 @@ namespace Zenvitor.ScreenCapture.Forms
                     g.SmoothingMode = SmoothingMode.HighSpeed;
                     // The fill comes from orginalImage, so the enclosed area stands out against
                     // backgroundImage.
-                    g.FillRegion(regionBrush, new Region(path));
+                    using (Region fillRegion = new Region(path))
+                    {
+                        g.FillRegion(regionBrush, fillRegion);
+                    }
                 }
 
                 using (GraphicsPath path = new GraphicsPath())
