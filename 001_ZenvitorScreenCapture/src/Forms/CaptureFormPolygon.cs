@@ -326,6 +326,14 @@ namespace Zenvitor.ScreenCapture.Forms
 
         private void UpdateRegion()
         {
+            if (this.selectedPath != null)
+            {
+                this.selectedPath.Dispose();
+            }
+            if (this.SelectedRegion != null)
+            {
+                this.SelectedRegion.Dispose();
+            }
             // Two corners already yield a path and a region. The path is closed back to the first
             // corner.
             if (this.selectedPoints.Count < 2)
