@@ -84,7 +84,7 @@ namespace Zenvitor.ScreenCapture.Forms
                 if (!this.settingFormShowed)
                 {
                     this.regionSettingForm.Show(this);
-                    this.settingFormShowed = false;
+                    this.settingFormShowed = true;
                 }
                 else
                 {
