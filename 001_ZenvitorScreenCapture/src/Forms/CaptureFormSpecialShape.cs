@@ -193,6 +193,14 @@ namespace Zenvitor.ScreenCapture.Forms
         {
             // The shape is built from GetGuiRectangle's result, not from the signed selectedRect.
             Rectangle guiRect = GuiRectangle.GetGuiRectangle(this.selectedRect.Left, this.selectedRect.Top, this.selectedRect.Width, this.selectedRect.Height);
+            if (this.selectedShapePath != null)
+            {
+                this.selectedShapePath.Dispose();
+            }
+            if (this.SelectedRegion != null)
+            {
+                this.SelectedRegion.Dispose();
+            }
             switch (this.CaptureShape)
             {
                 case SpecialCaptureShape.RoundedRect:
@@ -331,6 +339,18 @@ namespace Zenvitor.ScreenCapture.Forms
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (this.regionBrush != null)
+                {
+                    this.regionBrush.Dispose();
+                }
+                if (this.regionBorderPen != null)
+                {
+                    this.regionBorderPen.Dispose();
+                }
+                if (this.selectedRectBorderPen != null)
+                {
+                    this.selectedRectBorderPen.Dispose();
                 }
             }
             base.Dispose(disposing);
