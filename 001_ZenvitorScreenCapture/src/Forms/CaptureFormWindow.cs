@@ -169,7 +169,7 @@ namespace Zenvitor.ScreenCapture.Forms
             {
                 this.capWindowRect = this.selectedCaptureWindow.WindowRectangle;
 
-                this.capWindowRect.Offset(-Screen.PrimaryScreen.Bounds.Location.X, -Screen.PrimaryScreen.Bounds.Location.Y);
+                this.capWindowRect.Offset(-this.Bounds.Location.X, -this.Bounds.Location.Y);
             }
 
             // The animator is retargeted on every move, so the outline glides to the new window
