@@ -155,6 +155,8 @@ namespace Zenvitor.ScreenCapture.Forms
             finally
             {
                 // in case of exceptions, reset it to null
+                if (instance != null)
+                    instance.Dispose();
                 instance = null;
             }
         }
@@ -195,6 +197,8 @@ namespace Zenvitor.ScreenCapture.Forms
             finally
             {
                 // in case of exceptions, reset it to null
+                if (instance != null)
+                    instance.Dispose();
                 instance = null;
             }
         }
