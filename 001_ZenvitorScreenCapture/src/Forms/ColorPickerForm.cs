@@ -272,6 +272,12 @@ namespace Zenvitor.ScreenCapture.Forms
 				{
 					components.Dispose();
 				}
+
+                if (pipette != null)
+                {
+                    pipette.Dispose();
+                    pipette = null;
+                }
 			}
 
 			base.Dispose( disposing );
