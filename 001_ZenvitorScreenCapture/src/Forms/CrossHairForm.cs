@@ -49,10 +49,11 @@ namespace Zenvitor.ScreenCapture.Forms
                 using (CaptureSurface surf = CaptureHandler.CaptureFullScreen(GloableConfig.CaptureIncludeCursor))
                 {
                     //创建十字线窗体
-                    instance = new CrossHairForm(surf);
-
-                    //show
-                    instance.ShowDialog();
+                    using (instance = new CrossHairForm(surf))
+                    {
+                        //show
+                        instance.ShowDialog();
+                    }
                 }
             }
             finally
