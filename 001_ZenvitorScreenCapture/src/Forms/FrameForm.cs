@@ -642,7 +642,7 @@ namespace Zenvitor.ScreenCapture.Forms
         /// </summary>
         private bool WmNcHitTest(ref Message m)
         {
-            var lParam = m.LParam.ToInt32();
+            var lParam = unchecked((int)m.LParam.ToInt64());
             Point pt = new Point(LOWORD(lParam), HIWORD(lParam));
 
             pt = this.PointToClient(pt);
@@ -654,8 +654,9 @@ namespace Zenvitor.ScreenCapture.Forms
             {
                 m.Result = new IntPtr(WIN32_HTCAPTION);
                 // Over the caption no client mouse moves arrive, so hover is reset here. Title and
-                // button rects never overlap, so both flags come out false.
+                // button rects never overlap, so all flags come out false.
                 MouseHoverBtnClose = GetCloseButtonRect().Contains(pt);
+                MouseHoverBtnMax = GetMaxButtonRect().Contains(pt);
                 MouseHoverBtnMin = GetMinButtonRect().Contains(pt);
                 return true;
             }
