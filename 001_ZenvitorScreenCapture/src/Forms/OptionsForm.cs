@@ -52,6 +52,10 @@ namespace Zenvitor.ScreenCapture.Forms
             finally
             {
                 // Cleared in finally so a failing load or dialog does not block every later call.
+                if (showingInstance != null)
+                {
+                    showingInstance.Dispose();
+                }
                 showingInstance = null;
             }
         }
@@ -293,6 +297,8 @@ namespace Zenvitor.ScreenCapture.Forms
                     txtOutputFolder.Text = fd.SelectedPath;
                 }
             }
+
+            fd.Dispose();
         }
 
         private void chkRecIncludeMouse_CheckedChanged(object sender, EventArgs e)
@@ -608,20 +614,26 @@ namespace Zenvitor.ScreenCapture.Forms
 
         private void lnkMouseSetting_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var frm = new MouseSettingForm();
-            frm.ShowDialog(this);
+            using (var frm = new MouseSettingForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void lnkAudioInputSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var frm = new AudioInputSettingForm();
-            frm.ShowDialog(this);
+            using (var frm = new AudioInputSettingForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void lnkAdvancedVideoSettings_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var frm = new VideoSettingForm();
-            frm.ShowDialog(this);
+            using (var frm = new VideoSettingForm())
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         public enum OptionTab { General, Screenshot, Recording }
@@ -677,6 +689,7 @@ namespace Zenvitor.ScreenCapture.Forms
                 StringFormat strFmt = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
                 var size = grp.MeasureString(btnResetDialog.Text, 
                     btnResetDialog.Font, Width, strFmt).ToSize();
+                strFmt.Dispose();
                 // Width is text width plus 12 on each side, never below 160, both DPI-scaled.
                 // Unscaled, 150 pixels of text give 174 and 100 pixels give 160.
                 var w = size.Width + DpiProcessor.GetScaledValue(12, ScaleXY.X) * 2;
