@@ -148,6 +148,8 @@ namespace Zenvitor.ScreenCapture.Forms
 			{
 				graphics.DrawString(this.GetDateStr(), font, Brushes.White, dateRect, this.dateDirectorStrFormat);
 			}
+
+			backgroundImg.Dispose();
 		}
 
 		/// <summary>
@@ -158,7 +160,7 @@ namespace Zenvitor.ScreenCapture.Forms
 		{
 			// Image 3 covers every value of 3 or more, and image 0 covers every value of 0 or
 			// below.
-			Image orginalImg = Properties.Resources.record_countdown_3;
+			Image orginalImg = null;
 						
 			if (this.cdNumber == 2)
 			{
@@ -171,6 +173,10 @@ namespace Zenvitor.ScreenCapture.Forms
 			else if (this.cdNumber <= 0)
 			{
 				orginalImg = Properties.Resources.record_countdown_0;
+			}
+			else
+			{
+				orginalImg = Properties.Resources.record_countdown_3;
 			}
 
 			return orginalImg;
