@@ -185,6 +185,8 @@ namespace Zenvitor.ScreenCapture.Forms
             if (!e.Cancel)
             {
                 RecordProcessor.StopWebcamDevicePreview(this.SelectedWebCamDevice);
+                if (this.SelectedWebCamDevice != null)
+                    this.SelectedWebCamDevice.onDeviceReady -= this.OnWebcamDeviceReady;
 
                 this.UnBindRecEvents();
 
