@@ -67,7 +67,6 @@ namespace Zenvitor.ScreenCapture.Forms
             Top = Screen.PrimaryScreen.WorkingArea.Top + DpiProcessor.GetScaledValue(32, ScaleXY.Y);
 
             UpdateEditCfgTriLocation(null);
-            tsbtnEditCfgThin.Checked = true;
 
             // InitEdit creates the edit form and hooks its mode event. UpdateLayout and
             // ShowEditForm read that form, so they must come after it.
