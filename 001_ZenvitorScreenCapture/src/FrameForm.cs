@@ -524,6 +524,10 @@ namespace Zenvitor.ScreenCapture
                 iconImg = IconImage;
             }
             graphics.DrawImage(iconImg, GetIconRect());
+            if (IconImage == null)
+            {
+                iconImg.Dispose();
+            }
         }
 
 
@@ -647,7 +651,7 @@ namespace Zenvitor.ScreenCapture
         private bool WmNcHitTest(ref Message m)
         {
 
-            int valueLparam = m.LParam.ToInt32();
+            int valueLparam = unchecked((int)m.LParam.ToInt64());
             // Each word is cast to short so screen coordinates left of or above the primary
             // monitor stay negative; a low word of 0xFFF6 gives -10, not 65526.
             Point pt = new Point(LOWORD(valueLparam), HIWORD(valueLparam));
@@ -665,6 +669,7 @@ namespace Zenvitor.ScreenCapture
                 // Over a caption area the form receives no client mouse moves, so hover flags are
                 // reset here from the hit point instead.
                 MouseHoverBtnClose = GetCloseButtonRect().Contains(pt);
+                MouseHoverBtnMax = GetMaxButtonRect().Contains(pt);
                 MouseHoverBtnMin = GetMinButtonRect().Contains(pt);
                 return true;
             }
