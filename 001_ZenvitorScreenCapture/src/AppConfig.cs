@@ -1727,7 +1727,7 @@ namespace Zenvitor.ScreenCapture
             HotkeyRecPauseResume = Ini.Get("HotKey", "RecPauseResume", DefaulthotkeyRecPauseResume);
             HotkeyRecToolbarShowHide = Ini.Get("HotKey", "RecToolbarShowHide", DefaulthotkeyRecToolbarShowHide);
             HotkeyCrossHair = Ini.Get("HotKey", "CrossHair", "None");
-            hotkeyColorPicker = Ini.Get("HotKey", "ColorPicker", "None");
+            HotkeyColorPicker = Ini.Get("HotKey", "ColorPicker", "None");
             HotkeyColorPalette = Ini.Get("HotKey", "ColorPalette", "None");
             HotkeyWhiteBoard = Ini.Get("HotKey", "WhiteBoard", "None");
             HotkeyRecStartStop = Ini.Get("HotKey", "RecStartStop", DefaulthotkeyRecStartStop);
