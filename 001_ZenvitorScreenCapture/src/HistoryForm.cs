@@ -150,6 +150,10 @@ namespace Zenvitor.ScreenCapture
             foreach (var p in this.pictureBoxes)
             {
                 this.Controls.Remove(p);
+                this.tooltip.SetToolTip(p, null);
+                var img = p.Image;
+                p.Dispose();
+                img?.Dispose();
             }
 
             this.pictureBoxes.Clear();
@@ -157,6 +161,7 @@ namespace Zenvitor.ScreenCapture
             foreach (var l in this.labels)
             {
                 this.Controls.Remove(l);
+                l.Dispose();
             }
 
             this.labels.Clear();
@@ -239,24 +244,27 @@ namespace Zenvitor.ScreenCapture
 
         private void LoadHistoryDetails()
         {
+            var pics = this.pictureBoxes.ToArray();
+
             Task.Factory.StartNew(() =>
             {
                 var dicImages = new Dictionary<int, Image>();
 
-                // Indexes are positions in pictureBoxes at the time of reading. The callback uses
-                // the same index for labels, so both lists must stay in step, with one label added
+                // Indexes are positions in a snapshot of pictureBoxes. The callback uses each box's
+                // current index for labels, so both lists must stay in step, with one label added
                 // per picture box and in the same order.
-                for (var i = 0; i < this.pictureBoxes.Count; i++)
+                for (var i = 0; i < pics.Length; i++)
                 {
-                    var file = this.pictureBoxes[i].Tag as string;
+                    var file = pics[i].Tag as string;
 
                     if (File.Exists(file))
                     {
                         try
                         {
-                            using (var fs = File.Open(file, FileMode.Open))
+                            using (var fs = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                            using (var img = Image.FromStream(fs))
                             {
-                                dicImages.Add(i, Image.FromStream(fs));
+                                dicImages.Add(i, new Bitmap(img));
                             }
                         }
                         catch
@@ -277,13 +285,21 @@ namespace Zenvitor.ScreenCapture
                 {
                     foreach (var d in dicImages)
                     {
-                        var pic = this.pictureBoxes[d.Key];
+                        var pic = pics[d.Key];
+
+                        var index = this.pictureBoxes.IndexOf(pic);
+
+                        if (index < 0)
+                        {
+                            d.Value.Dispose();
+                            continue;
+                        }
 
                         pic.Image = d.Value;
 
                         pic.Visible = true;
 
-                        this.labels[d.Key].Visible = true;
+                        this.labels[index].Visible = true;
                     }
                 });
             });
