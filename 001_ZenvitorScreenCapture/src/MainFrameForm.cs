@@ -35,7 +35,7 @@ namespace Zenvitor.ScreenCapture
             base.OnLoad(e);
             // Any change in account state re-applies the VIP link visibility and the login text,
             // then re-lays out the links.
-            Account.RegisterStatusMightChanged += (a, b) => UpdateAccountStatus();
+            Account.RegisterStatusMightChanged += Account_RegisterStatusMightChanged;
             foreach (var link in new []{lnkHelp,lnkSettings,lnkLogin})
             {
                 link.MouseEnter += (o, ee) => ((LinkLabel)o).LinkColor = Color.FromArgb(138, 237, 255);
@@ -43,7 +43,7 @@ namespace Zenvitor.ScreenCapture
             }
             lnkGetVip.MouseEnter += (o, ee) => ((LinkLabel)o).LinkColor = Color.FromArgb(255, 206, 37);
             lnkGetVip.MouseLeave += (o, ee) => ((LinkLabel)o).LinkColor = Color.FromArgb(255, 252, 0);
-            LanguageProcessor.LanguageChanged += () => OnLanguageChanged();
+            LanguageProcessor.LanguageChanged += OnLanguageChanged;
             // In the designer the designer strings stay; at run time the localized texts are
             // applied once at load.
             if (!DesignMode)
@@ -85,6 +85,11 @@ namespace Zenvitor.ScreenCapture
         private void lnkGetVip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Account.DisplayPurchase();
+        }
+
+        private void Account_RegisterStatusMightChanged(object sender, EventArgs e)
+        {
+            UpdateAccountStatus();
         }
 
         private void UpdateAccountStatus()
@@ -132,6 +137,11 @@ namespace Zenvitor.ScreenCapture
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Account.RegisterStatusMightChanged -= Account_RegisterStatusMightChanged;
+                LanguageProcessor.LanguageChanged -= OnLanguageChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
