@@ -98,6 +98,7 @@ namespace Zenvitor.ScreenCapture
 
             // Get the required piece
             Image finalImage = ImageOperator.CloneArea(capturedSurface.Image, region);
+            region.Dispose();
             if (finalImage != null)
             {
                 // The full-screen surface is released only after the crop succeeded; on failure it
