@@ -44,6 +44,8 @@ namespace Zenvitor.ScreenCapture
             };
             p.ErrorDataReceived += (sender, eventdata) =>
             {
+                if (eventdata.Data == null)
+                    return;
                 log.Error("Error Data Received: " + imageFile);
                 log.Debug(eventdata.Data);
             };
@@ -53,6 +55,7 @@ namespace Zenvitor.ScreenCapture
             // The parameterless WaitForExit blocks with no timeout. It also waits for the async
             // output handlers to finish, so sb is complete afterwards.
             p.WaitForExit();
+            p.Dispose();
 
             return ParseOutput(sb.ToString(), imageFile);
         }
