@@ -114,6 +114,7 @@ namespace Zenvitor.ScreenCapture {
             {
                 // Runs whether ShowDialog returns or throws, so a failed show never blocks later
                 // calls.
+                if (showingInstance != null) showingInstance.Dispose();
                 showingInstance = null;
             }
         }
@@ -420,6 +421,7 @@ namespace Zenvitor.ScreenCapture {
             {
                 txtOutputFolder.Text = folderBrowserDialog.SelectedPath;
             }
+            folderBrowserDialog.Dispose();
         }
 
         private void chkRecIncludeMouse_CheckedChanged(object sender, EventArgs e)
