@@ -50,10 +50,10 @@ namespace Zenvitor.ScreenCapture
         {
             using (FolderBrowserDialog folderDlg = new FolderBrowserDialog() { Description = Lang.Get("OptionsChooseTempFolder") })
             {
-                // The browser opens at the saved folder only if it still exists on disk.
-                if (System.IO.Directory.Exists(AppConfig.OutputTempDir))
+                // The browser opens at the displayed folder only if it still exists on disk.
+                if (System.IO.Directory.Exists(txtTempDir.Text))
                 {
-                    folderDlg.SelectedPath = AppConfig.OutputTempDir;
+                    folderDlg.SelectedPath = txtTempDir.Text;
                 }
                 if (folderDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(folderDlg.SelectedPath))
                 {
