@@ -189,7 +189,7 @@ namespace Zenvitor.ScreenCapture
         private bool WmNcHitTest(ref Message m)
         {
             // lParam packs the screen x in the low word and y in the high word.
-            int val = m.LParam.ToInt32();
+            int val = unchecked((int)m.LParam.ToInt64());
 
             Point pt = new Point(LOWORD(val), HIWORD(val));
             pt = PointToClient(pt);
