@@ -706,6 +706,10 @@ namespace Zenvitor.ScreenCapture
             // pull the count down to 0 copies, a job CUPS refuses.
             nudCopies.Maximum = SelectedPrinter == null ? 1 : Math.Max(1, SelectedPrinter.MaximumCopies);
             nudCopies.Enabled = (int)nudCopies.Maximum > 1;
+            if (SelectedPrinter != null)
+            {
+                SelectedPrinter.Copies = (short)nudCopies.Value;
+            }
             // Every setting depends on a selected printer; with none, the form cannot be
             // confirmed.
             tabSettings.Enabled = gpbPreview.Enabled = btnOK.Enabled = cboPageSizes.Enabled = SelectedPrinter != null;
