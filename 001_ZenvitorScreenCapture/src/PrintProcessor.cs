@@ -53,8 +53,10 @@ namespace Zenvitor.ScreenCapture
         /// </summary>
         public void Dispose()
         {
-            // printForm is not disposed here, and the image from GetImageForExport is owned and
+            // printForm is disposed here, and the image from GetImageForExport is owned and
             // disposed by this instance.
+            if (printForm != null)
+                printForm.Dispose();
             if (printDoc != null)
                 printDoc.Dispose();
             if (printingImg != null)
