@@ -606,9 +606,9 @@ namespace Zenvitor.ScreenCapture
                 Rectangle newBounds = movingGripper.CalculateNewRegion(gripperStartBounds);
                 newBounds.Offset(-this.Location.X, -this.Location.Y);
                 this.RecRegion = newBounds;
-                // The recorder is given client coordinates here, unlike MoveRecRegion, which
-                // passes screen coordinates. They only match when the form's origin is (0,0).
-                Rec.MoveRegionLocation(newBounds.X, newBounds.Y);
+                // The recorder is given screen coordinates here, like MoveRecRegion, while
+                // RecRegion keeps client coordinates.
+                Rec.MoveRegionLocation(newBounds.X + this.Location.X, newBounds.Y + this.Location.Y);
                 this.Refresh();
             }
         }
