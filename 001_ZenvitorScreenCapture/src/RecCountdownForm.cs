@@ -165,19 +165,23 @@ namespace Zenvitor.ScreenCapture
                 graphics.DrawString(this.GetDateStr(), font,
                     Brushes.White, dateRect, this.dateDirectorStrFormat);
             }
+
+            bkgImg.Dispose();
         }
 
         private Image GetCdBackgroundImage()
         {
             // 3 and any value above 3 use the 3 image, 2 and 1 use their own, and zero or less
             // uses the final image.
-            Image img = Properties.Resources.record_countdown_3;
+            Image img;
             if (cdNumber == 2) {
                 img = Properties.Resources.record_countdown_2;
             } else if (cdNumber == 1) {
                 img = Properties.Resources.record_countdown_1;
             } else if (cdNumber <= 0) {
                 img = Properties.Resources.record_countdown_0;
+            } else {
+                img = Properties.Resources.record_countdown_3;
             }
 
             return img;
