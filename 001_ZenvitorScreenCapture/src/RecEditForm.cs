@@ -265,7 +265,9 @@ namespace Zenvitor.ScreenCapture
             {
                 // The hit test runs before the lock check, so a later move can drag the locking
                 // element when the press was on it.
-                mouseDownElement = Elements.ClickableElementAt(ptInClient.X, ptInClient.Y);
+                mouseDownElement = (this.EditRegion.Contains(e.X, e.Y) && !ControlRegion.Contains(e.X, e.Y))
+                    ? Elements.ClickableElementAt(ptInClient.X, ptInClient.Y)
+                    : null;
                 if (ElementLock && CurrentLockingElement != null)
                 {
                     if (!ControlRegion.Contains(e.X, e.Y))
@@ -388,9 +390,8 @@ namespace Zenvitor.ScreenCapture
                 }
                 else
                 {
-                    // Uses screen coordinates, unlike the locked path, which gets client
-                    // coordinates.
-                    Elements.OnMouseLeftUp(e.X, e.Y);
+                    // Uses client coordinates, like the locked path.
+                    Elements.OnMouseLeftUp(ptInClient.X, ptInClient.Y);
                 }
             }
 
