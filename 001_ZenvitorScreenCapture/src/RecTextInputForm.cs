@@ -179,6 +179,10 @@ namespace Zenvitor.ScreenCapture
             {
                 components.Dispose();
             }
+            if (disposing && (txtBoxBorderPen != null))
+            {
+                txtBoxBorderPen.Dispose();
+            }
             base.Dispose(disposing);
         }
 
