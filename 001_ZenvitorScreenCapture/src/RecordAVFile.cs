@@ -104,8 +104,9 @@ namespace Zenvitor.ScreenCapture
             }
             catch
             {
-                // Going through the setter restores every derived field from the old path.
-                FullPath = lastPath;
+                // Splitting the old path again restores every derived field from it.
+                fullPath = lastPath;
+                SetDirAndName();
             }
         }
 
