@@ -521,7 +521,7 @@ namespace Zenvitor.ScreenCapture
                 sb.Append("\n");
             }
 
-            if (AppConfig.HotkeyRecStop != "")
+            if (AppConfig.HotkeyRecStartStop != "")
             {
                 sb.Append(LangEx.Get("RecordStartStop"));
                 sb.Append(" ");
