@@ -179,7 +179,10 @@ namespace RoundCornerWindow
            
 
             // 绘制程序标题图标
-            g.DrawIcon(Zenvitor.ScreenCapture.Properties.Resources.screenshot, new Rectangle(12, (headerBarHeight - icoWidth) / 2, icoWidth, icoWidth));
+            using (Icon titleIcon = Zenvitor.ScreenCapture.Properties.Resources.screenshot)
+            {
+                g.DrawIcon(titleIcon, new Rectangle(12, (headerBarHeight - icoWidth) / 2, icoWidth, icoWidth));
+            }
 
             // 绘制程序标题文本
             Font titleFont = new Font(FontFamily.GenericSansSerif, Zenvitor.ScreenCapture.DpiProcessor.GetFixedFontSize(this.titleFontSize, true));
@@ -188,7 +191,11 @@ namespace RoundCornerWindow
             // The title starts 8 pixels right of the icon (12 + 32 + 8 = 52 for a 32-pixel icon)
             // and is centred on its measured height.
             Size titleSize = e.Graphics.MeasureString(Text, titleFont).ToSize();
-            g.DrawString(Text, titleFont, new SolidBrush(titleForeColor), new Point(12 + icoWidth + 8, (headerBarHeight - titleSize.Height) / 2));
+            using (SolidBrush titleBrush = new SolidBrush(titleForeColor))
+            {
+                g.DrawString(Text, titleFont, titleBrush, new Point(12 + icoWidth + 8, (headerBarHeight - titleSize.Height) / 2));
+            }
+            titleFont.Dispose();
 
             // 标题栏按钮
             buttonCloseRect = new Rectangle(new Point(this.Width - imgCloseButton.Width - 12, (headerBarHeight - imgCloseButton.Height) / 2), imgCloseButton.Size);
@@ -390,7 +397,7 @@ namespace RoundCornerWindow
             if (this.CanResize)
             {
                 // Get the X and Y coordinates of the mouse
-                int lParam = m.LParam.ToInt32();
+                int lParam = unchecked((int)m.LParam.ToInt64());
                 Point cursorPos = new Point(RenderHelper.LOWORD(lParam), RenderHelper.HIWORD(lParam));
                 cursorPos = PointToClient(cursorPos);
 
