@@ -192,6 +192,8 @@ namespace Zenvitor.ScreenCapture
 
             UpdateDefaultTaskName();
 
+            RefreshTaskList();
+
             // Subscribed here and removed in OnClosed, so the event holds no reference to a closed
             // form.
             LanguageProcessor.LanguageChanged += OnLanguageChanged;
@@ -268,6 +270,11 @@ namespace Zenvitor.ScreenCapture
             base.OnClosed(e);
 
             LanguageProcessor.LanguageChanged -= OnLanguageChanged;
+
+            foreach (ScheduledTask task in ScheduleTaskProcessor.TaskList)
+            {
+                task.PropertyChanged -= OnTaskPropertiesChanged;
+            }
         }
 
         private void rbtnTimes_CheckedChanged(object sender, EventArgs e)
@@ -414,6 +421,8 @@ namespace Zenvitor.ScreenCapture
                 }
             }
 
+            folderDlg.Dispose();
+
             warnOutputDir.Visible = !FileDirectoryProcessor.IsValidDir(txtOutputDir.Text);
         }
 
@@ -449,7 +458,7 @@ namespace Zenvitor.ScreenCapture
             // The warnings are checked again because the rules differ between daily and one-time
             // modes.
             warnStartTime.Visible = !StartTimeValid();
-            warnStopTime.Visible = !StopTimeValid();
+            warnStopTime.Visible = rbtnStopTime.Checked && !StopTimeValid();
 
             ResumeLayout();
         }
@@ -525,6 +534,11 @@ namespace Zenvitor.ScreenCapture
             {
                 // The task is removed from the processor as well as from the list, so it is not
                 // only hidden.
+                ScheduledTask delTask = ScheduleTaskProcessor.GetTask(item.Text);
+                if (delTask != null)
+                {
+                    delTask.PropertyChanged -= OnTaskPropertiesChanged;
+                }
                 ScheduleTaskProcessor.RemoveTask(item.Text);
                 listTasks.Items.Remove(item);
             }
@@ -739,6 +753,7 @@ namespace Zenvitor.ScreenCapture
             item.SubItems.AddRange(subs);
 
             // Status and count updates from the task are pushed into its row.
+            task.PropertyChanged -= OnTaskPropertiesChanged;
             task.PropertyChanged += OnTaskPropertiesChanged;
         }
 
