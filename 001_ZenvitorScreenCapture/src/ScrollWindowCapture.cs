@@ -55,7 +55,7 @@ namespace Zenvitor.ScreenCapture
             windows.Clear();
             Rectangle rect = ScreenProcessor.GetAllScreenBounds();
             Rectangle tempRect = resultWindow.WindowRectangle;
-            tempRect.Inflate(-rect.Left, -rect.Top);
+            tempRect.Offset(-rect.Left, -rect.Top);
             ScrollCaptureMaskForm f = new ScrollCaptureMaskForm() { TargetRegion = tempRect, ShowTip = true };
             f.Show();
 
