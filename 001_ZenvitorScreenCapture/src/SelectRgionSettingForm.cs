@@ -188,9 +188,9 @@ namespace Zenvitor.ScreenCapture
                 {
                     if (this.presetSizes[presetRegion] == this.SelectedRegion.Size)
                     {
-                        // The offset of 2 skips the custom and full-screen items, which always
-                        // precede the presets in the list.
-                        int index = i + 2;
+                        // The position is looked up in the list, because presets that did not
+                        // fit the screen were never added.
+                        int index = this.cboPresetSize.Items.IndexOf(presetRegion);
                         if (index >= 0 && index < this.cboPresetSize.Items.Count)
                         {
                             this.cboPresetSize.SelectedIndex = index;
