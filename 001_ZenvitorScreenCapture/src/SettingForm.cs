@@ -35,6 +35,7 @@ namespace Zenvitor.ScreenCapture
             {
                 // Cleared even if construction or ShowDialog throws, so a later call can open the
                 // dialog again.
+                showingInstance?.Dispose();
                 showingInstance = null;
             }
         }
