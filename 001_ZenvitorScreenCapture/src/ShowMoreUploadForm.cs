@@ -18,21 +18,23 @@ namespace Zenvitor.ScreenCapture
         /// <param name="meta">uploadform data</param>
         internal static bool Show(Form callerForm, string filePath, out ShowMoreVideoMeta meta)
         {
-            var uploadForm = new ShowMoreUploadForm()
+            using (var uploadForm = new ShowMoreUploadForm()
             {
                 FilePath = filePath,
                 Owner = callerForm,
-            };
-            uploadForm.CenterToOwnerOrScreen();           
-            if (uploadForm.ShowDialog() == DialogResult.OK)
+            })
             {
-                meta = uploadForm.Meta;
-                return true;
-            }
-            else
-            {
-                meta = null;
-                return false;
+                uploadForm.CenterToOwnerOrScreen();           
+                if (uploadForm.ShowDialog() == DialogResult.OK)
+                {
+                    meta = uploadForm.Meta;
+                    return true;
+                }
+                else
+                {
+                    meta = null;
+                    return false;
+                }
             }
         }
 
