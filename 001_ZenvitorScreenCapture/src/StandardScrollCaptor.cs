@@ -147,7 +147,7 @@ namespace Zenvitor.ScreenCapture
                             // padding itself, because this is the last grab.
                             g.DrawImage(partImages[i],
                                 new Rectangle(0, curHeight, fullBitmap.Width, fixedHeight + usedBottomPadding),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - fixedHeight, partImages[i].Width, fixedHeight + (usedBottomPadding)),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - fixedHeight, partImages[i].Width, fixedHeight + (usedBottomPadding)),
                                 GraphicsUnit.Pixel);
 
                             curHeight += fixedHeight + usedBottomPadding;
@@ -160,7 +160,7 @@ namespace Zenvitor.ScreenCapture
                         {
                             g.DrawImage(partImages[i],
                                 new Rectangle(0, curHeight, fullBitmap.Width, fixedHeight),
-                                new Rectangle(0, partImages[i].Height - 1 - usedBottomPadding - fixedHeight, partImages[i].Width, fixedHeight),
+                                new Rectangle(0, partImages[i].Height - usedBottomPadding - fixedHeight, partImages[i].Width, fixedHeight),
                                 GraphicsUnit.Pixel);
 
                             curHeight += fixedHeight;
