@@ -4,6 +4,7 @@ namespace Zenvitor.ScreenCapture
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
     using Zenvitor.ScreenCapture.Controls;
     using Zenvitor.Utils.Record;
@@ -194,7 +195,7 @@ namespace Zenvitor.ScreenCapture
                 AppConfig.RecVideoFrameRate = RecVideo.DefaultOptions.FrameRate;
             }
             AppConfig.RecVideoFrameRate = ComboBoxEx.LoadItemsWithFix(cboFrameRate, RecordEnv.FrameRates, AppConfig.RecVideoFrameRate, RecVideo.DefaultOptions.FrameRate, null, false);
-            cboFrameRate.Text = AppConfig.RecVideoFrameRate.ToString();
+            cboFrameRate.Text = AppConfig.RecVideoFrameRate.ToString(CultureInfo.InvariantCulture);
 
             // The translated names are listed in the same order as the videoPrioritys keys.
             string[] videoPriorityItems = new string[] { LangEx.Get("PerformancePriority"), LangEx.Get("QualityPriority"), LangEx.Get("Balance") };
@@ -245,7 +246,8 @@ namespace Zenvitor.ScreenCapture
             var framerate = 0.0f;
             // This accepts fractions such as 29.97. Values outside 5..60 are replaced by the
             // default, and text that does not parse leaves the stored rate unchanged.
-            if (float.TryParse(cboFrameRate.Text, out framerate))
+            if (float.TryParse(cboFrameRate.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out framerate) ||
+                float.TryParse(cboFrameRate.Text, out framerate))
             {
                 if (framerate < this.MIN_FRAMERATE || framerate > this.MAX_FRAMERATE)
                 {
