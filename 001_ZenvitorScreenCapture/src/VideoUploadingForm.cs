@@ -28,12 +28,14 @@ namespace Zenvitor.ScreenCapture
         {
             if (Account.IsLogged)
             {
-                VideoUploadingForm form = new VideoUploadingForm(filePath)
+                using (VideoUploadingForm form = new VideoUploadingForm(filePath)
                 {
                     Owner = owner
-                };
-                form.ShowDialog();
-                return form.VideoUrl;
+                })
+                {
+                    form.ShowDialog();
+                    return form.VideoUrl;
+                }
             }
 
             return "";
@@ -206,8 +208,8 @@ namespace Zenvitor.ScreenCapture
                     // codes just show "info, code" under the progress bar.
                     if (errorCode == "-101" || errorCode == "-103")
                     {
-                        FileUplaodUpgradeForm form = new FileUplaodUpgradeForm();
-                        form.ShowDialog(this);
+                        using (FileUplaodUpgradeForm form = new FileUplaodUpgradeForm())
+                            form.ShowDialog(this);
                     }
                 }
             }
@@ -282,8 +284,7 @@ namespace Zenvitor.ScreenCapture
         {
             if (txtPassword.Text == "")
             {
-                txtPassword.Visible = false;
-                txtPassword.Text = LangEx.Get("UplaodInputPassword");
+                lblPasswordTips.Visible = true;
             }
         }
 
