@@ -211,7 +211,7 @@ namespace Zenvitor.ScreenCapture
             Task.Factory.StartNew(() => {
                 // Name comes from the Simple rule, and the extension is the configured auto-save
                 // format, e.g. "png".
-                capturingFilePath = Path.Combine(AppConfig.OutputAutoSaveDir, string.Format("{0}.{1}",
+                string filePath = Path.Combine(AppConfig.OutputAutoSaveDir, string.Format("{0}.{1}",
                     FileNameProcessor.GenerateFileName(FileNameRule.Simple), AppConfig.OutputAutoSaveFormat));
 
                 // Grabs what the preview window shows. A null result ends the task without saving
@@ -224,17 +224,22 @@ namespace Zenvitor.ScreenCapture
 
                 try
                 {
-                    shootImage.Save(capturingFilePath);
+                    shootImage.Save(filePath);
                 }
                 catch (Exception ex)
                 {
                     log.ErrorFormat("Webcam screenshot file not saved, {0}.", ex.Message);
+                    return;
+                }
+                finally
+                {
+                    shootImage.Dispose();
                 }
 
                 // Opening the editor has to run back on the UI thread.
                 ControlExt.SafeInvokeCallback(this, () =>
                 {
-                    ImageEditorForm.OpenFile(capturingFilePath);
+                    ImageEditorForm.OpenFile(filePath);
                     ImageEditorForm.ShowForm();
                 });
             });
