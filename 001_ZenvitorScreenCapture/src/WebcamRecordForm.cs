@@ -147,6 +147,7 @@ namespace Zenvitor.ScreenCapture
                  * 关闭可正常释放的实例包括：摄像头预览Graph、WinForm控件（如Label、CheckBox、ComboBox等）。
                  */
                 RecordProcessor.StopWebcamDevicePreview(SelectedWebCamDevice);
+                if (SelectedWebCamDevice != null) SelectedWebCamDevice.onDeviceReady -= OnWebcamDeviceReady;
 
                 UnBindRecEvents();
                 LanguageProcessor.LanguageChanged -= OnLanguageChanged;
@@ -201,10 +202,10 @@ namespace Zenvitor.ScreenCapture
             }
             else
             {
-                StartRecording();
-
                 cboCameras.Enabled = false;
                 cboOutputReso.Enabled = false;
+
+                StartRecording();
             }
         }
 
