@@ -114,7 +114,7 @@ namespace Zenvitor.ScreenCapture
 			base.Top = workingArea.Top + DpiProcessor.GetScaledValue(32, ScaleXY.Y);
 			// Starts with no tool selected, so the marker is hidden.
 			this.UpdateEditCfgTriLocation(null);
-			this.tsbtnEditCfgThin.Checked = true;
+			this.tsbtnEditCfgThin.Checked = (EditConfig.LineWidth == AppConfig.EditThinLineWidth);
 			this.InitEdit();
 			this.LoadFontSizes();
 			this.UpdateLayout();
