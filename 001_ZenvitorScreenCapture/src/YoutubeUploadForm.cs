@@ -42,9 +42,11 @@ namespace Zenvitor.ScreenCapture
             if (ytuf.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 meta = ytuf.Meta;
+                ytuf.Dispose();
                 return true;
             }
 
+            ytuf.Dispose();
             meta = null;
             return false;
         }
@@ -95,9 +97,10 @@ namespace Zenvitor.ScreenCapture
             cmbCategory.Items.Clear();
             foreach (var c in youTubeCategories)
             {
+                if (c == null) continue;
                 int index = cmbCategory.Items.Add(c);
                 // Preselects the remembered category, falling back to the first entry.
-                if (c.ID == DefaultMeta.Category.ID)
+                if (DefaultMeta.Category != null && c.ID == DefaultMeta.Category.ID)
                     cmbCategory.SelectedIndex = index;
             }
             if (cmbCategory.SelectedIndex == -1 && cmbCategory.Items.Count > 0)
