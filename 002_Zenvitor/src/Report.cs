@@ -206,6 +206,9 @@ namespace Utils
 				}
 				catch (WebException ex)
 				{
+					if (ex.Response != null) {
+						ex.Response.Close();
+					}
 					return false;
 				}
 				finally {
