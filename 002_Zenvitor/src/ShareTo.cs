@@ -207,9 +207,9 @@ namespace Utils
 	                item.ForeColor = foreColor;
 	            }
 
-	            // Japanese and Turkish place the phrase after the site name. Only the English keys
-	            // are checked here, so "Türkçe" uses the leading order.
-	            if (lang != "Japanese" & lang != "Turkish")
+	            // Japanese and Turkish place the phrase after the site name. Both the English and
+	            // native Turkish keys are checked here.
+	            if (lang != "Japanese" & lang != "Turkish" & lang != "Türkçe")
 	            {
 	                // Example: "Teilen auf Facebook".
 	                item.ToolTipText = string.Format("{0} {1}", getLanguageTextShareTo(lang), x.Name);
