@@ -161,7 +161,7 @@ namespace Zenvitor.ScreenCapture.Drawing.Filters
 
             using (IFastBitmap fastBitmap = FastBitmap.CreateCloneOf(applyBitmap, rect))
             {
-                Point prepareOffset = Point.Round(ApplyRegion.GetBounds(graphics).Location);
+                Point prepareOffset = rect.Location;
 
                 for (int y = fastBitmap.Top; y < fastBitmap.Bottom; y++)
                 {
