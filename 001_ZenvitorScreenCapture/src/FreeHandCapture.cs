@@ -46,6 +46,7 @@ namespace Zenvitor.ScreenCapture
             Image clipped = ImageOperator.CloneArea(screenshot.Image, resultRegion);
             if (clipped != null)
             {
+                screenshot.Image.Dispose();
                 screenshot.Dispose();
                 return new CaptureSurface(clipped);
             }

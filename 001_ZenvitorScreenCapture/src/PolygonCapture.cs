@@ -48,6 +48,7 @@ namespace Zenvitor.ScreenCapture
             {
                 // The full image is disposed only when cropping succeeded; otherwise it is
                 // returned whole.
+                capturedSurface.Image.Dispose();
                 capturedSurface.Dispose();
                 return new CaptureSurface(finalImage);
             }

@@ -53,6 +53,7 @@ namespace Zenvitor.ScreenCapture
             captureImage = ImageOperator.CloneArea(surface.Image, resultRegion);
             if (captureImage != null)
             {
+                surface.Image.Dispose();
                 surface.Dispose();
                 return new CaptureSurface(captureImage);
             }
