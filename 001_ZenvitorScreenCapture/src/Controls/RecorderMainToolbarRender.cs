@@ -322,6 +322,10 @@ namespace Zenvitor.ScreenCapture.Controls
                 e.Graphics.DrawImage(image,
                     new Rectangle(e.ImageRectangle.Left + ((e.ImageRectangle.Width - imgSize.Width) / 2),
                         e.Item.Height / 2 - (imgSize.Height / 2), imgSize.Width, imgSize.Height));
+                if (!e.Item.Enabled)
+                {
+                    image.Dispose();
+                }
             }
         }
 
