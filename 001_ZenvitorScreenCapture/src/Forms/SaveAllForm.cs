@@ -133,6 +133,7 @@ namespace Zenvitor.ScreenCapture.Forms
             {
                 txtDir.Text = folderBrowserDialog.SelectedPath;
             }
+            folderBrowserDialog.Dispose();
         }
 
         /// <summary>
