@@ -104,8 +104,8 @@ namespace Zenvitor.ScreenCapture.Forms
         #region Override Methods
         /// <summary>
         /// Restores the designer padding at the current DPI, then fills labels, volume, width,
-        /// colour, webcam and font lists. Checking Thin fires its CheckedChanged handler, which
-        /// writes the thin width into EditConfig.LineWidth before InitEdit reads that value.
+        /// colour, webcam and font lists. Thin is checked only when it is already the width, so
+        /// InitEdit still reads the width chosen before.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -113,7 +113,7 @@ namespace Zenvitor.ScreenCapture.Forms
             Padding = DpiProcessor.GetScaledPadding(new Padding(5, 36, 5, 10));
             OnLanguageChanged();
             UpdateEditCfgTriLocation(null);
-            this.tsbtnEditCfgThin.Checked = true;
+            this.tsbtnEditCfgThin.Checked = (EditConfig.LineWidth == AppConfig.EditThinLineWidth);
             UpdateRecordingTime();
             InitVolume();
             InitEdit();
