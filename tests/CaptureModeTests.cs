@@ -183,6 +183,11 @@ namespace Zenvitor.Tests
                 {
                     // Not the whole screen that a failed scroll falls back to: the window's width, more than its height.
                     Assert.True(image.Width <= 300 && image.Height > 300, image.Size.ToString());
+                    // Each row is the page row after the one above it (red steps by 7): none repeated or lost where grabs meet.
+                    for (int y = 1; y < image.Height; y++)
+                    {
+                        Assert.Equal((image.GetPixel(10, y - 1).R + 7) % 256, image.GetPixel(10, y).R);
+                    }
                 }
             }
         }

@@ -33,6 +33,22 @@ namespace Zenvitor.Tests
         }
 
         [Fact]
+        public void CaptureWithTheCursorDrawsThePointerWhereItIsInTheRectangle()
+        {
+            using (Form filled = ScreenCaptorTests.ShowFilledForm())
+            {
+                Cursor.Position = new Point(70, 80);
+                using (CaptureSurface surface = CaptureHandler.CaptureRectangle(new Rectangle(60, 70, 100, 60), true))
+                {
+                    // Drawn near (10, 10) of the capture; at the screen point (70, 80) it would fall below the image.
+                    Bitmap image = (Bitmap)surface.Image;
+                    Assert.Contains(Enumerable.Range(0, 40).SelectMany(y => Enumerable.Range(0, 40).Select(x => image.GetPixel(x, y).ToArgb())),
+                        c => c != ScreenCaptorTests.Fill.ToArgb());
+                }
+            }
+        }
+
+        [Fact]
         public void SavedFileDecodesToTheCapturedPixels()
         {
             string path = Path.Combine(Path.GetTempPath(), "zenvitor-save-test.png");

@@ -22,6 +22,10 @@ namespace Zenvitor.Tests
             Assert.True(ColorValueProcessor.ColorFromFormattedText("RGB", "10, 255, 0", out parsed));
             Assert.Equal(color.ToArgb(), parsed.ToArgb());
             Assert.False(ColorValueProcessor.ColorFromFormattedText("RGB", "10,256,0", out parsed));
+            // The RGB text the palette shows fits its 11-character box and reads back.
+            string rgb = ColorValueProcessor.ColorToFormattedText("RGB", Color.White);
+            Assert.True(rgb.Length <= 11 && ColorValueProcessor.ColorFromFormattedText("RGB", rgb, out parsed), rgb);
+            Assert.Equal(Color.White.ToArgb(), parsed.ToArgb());
         }
     }
 }
