@@ -190,18 +190,18 @@ namespace Zenvitor.ScreenCapture.Controls
             // 画背景
             using (Brush br = new SolidBrush(color))
             {
-            // Four corner circles plus two crossing rectangles make one rounded rectangle. The
-            // right and bottom circles are pulled in by one pixel so they sit inside the last
-            // pixel column and row.
-            g.FillEllipse(br, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-            g.FillEllipse(br, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-            g.FillEllipse(br, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-            g.FillEllipse(br, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-            // This fills the full width between the corner rows, and the next one fills the full
-            // height between the corner columns. Together they cover everything except the four
-            // corner squares.
-            g.FillRectangle(br, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
-            g.FillRectangle(br, new RectangleF(ROUND_RADIUS, 0, this.Width - (ROUND_RADIUS * 2), this.Height));
+                // Four corner circles plus two crossing rectangles make one rounded rectangle. The
+                // right and bottom circles are pulled in by one pixel so they sit inside the last
+                // pixel column and row.
+                g.FillEllipse(br, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                g.FillEllipse(br, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                g.FillEllipse(br, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                g.FillEllipse(br, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                // This fills the full width between the corner rows, and the next one fills the full
+                // height between the corner columns. Together they cover everything except the four
+                // corner squares.
+                g.FillRectangle(br, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
+                g.FillRectangle(br, new RectangleF(ROUND_RADIUS, 0, this.Width - (ROUND_RADIUS * 2), this.Height));
             }
             if (IsCancel)
             {
@@ -215,16 +215,16 @@ namespace Zenvitor.ScreenCapture.Controls
             graphics.SmoothingMode = SmoothingMode.AntiAlias;
             using (Pen pen = new Pen(Color.FromArgb(170, 170, 170), 1.5f))
             {
-            // The arcs trace the same corner circles as the fill, and the straight lines join them
-            // along the edges at 0 and Width-1, and at 0 and Height-1.
-            graphics.DrawArc(pen, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 180, 90);
-            graphics.DrawArc(pen, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 270, 90);
-            graphics.DrawArc(pen, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 90, 90);
-            graphics.DrawArc(pen, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 0, 90);
-            graphics.DrawLine(pen, ROUND_RADIUS, 0, this.Width - ROUND_RADIUS, 0);
-            graphics.DrawLine(pen, ROUND_RADIUS, this.Height - 1, this.Width - ROUND_RADIUS, this.Height - 1);
-            graphics.DrawLine(pen, 0, ROUND_RADIUS, 0, this.Height - ROUND_RADIUS);
-            graphics.DrawLine(pen, this.Width - 1, ROUND_RADIUS, this.Width - 1, this.Height - ROUND_RADIUS);
+                // The arcs trace the same corner circles as the fill, and the straight lines join them
+                // along the edges at 0 and Width-1, and at 0 and Height-1.
+                graphics.DrawArc(pen, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 180, 90);
+                graphics.DrawArc(pen, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 270, 90);
+                graphics.DrawArc(pen, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 90, 90);
+                graphics.DrawArc(pen, new Rectangle(this.Width - ROUND_RADIUS * 2 - 1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2), 0, 90);
+                graphics.DrawLine(pen, ROUND_RADIUS, 0, this.Width - ROUND_RADIUS, 0);
+                graphics.DrawLine(pen, ROUND_RADIUS, this.Height - 1, this.Width - ROUND_RADIUS, this.Height - 1);
+                graphics.DrawLine(pen, 0, ROUND_RADIUS, 0, this.Height - ROUND_RADIUS);
+                graphics.DrawLine(pen, this.Width - 1, ROUND_RADIUS, this.Width - 1, this.Height - ROUND_RADIUS);
             }
             graphics.SmoothingMode = mode;
         }

@@ -242,15 +242,15 @@ namespace Zenvitor.ScreenCapture.Controls
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 using (Brush brush = new SolidBrush(curColor))
                 {
-                graphics.FillEllipse(brush, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-                graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-                graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
-                graphics.FillEllipse(brush, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                    graphics.FillEllipse(brush, new Rectangle(0, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                    graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, 0, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                    graphics.FillEllipse(brush, new Rectangle(this.Width - ROUND_RADIUS * 2-1, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
+                    graphics.FillEllipse(brush, new Rectangle(0, this.Height - 1 - ROUND_RADIUS * 2, ROUND_RADIUS * 2, ROUND_RADIUS * 2));
 
-                //draw middle side
-                graphics.FillRectangle(brush, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
-                //draw middle rect
-                graphics.FillRectangle(brush, new RectangleF(ROUND_RADIUS, 0, this.Width - ROUND_RADIUS*2, this.Height));
+                    //draw middle side
+                    graphics.FillRectangle(brush, new Rectangle(0, ROUND_RADIUS, this.Width, this.Height - ROUND_RADIUS * 2));
+                    //draw middle rect
+                    graphics.FillRectangle(brush, new RectangleF(ROUND_RADIUS, 0, this.Width - ROUND_RADIUS*2, this.Height));
                 }
             }
         }
