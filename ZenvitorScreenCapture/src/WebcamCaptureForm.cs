@@ -23,7 +23,6 @@ namespace Zenvitor.ScreenCapture
         private ILog log = LogManager.GetLogger(typeof(WebcamCaptureForm));
         private WebCamDevice selectedWebCamDevice = null;
         private WebCamDevice.DeviceProperty selectedDevicePropterty = null;
-        private string capturingFilePath = "";
 
         private System.ComponentModel.IContainer components = null;
         private Panel pnlControl;
