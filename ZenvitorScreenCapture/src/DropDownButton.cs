@@ -112,13 +112,13 @@ namespace Zenvitor.ScreenCapture
 			if (ShowArrow)
 			{
 				RectangleF rect = new RectangleF(base.Width - SelectRegionButton.ArrowImageSize.Width - DpiProcessor.GetScaledValue(4, ScaleXY.X), (base.ClientRectangle.Height - SelectRegionButton.ArrowImageSize.Height) / 2, SelectRegionButton.ArrowImageSize.Width, SelectRegionButton.ArrowImageSize.Height);
-				Image image2 = base.Enabled ? (mouseDown ? base.DownArrowImage : (mouseHover ? base.HoverArrowImage : base.NormalArrowImage)) : ImageOperator.ApplyEffect(base.NormalArrowImage, new GrayscaleEffect());
-				if (image2 != null)
+				Image arrowImage = base.Enabled ? (mouseDown ? base.DownArrowImage : (mouseHover ? base.HoverArrowImage : base.NormalArrowImage)) : ImageOperator.ApplyEffect(base.NormalArrowImage, new GrayscaleEffect());
+				if (arrowImage != null)
 				{
-					graphics.DrawImage(image2, rect);
+					graphics.DrawImage(arrowImage, rect);
 					if (!base.Enabled)
 					{
-						image2.Dispose();
+						arrowImage.Dispose();
 					}
 				}
 			}

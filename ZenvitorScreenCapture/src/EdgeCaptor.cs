@@ -96,16 +96,16 @@ namespace Zenvitor.ScreenCapture
 
 		private Bitmap GetImage()
 		{
-			List<Bitmap> list = new List<Bitmap>();
-			List<int> list2 = new List<int>();
-			if (!CapturePartImages(list, list2))
+			List<Bitmap> partImages = new List<Bitmap>();
+			List<int> matchedPixels = new List<int>();
+			if (!CapturePartImages(partImages, matchedPixels))
 			{
 				return null;
 			}
 			Bitmap result;
 			try
 			{
-				result = CreateFullImage(list, list2);
+				result = CreateFullImage(partImages, matchedPixels);
 			}
 			catch (Exception ex)
 			{
@@ -114,15 +114,15 @@ namespace Zenvitor.ScreenCapture
 			}
 			// Parts are disposed whether or not stitching succeeded; the result is a separate
 			// bitmap.
-			for (int i = 0; i < list.Count; i++)
+			for (int i = 0; i < partImages.Count; i++)
 			{
-				if (list[i] != null)
+				if (partImages[i] != null)
 				{
-					list[i].Dispose();
-					list[i] = null;
+					partImages[i].Dispose();
+					partImages[i] = null;
 				}
 			}
-			list.Clear();
+			partImages.Clear();
 			return result;
 		}
 
@@ -130,13 +130,13 @@ namespace Zenvitor.ScreenCapture
 		{
 			// Total height is the first part plus every matched offset. For example, a 600 px part
 			// followed by offsets 30 and 45 gives 675.
-			int num = partImages[0].Height;
+			int totalHeight = partImages[0].Height;
 			for (int i = 0; i < matchedPixels.Count; i++)
 			{
-				num += matchedPixels[i];
+				totalHeight += matchedPixels[i];
 			}
-			int num2 = 0;
-			Bitmap bitmap = new Bitmap(partImages[0].Width, num);
+			int curHeight = 0;
+			Bitmap bitmap = new Bitmap(partImages[0].Width, totalHeight);
 			using (Graphics graphics = Graphics.FromImage(bitmap))
 			{
 				for (int j = 0; j < partImages.Count; j++)
@@ -145,27 +145,27 @@ namespace Zenvitor.ScreenCapture
 					{
 						// The first part drops its bottom padding unless it is the only part. The
 						// last part adds that padding back, so the heights still add up.
-						int num3 = (partImages.Count != 1) ? (partImages[j].Height - usedBottomPadding) : partImages[j].Height;
-						graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num3), new Rectangle(0, 0, partImages[j].Width, num3), GraphicsUnit.Pixel);
-						num2 += partImages[j].Height - usedBottomPadding;
+						int drawHeight = (partImages.Count != 1) ? (partImages[j].Height - usedBottomPadding) : partImages[j].Height;
+						graphics.DrawImage(partImages[j], new Rectangle(0, curHeight, bitmap.Width, drawHeight), new Rectangle(0, 0, partImages[j].Width, drawHeight), GraphicsUnit.Pixel);
+						curHeight += partImages[j].Height - usedBottomPadding;
 					}
 					else if (j == partImages.Count - 1)
 					{
-						int num4 = matchedPixels[j - 1];
-						if (num4 > 0)
+						int fixedHeight = matchedPixels[j - 1];
+						if (fixedHeight > 0)
 						{
-							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num4 + usedBottomPadding), new Rectangle(0, partImages[j].Height - usedBottomPadding - num4, partImages[j].Width, num4 + usedBottomPadding), GraphicsUnit.Pixel);
-							num2 += num4 + usedBottomPadding;
+							graphics.DrawImage(partImages[j], new Rectangle(0, curHeight, bitmap.Width, fixedHeight + usedBottomPadding), new Rectangle(0, partImages[j].Height - usedBottomPadding - fixedHeight, partImages[j].Width, fixedHeight + usedBottomPadding), GraphicsUnit.Pixel);
+							curHeight += fixedHeight + usedBottomPadding;
 						}
 					}
 					else
 					{
-						int num5 = matchedPixels[j - 1];
-						if (num5 > 0)
+						int fixedHeight = matchedPixels[j - 1];
+						if (fixedHeight > 0)
 						{
 							// Takes the newly revealed rows just above the part's bottom padding.
-							graphics.DrawImage(partImages[j], new Rectangle(0, num2, bitmap.Width, num5), new Rectangle(0, partImages[j].Height - usedBottomPadding - num5, partImages[j].Width, num5), GraphicsUnit.Pixel);
-							num2 += num5;
+							graphics.DrawImage(partImages[j], new Rectangle(0, curHeight, bitmap.Width, fixedHeight), new Rectangle(0, partImages[j].Height - usedBottomPadding - fixedHeight, partImages[j].Width, fixedHeight), GraphicsUnit.Pixel);
+							curHeight += fixedHeight;
 						}
 					}
 				}
@@ -175,22 +175,22 @@ namespace Zenvitor.ScreenCapture
 
 		private bool CapturePartImages(List<Bitmap> partImages, List<int> matchedPixels)
 		{
-			int num = 0;
-			int num2 = 0;
-			bool flag = false;
+			int partCount = 0;
+			int zeroDiffCount = 0;
+			bool useScreenCapture = false;
 			ScrollCaptorHelper.Interupted = false;
 			while (!ScrollCaptorHelper.Interupted)
 			{
 				Bitmap bitmap = null;
 				// After one black frame from the window DC, every later frame comes from a screen
 				// capture.
-				if (!flag)
+				if (!useScreenCapture)
 				{
 					bitmap = DrawToBitmap(targetWindow);
 				}
 				if (bitmap != null && IsBlackImage(bitmap))
 				{
-					flag = true;
+					useScreenCapture = true;
 					log.ErrorFormat("Get a black image, {0}, {1}, {2}.", targetWindow.Handle, targetWindow.ClassName, targetWindow.ClientRectangle.ToString());
 					bitmap.Dispose();
 					bitmap = null;
@@ -203,11 +203,11 @@ namespace Zenvitor.ScreenCapture
 				{
 					break;
 				}
-				num++;
-				log.DebugFormat("Image part {0} got.", num);
+				partCount++;
+				log.DebugFormat("Image part {0} got.", partCount);
 				// Frame number 301 is discarded and ends capture; rejected frames also count
 				// toward this limit.
-				if (num > MAX_PART_IMAGE)
+				if (partCount > MAX_PART_IMAGE)
 				{
 					bitmap.Dispose();
 					break;
@@ -218,14 +218,14 @@ namespace Zenvitor.ScreenCapture
 				}
 				else
 				{
-					int num3 = 0;
+					int diff = 0;
 					try
 					{
 						bool allMatched = false;
-						num3 = GetImageDiff(partImages[partImages.Count - 1], bitmap, out allMatched);
+						diff = GetImageDiff(partImages[partImages.Count - 1], bitmap, out allMatched);
 						// No offset with a full match means the view no longer moved, so the end
 						// is treated as reached.
-						if (num3 == 0 && allMatched)
+						if (diff == 0 && allMatched)
 						{
 							log.Debug("diff zero and all matched.");
 							bitmap.Dispose();
@@ -235,23 +235,23 @@ namespace Zenvitor.ScreenCapture
 					catch (Exception ex)
 					{
 						// A failed comparison counts as a zero diff, not as a fatal error.
-						num3 = 0;
+						diff = 0;
 						log.ErrorFormat("Failed to get image diff, {0}, {1}", partImages.Count - 1, ex.Message);
 					}
-					log.DebugFormat("Get diff {0}.", num3);
-					if (num3 > 0)
+					log.DebugFormat("Get diff {0}.", diff);
+					if (diff > 0)
 					{
-						matchedPixels.Add(num3);
+						matchedPixels.Add(diff);
 						partImages.Add(bitmap);
-						num2 = 0;
+						zeroDiffCount = 0;
 					}
 					else
 					{
 						bitmap.Dispose();
-						num2++;
-						if (MAX_ZERO_DIFF_ALLOWED == num2)
+						zeroDiffCount++;
+						if (MAX_ZERO_DIFF_ALLOWED == zeroDiffCount)
 						{
-							log.DebugFormat("Got {0} times of zero diff, abort...", num2);
+							log.DebugFormat("Got {0} times of zero diff, abort...", zeroDiffCount);
 							break;
 						}
 					}
@@ -272,55 +272,55 @@ namespace Zenvitor.ScreenCapture
 		private int GetImageDiff(Bitmap bmp1, Bitmap bmp2, out bool allMatched)
 		{
 			allMatched = false;
-			int num = MAX_LINE;
-			Color[][] array = new Color[MAX_LINE][];
+			int sourceRows = MAX_LINE;
+			Color[][] sourceArr = new Color[MAX_LINE][];
 			for (int i = 0; i < MAX_LINE && i < bmp1.Height; i++)
 			{
-				int num2 = bmp1.Height - 1 - usedBottomPadding - i;
-				if (num2 < 0)
+				int y = bmp1.Height - 1 - usedBottomPadding - i;
+				if (y < 0)
 				{
 					break;
 				}
-				num = i + 1;
-				int num3 = bmp1.Width - usedLeftPadding - usedRightPadding;
+				sourceRows = i + 1;
+				int sourceWidth = bmp1.Width - usedLeftPadding - usedRightPadding;
 				// Samples every 10th column inside the side padding, skipping the first. For
 				// example, width 800 with 40+40 padding gives 71 samples at x = 50..750.
-				array[i] = new Color[num3 / HSTEP - 1];
-				for (int j = 1; j < num3 / HSTEP; j++)
+				sourceArr[i] = new Color[sourceWidth / HSTEP - 1];
+				for (int j = 1; j < sourceWidth / HSTEP; j++)
 				{
-					array[i][j - 1] = bmp1.GetPixel(j * HSTEP + usedLeftPadding, num2);
+					sourceArr[i][j - 1] = bmp1.GetPixel(j * HSTEP + usedLeftPadding, y);
 				}
 			}
-			int num4 = 0;
-			int num5 = bmp2.Width - usedLeftPadding - usedRightPadding;
-			Color[] array2 = new Color[num5 / HSTEP - 1];
+			int matched = 0;
+			int tmpWidth = bmp2.Width - usedLeftPadding - usedRightPadding;
+			Color[] tmpArr = new Color[tmpWidth / HSTEP - 1];
 			int k;
 			for (k = 0; k < bmp2.Height; k++)
 			{
-				int num6 = bmp2.Height - usedBottomPadding - 1 - k;
-				if (num6 < 0)
+				int row = bmp2.Height - usedBottomPadding - 1 - k;
+				if (row < 0)
 				{
 					break;
 				}
-				for (int l = 1; l < num5 / HSTEP; l++)
+				for (int l = 1; l < tmpWidth / HSTEP; l++)
 				{
-					array2[l - 1] = bmp2.GetPixel(l * HSTEP + usedLeftPadding, num6);
+					tmpArr[l - 1] = bmp2.GetPixel(l * HSTEP + usedLeftPadding, row);
 				}
-				Color[] array3 = array[num4];
-				bool flag = true;
-				for (int m = 0; m < array3.Length && m < array2.Length; m++)
+				Color[] sourceLine = sourceArr[matched];
+				bool isEqual = true;
+				for (int m = 0; m < sourceLine.Length && m < tmpArr.Length; m++)
 				{
 					// Each channel may differ by up to 4 and still count as a match.
-					if (Math.Abs(array3[m].R - array2[m].R) > 4 || Math.Abs(array3[m].G - array2[m].G) > 4 || Math.Abs(array3[m].B - array2[m].B) > 4)
+					if (Math.Abs(sourceLine[m].R - tmpArr[m].R) > 4 || Math.Abs(sourceLine[m].G - tmpArr[m].G) > 4 || Math.Abs(sourceLine[m].B - tmpArr[m].B) > 4)
 					{
-						flag = false;
+						isEqual = false;
 						break;
 					}
 				}
-				if (flag)
+				if (isEqual)
 				{
-					num4++;
-					if (num4 < MAX_LINE && num4 < num)
+					matched++;
+					if (matched < MAX_LINE && matched < sourceRows)
 					{
 						continue;
 					}
@@ -328,14 +328,14 @@ namespace Zenvitor.ScreenCapture
 					break;
 				}
 				// On a break in the run, the scan resumes one row after where the run began.
-				k -= num4;
-				num4 = 0;
+				k -= matched;
+				matched = 0;
 			}
 			if (!allMatched)
 			{
 				return 0;
 			}
-			return k + 1 - num4;
+			return k + 1 - matched;
 		}
 
 		private static Bitmap DrawToBitmap2(WindowDetails window)

@@ -44,24 +44,24 @@ namespace Zenvitor.ScreenCapture
 		{
 			OutputSettings settings = new OutputSettings();
 			settings.Format = OutputFormat.png;//to avoid compress ruin
-			string str = "";
+			string pinDir = "";
 			if (CreatePasteDir(AppConfig.OutputAutoSaveDir))
 			{
-				str = Path.Combine(AppConfig.OutputAutoSaveDir, "ScreenPin");
+				pinDir = Path.Combine(AppConfig.OutputAutoSaveDir, "ScreenPin");
 			}
 			else if (CreatePasteDir(FileDirectoryProcessor.DefaultOutputDirectory))
 			{
-				str = Path.Combine(FileDirectoryProcessor.DefaultOutputDirectory, "ScreenPin");
+				pinDir = Path.Combine(FileDirectoryProcessor.DefaultOutputDirectory, "ScreenPin");
 			}
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(pinDir))
             {
                 log.Error("Error in creating dirs, will not show screen paste.");
                 return false;
             }
 
-			string str2 = FileNameProcessor.GenerateFileName(FileNameRule.Simple);
-			string str3 = str2 + "." + settings.Format;
-			savedPath = Path.Combine(str, str3);
+			string fileName = FileNameProcessor.GenerateFileName(FileNameRule.Simple);
+			string fileNameWithFormat = fileName + "." + settings.Format;
+			savedPath = Path.Combine(pinDir, fileNameWithFormat);
 			return ImageOutput.Save(surface, savedPath, true, settings);
 		}
 

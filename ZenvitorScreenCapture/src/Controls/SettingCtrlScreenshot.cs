@@ -63,12 +63,12 @@ namespace Zenvitor.ScreenCapture.Controls
             AppConfig.CaptureEnableDelay = this.ichkDelay.Checked;
             AppConfig.OutputAutoSave = this.ichkAutoSave.Checked;
             AppConfig.CaptureKeepHistory = this.ichkHistory.Checked;
-            int num2 = 0;
+            int delay = 0;
             // The delay is written only when the text parses as an integer. Otherwise the stored
             // delay is kept.
-            if (int.TryParse(this.txtDelay.Text, out num2))
+            if (int.TryParse(this.txtDelay.Text, out delay))
             {
-                AppConfig.CaptureDelayTime = num2;
+                AppConfig.CaptureDelayTime = delay;
             }
         }
 
