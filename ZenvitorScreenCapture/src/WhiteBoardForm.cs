@@ -149,12 +149,12 @@ namespace Zenvitor.ScreenCapture
 
 		private void LoadFontSizes()
 		{
-			int[] array = new int[]{8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 28, 32, 36, 40, 44, 48, 56, 64, 72, 96};
+			int[] fontSizes = new int[]{8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 28, 32, 36, 40, 44, 48, 56, 64, 72, 96};
 			this.tscboFontSize.Items.Clear();
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < fontSizes.Length; i++)
 			{
-				this.tscboFontSize.Items.Add(array[i]);
-				if (array[i] == EditConfig.FontSize)
+				this.tscboFontSize.Items.Add(fontSizes[i]);
+				if (fontSizes[i] == EditConfig.FontSize)
 				{
 					this.tscboFontSize.SelectedIndex = i;
 				}
@@ -163,9 +163,7 @@ namespace Zenvitor.ScreenCapture
 			// size then falls back to 18, and that value is also written back to EditConfig.
 			if (this.tscboFontSize.SelectedIndex == -1)
 			{
-				ToolstripNumberComboBox toolstripNumberComboBox = this.tscboFontSize;
-				int num = EditConfig.FontSize = 18;
-				toolstripNumberComboBox.SelectedNum = num;
+				this.tscboFontSize.SelectedNum = EditConfig.FontSize = 18;
 			}
 		}
 
@@ -347,10 +345,10 @@ namespace Zenvitor.ScreenCapture
 		/// </summary>
 		private void CheckDrawButton(ToolStripButton btnSetting, bool check)
 		{
-			ToolStripButton[] array = new ToolStripButton[]{this.tsbtnEditRect, this.tsbtnEditEllipse, this.tsbtnEditLine, this.tsbtnEditArrow, this.tsbtnEditBrush, this.tsbtnEditHighlighter, this.tsbtnEditText};
-			for (int i = 0; i < array.Length; i++)
+			ToolStripButton[] drawButtons = new ToolStripButton[]{this.tsbtnEditRect, this.tsbtnEditEllipse, this.tsbtnEditLine, this.tsbtnEditArrow, this.tsbtnEditBrush, this.tsbtnEditHighlighter, this.tsbtnEditText};
+			for (int i = 0; i < drawButtons.Length; i++)
 			{
-				ToolStripButton toolStripButton = array[i];
+				ToolStripButton toolStripButton = drawButtons[i];
 				if (toolStripButton != null && toolStripButton != btnSetting)
 				{
 					toolStripButton.Checked = false;
@@ -429,17 +427,17 @@ namespace Zenvitor.ScreenCapture
 			// Drawing mode is left before capturing. The toolbar is hidden only when configured to
 			// be, and it is shown again only in that case.
 			this.ChangeEditMode(EditMode.None);
-			bool flag = false;
+			bool hidden = false;
 			if (AppConfig.CaptureHideWhilecapturing)
 			{
 				this.Hide();
-				flag = true;
+				hidden = true;
 			}
 			CaptureParams captureParams = new CaptureParams();
 			captureParams.Mode = CaptureMode.AllInOne;
 			captureParams.OutputTypes.Add(CaptureOutputType.QuickEdit);
 			CaptureProcessor.ScreenCapture(null, captureParams);
-			if (flag)
+			if (hidden)
 			{
 				base.Show();
 				this.BringToFront();
