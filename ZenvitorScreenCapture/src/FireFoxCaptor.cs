@@ -166,7 +166,7 @@ namespace Zenvitor.ScreenCapture
 
         private bool CapturePartImages(List<Bitmap> partImages, List<int> matchedPixels)
         {
-            int num = 0;
+            int partCount = 0;
             int zero_diff_count = 0;
             bool useWindowAt0_0 = false;
             // Clears the shared stop flag so a stop from an earlier capture does not end this one
@@ -198,11 +198,11 @@ namespace Zenvitor.ScreenCapture
                 {
                     break;
                 }
-                ++num;
-                log.DebugFormat("Image part {0} got.", num);
-                // num counts every capture, including dropped ones, so this caps scroll attempts
+                ++partCount;
+                log.DebugFormat("Image part {0} got.", partCount);
+                // partCount counts every capture, including dropped ones, so this caps scroll attempts
                 // rather than stored frames.
-                if (num > MAX_PART_IMAGE)
+                if (partCount > MAX_PART_IMAGE)
                 {
                     bmp.Dispose();
                     break;
