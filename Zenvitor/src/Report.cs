@@ -117,7 +117,7 @@ namespace Utils
 					affID=Base64.Encoder(affiliateID);
 				}
 	    		
-	    		string url="http://support.vendor.example/ProductInstall_V2.php";
+	    		string url="https://support.vendor.example/ProductInstall_V2.php";
 				// A null e-mail becomes "" because Base64.Encoder calls Trim and would throw on
 				// null.
 				if(userEmail==null){
