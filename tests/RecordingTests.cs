@@ -96,9 +96,11 @@ namespace Zenvitor.Tests
         public void PausedTimeIsLeftOutOfTheVideo()
         {
             var rec = SilentScreenRecord(new Rectangle(0, 0, 160, 120), Path.Combine(dir, "paused.mp4"));
+            Form toolbar = null;
 
             string output = Record(rec, () =>
             {
+                toolbar = Application.OpenForms.OfType<Zenvitor.ScreenCapture.Forms.VideoRecControlForm>().Single();
                 Pump(1000);
                 RecordProcessor.PauseOrResume();
                 Pump(2000);
@@ -108,6 +110,8 @@ namespace Zenvitor.Tests
             });
 
             Assert.InRange(Probe(output).Item2, 1.5, 2.7);
+            // The toolbar closed with the recording; moving it afterwards no longer reaches its released drawing layer.
+            toolbar.Location = new Point(5, 5);
         }
 
         [Fact]

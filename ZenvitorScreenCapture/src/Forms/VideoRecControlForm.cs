@@ -652,16 +652,17 @@ namespace Zenvitor.ScreenCapture.Forms
 
         /// <summary>
         /// Keeps editForm.ControlRegion equal to this bar's screen bounds, and Empty while the bar
-        /// is hidden. It subscribes nothing if editForm is already null.
+        /// is hidden. It subscribes nothing if editForm is already null, and the handlers do
+        /// nothing once closing has released it.
         /// </summary>
         private void RegisterEditFormEvents()
         {
             if (editForm == null) return;
-            this.LocationChanged += delegate { editForm.ControlRegion = new Rectangle(Location, Size); };
-            this.SizeChanged += delegate { editForm.ControlRegion = new Rectangle(Location, Size); };
+            this.LocationChanged += delegate { if (editForm != null) editForm.ControlRegion = new Rectangle(Location, Size); };
+            this.SizeChanged += delegate { if (editForm != null) editForm.ControlRegion = new Rectangle(Location, Size); };
             this.VisibleChanged += delegate
             {
-                editForm.ControlRegion = this.Visible ? new Rectangle(Location, Size) : Rectangle.Empty;
+                if (editForm != null) editForm.ControlRegion = this.Visible ? new Rectangle(Location, Size) : Rectangle.Empty;
             };
         }
 
