@@ -65,8 +65,8 @@ namespace Zenvitor.ScreenCapture
             }
             else
             {
-                rbtnSolidColor.Checked = true;
                 picColor.BackColor = ResultBackColor;
+                rbtnSolidColor.Checked = true;
             }
 
             foreach (ImageSizeInfo info in PresetImageSize.PresetSizes)
