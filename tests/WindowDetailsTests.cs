@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,30 @@ namespace Zenvitor.Tests
                 WindowDetails.RegisterIgnoreHandle(window.Handle);
                 Assert.DoesNotContain(WindowDetails.GetCurrentWindowDetails(), w => w.Equals(window));
                 WindowDetails.UnregisterIgnoreHandle(window.Handle);
+            }
+        }
+
+        private class RoundWindow : global::RoundCornerWindow.RoundCornerWindow
+        {
+            public int HitTest(Point screenPoint)
+            {
+                Message m = Message.Create(Handle, 0x84, IntPtr.Zero, (IntPtr)((screenPoint.Y << 16) | screenPoint.X));
+                WndProc(ref m);
+                return m.Result.ToInt32();
+            }
+        }
+
+        [Fact]
+        public void ARoundCornerWindowOffersResizingAtItsCornerUnlessTurnedOff()
+        {
+            using (RoundWindow window = new RoundWindow { StartPosition = FormStartPosition.Manual, Location = new Point(100, 100) })
+            {
+                window.Show();
+                Application.DoEvents();
+                Point corner = window.PointToScreen(new Point(2, 2));
+                Assert.Equal(13, window.HitTest(corner)); // HTTOPLEFT
+                window.CanResize = false;
+                Assert.Equal(1, window.HitTest(corner)); // HTCLIENT
             }
         }
     }

@@ -393,7 +393,6 @@ namespace RoundCornerWindow
 
         private void WmNcHitTest(ref Message m)
         {
-            this.canResize = false;
             if (this.CanResize)
             {
                 // Get the X and Y coordinates of the mouse
