@@ -108,7 +108,7 @@ namespace Zenvitor.ScreenCapture
                     // language switch.
                     File.WriteAllText(AppConfig.FilePushAds, "", Encoding.UTF8);
 					if (_pushContentWebbrowser != null)
-						_pushContentWebbrowser.Visible = false;
+						_pushContentWebbrowser.Invoke(new EventHandler(delegate { _pushContentWebbrowser.Visible = false; }));
                 }
 				// The "latest version" and error boxes appear only for manual checks; _control
 				// must have been set by startCheck.
