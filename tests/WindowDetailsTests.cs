@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using Zenvitor.ScreenCapture;
+using Zenvitor.WinAPI;
 
 namespace Zenvitor.Tests
 {
@@ -35,7 +36,7 @@ namespace Zenvitor.Tests
         {
             public int HitTest(Point screenPoint)
             {
-                Message m = Message.Create(Handle, 0x84, IntPtr.Zero, (IntPtr)((screenPoint.Y << 16) | screenPoint.X));
+                Message m = Message.Create(Handle, (int)WinMsg.WM_NCHITTEST, IntPtr.Zero, (IntPtr)((screenPoint.Y << 16) | screenPoint.X));
                 WndProc(ref m);
                 return m.Result.ToInt32();
             }
@@ -49,9 +50,9 @@ namespace Zenvitor.Tests
                 window.Show();
                 Application.DoEvents();
                 Point corner = window.PointToScreen(new Point(2, 2));
-                Assert.Equal(13, window.HitTest(corner)); // HTTOPLEFT
+                Assert.Equal(WinConstant.HTTOPLEFT, window.HitTest(corner));
                 window.CanResize = false;
-                Assert.Equal(1, window.HitTest(corner)); // HTCLIENT
+                Assert.Equal(WinConstant.HTCLIENT, window.HitTest(corner));
             }
         }
     }
