@@ -53,6 +53,8 @@ namespace Zenvitor.Tests
                 Assert.Equal(WinConstant.HTTOPLEFT, window.HitTest(corner));
                 window.CanResize = false;
                 Assert.Equal(WinConstant.HTCLIENT, window.HitTest(corner));
+                // Closed, not only disposed, so that its shadow goes too and hides no later click.
+                window.Close();
             }
         }
     }
