@@ -34,19 +34,19 @@ namespace Zenvitor.ScreenCapture
         /// </summary>
         public static bool Show(System.Windows.Forms.Form callerForm, string filePath, out VideoMeta meta)
         {
-            var ytuf = new YoutubeUploadForm() { FilePath = filePath, Owner = callerForm };
-            ytuf.StartPosition = callerForm != null && callerForm.Visible && callerForm.WindowState != FormWindowState.Minimized ?
-                System.Windows.Forms.FormStartPosition.CenterParent :
-                System.Windows.Forms.FormStartPosition.CenterScreen;
-
-            if (ytuf.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (var ytuf = new YoutubeUploadForm() { FilePath = filePath, Owner = callerForm })
             {
-                meta = ytuf.Meta;
-                ytuf.Dispose();
-                return true;
+                ytuf.StartPosition = callerForm != null && callerForm.Visible && callerForm.WindowState != FormWindowState.Minimized ?
+                    System.Windows.Forms.FormStartPosition.CenterParent :
+                    System.Windows.Forms.FormStartPosition.CenterScreen;
+
+                if (ytuf.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    meta = ytuf.Meta;
+                    return true;
+                }
             }
 
-            ytuf.Dispose();
             meta = null;
             return false;
         }
